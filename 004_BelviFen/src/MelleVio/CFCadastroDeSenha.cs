@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace MelleVio {
+    public partial class CFCadastroDeSenha : Form {
+        private string NCartao="";
+        public bool Liberado = false;
+        public CFCadastroDeSenha(string nc) {
+            InitializeComponent();
+            List<Control> c = GetControls(this);
+            KeyDown += TratarKeyDown;
+            foreach(Control con in c) {
+                con.KeyDown += TratarKeyDown;
+            }
+            NCartao = nc;
+        }
+        public List<Control> GetControls(Control form) {
+            var controlList = new List<Control>();
+
+            foreach (Control childControl in form.Controls) {
+                controlList.AddRange(GetControls(childControl));
+                controlList.Add(childControl);
+            }
+
+            return controlList;
+        }
+        private void TratarKeyDown(object sender, KeyEventArgs e) {
+            switch (e.KeyCode) {
+                case Keys.Escape:
+                    Close();
+                    break;
+                case Keys.Enter:
+                    BTPW_Click(null, null);
+                    break;
+                default:
+                    break;
+            }
+        }
+        private static bool GetInternet() {
+            try {
+                string host = "http://www.servidor-pdv.example";
+                System.Net.WebRequest myReq;
+                Uri url = new Uri(host);
+                myReq = System.Net.WebRequest.Create(url);
+                System.Net.WebResponse result = myReq.GetResponse();
+                result.Close();
+                myReq = null;
+                return true;
+            } catch {
+                return false;
+            }
+        }
+        private void BTPW_Click(object sender, EventArgs e) {
+            if (!GetInternet()) {
+                MessageBox.Show(this, "SEM INTERNET !!!", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Close();
+                return;
+            }
+            if (string.IsNullOrEmpty(PW.Text) || string.IsNullOrEmpty(PW2.Text)) {
+                return;
+            }
+            if (PW.Text==PW2.Text) {
+                if (!CadastraPWCF()) {
+                    _=MessageBox.Show(this, "Falha ao Cadastrar a senha !!!", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                } else {
+                    _=MessageBox.Show(this, "Senha cadastrada com SUCESSO!!!", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Liberado=true;
+                    Close();
+                }
+            } else {
+                _ = MessageBox.Show(this, "As Senhas são diferentes !!! \n Falha ao Cadastrar a senha !!!", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+        public string Criptografar(string Message) {
+            byte[] Results;
+            UTF8Encoding UTF8 = new UTF8Encoding();
+            MD5CryptoServiceProvider HashProvider = new MD5CryptoServiceProvider();
+            byte[] TDESKey = HashProvider.ComputeHash(UTF8.GetBytes("<CRYPTO_KEY>"));
+            TripleDESCryptoServiceProvider TDESAlgorithm = new TripleDESCryptoServiceProvider {
+                Key = TDESKey,
+                Mode = CipherMode.ECB,
+                Padding = PaddingMode.PKCS7
+            };
+            byte[] DataToEncrypt = UTF8.GetBytes(Message);
+            try {
+                ICryptoTransform Encryptor = TDESAlgorithm.CreateEncryptor();
+                Results = Encryptor.TransformFinalBlock(DataToEncrypt, 0, DataToEncrypt.Length);
+            } finally {
+                TDESAlgorithm.Clear();
+                HashProvider.Clear();
+            }
+            return Convert.ToBase64String(Results);
+        }
+        private bool CadastraPWCF() {
+            MySqlConnection conn = null;
+            MySqlCommand p = null;
+            try {
+                conn = new MySqlConnection("server=www.servidor-pdv.example;user id=<DB_USER>;password=<DB_PASSWORD>;database=<DB_NAME>");
+                conn.Open();
+                string pq = "UPDATE `cartaofidelidadearmazem_cadastro` SET `PW`=@PW where `NCartao`= @NCartao";
+                p = new MySqlCommand(pq, conn);
+                p.Parameters.AddWithValue("@PW", Criptografar(PW2.Text));
+                p.Parameters.AddWithValue("@NCartao", NCartao);
+                _ = p.ExecuteNonQuery();
+                conn.Close();
+                MySqlConnection.ClearPool(conn);
+                conn.Dispose();
+                p.Dispose();
+                return true;
+            } catch (Exception ex) {
+                if (conn != null) {
+                    conn.Close();
+                    MySqlConnection.ClearPool(conn);
+                    conn.Dispose();
+                }
+                p?.Dispose();
+                MessageBox.Show(this, "Falha ao Resetar a senha do Cartão por:\n " + ex.Message, "ALERTA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+        }
+
+        private void CFCadastroDeSenha_Shown(object sender, System.EventArgs e) {
+            PW.Focus();
+        }
+
+        private void PW_KeyPress(object sender, KeyPressEventArgs e) {
+            if(!Char.IsDigit(e.KeyChar)) {
+                e.Handled=true;
+            }
+        }
+        private void PW2_KeyPress(object sender, KeyPressEventArgs e) {
+            if(!char.IsDigit(e.KeyChar)) {
+                e.Handled=true;
+            }
+        }
+
+        private void PW_KeyDown(object sender, KeyEventArgs e) {
+            if(e.KeyCode==Keys.Enter)
+                PW2.Focus();
+        }
+
+        private void PW2_KeyDown(object sender, KeyEventArgs e) {
+            if(e.KeyCode==Keys.Enter)
+                BTPW_Click(null,null);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Model.DataSet2TableAdapters {
+    
+    
+    internal class ControleDeAberturaTableAdapter {
+    }
+}

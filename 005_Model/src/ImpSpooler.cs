@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using System.IO;
+using System.Threading;
+
+namespace Model
+{
+    /// <summary>
+    /// Prints a receipt text file through the Windows spooler, then the QR image when enabled, then
+    /// the footer text.
+    /// </summary>
+    public class ImpSpooler
+    {
+        string stringToPrint;
+        string Porta;
+        string IDV;
+        int qtdLinhas = 0;
+
+        private PrintDocument printDocument1 = new PrintDocument();
+        private PrintDocument printDocument2 = new PrintDocument();
+
+        /// <summary>
+        /// IDV_ is the base name of the receipt file, read as IDV_ + ".txt" relative to the working
+        /// directory.
+        /// </summary>
+        public void imp(string Porta_, string IDV_)
+        {
+            printDocument1.PrintPage += new PrintPageEventHandler(documento_PrintPage);
+            Porta = Porta_;
+            IDV = IDV_;
+
+            imprimir_();
+
+            Thread.Sleep(200);
+
+        }
+
+        private void ReadFile()
+
+        {
+            string DocName = "impspool";
+            printDocument1.DocumentName = DocName;
+            // qtdLinhas drives the vertical layout in documento_PrintPage, so it is counted from
+            // the same file that gets printed.
+            qtdLinhas = File.ReadLines(IDV + ".txt").Count();
+            using (FileStream fs = new FileStream(IDV + ".txt", FileMode.Open))
+            {
+                using (StreamReader sr = new StreamReader(fs, Encoding.ASCII))
+                {
+                    stringToPrint = sr.ReadToEnd();
+                }
+            }
+
+        }
+
+
+        public void imprimir_()
+        {
+            try
+            {
+
+
+                ReadFile();
+
+                printDocument1.Print();
+
+                // Reached only when Print returned without throwing. On an exception the file is
+                // kept and a warning is shown.
+                File.Delete(IDV + ".txt");
+
+
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            Thread.Sleep(1000);
+
+        }
+        public void imprimir_QRCode()
+        {
+            try
+            {
+
+                printDocument2.PrintPage += new PrintPageEventHandler(documento_PrintPageQrCode);
+                printDocument2.Print();
+
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            Thread.Sleep(1000);
+        }
+
+
+        void documento_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            //caso cupom fiscal imprima com qrcode e texto rodapé
+            int qtdlinha = qtdLinhas * 9;
+
+            g.DrawString(this.stringToPrint.TrimEnd(), new Font("Courier New", 6.8f, FontStyle.Bold), Brushes.Black, 1, 1);
+
+            if (ClasseGlobal.CupomFiscal_)
+            {
+
+                qtdlinha = qtdlinha + 40;
+
+                g.DrawImage(Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"), 70, (int)qtdlinha);
+
+                qtdlinha = qtdlinha + 180;
+
+            }
+
+            string textorodape = "\n" + ClasseGlobal._Configuracoes.TextoCupomVenda;
+
+            g.DrawString("".PadLeft(40, '-'), new Font("Courier New", 9f, FontStyle.Bold), Brushes.Black, 1, qtdlinha);
+
+            // The trailing newlines add blank feed below the footer.
+            g.DrawString(textorodape + "\n\n\n\n\n\n\n", new Font("Courier New", 9f, FontStyle.Bold), Brushes.Black, 1, qtdlinha + 20);
+
+        }
+
+        void documento_PrintPageQrCode(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+
+            //imprime imagem do qrcode sat
+            g.DrawImage(Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"), 70, 20);
+        }
+
+
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model
+{
+    /// <summary>
+    /// Declares no members, so instances carry no state.
+    /// </summary>
+    public class ImpTanca
+    {
+    }
+}
