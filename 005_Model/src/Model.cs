@@ -536,7 +536,7 @@ namespace Model
         /// Null until assigned, like the DataSet2 rows below. Code using it must run after setup
         /// has set it.
         /// </summary>
-        public static ACBr.Net.ACBrECF acbrECF { get; set; }
+        public static ACBrFramework.ECF.ACBrECF acbrECF { get; set; }
         #region Variaveis
         private static int IdCliente;
 
@@ -875,9 +875,9 @@ namespace Model
         public static bool MTUsaMesa;
   
 
-        private static string EmpresaCliente_Liberado;
+        private static bool EmpresaCliente_Liberado;
 
-        public static string EmpresaCliente_Liberado_
+        public static bool EmpresaCliente_Liberado_
         {
             get { return EmpresaCliente_Liberado; }
             set { EmpresaCliente_Liberado = value; }
@@ -899,17 +899,17 @@ namespace Model
             set { EmpresaCliente_HD = value; }
         }
 
-        private static string EmpresaCliente_Travado;
+        private static bool EmpresaCliente_Travado;
 
-        public static string EmpresaCliente_Travado_
+        public static bool EmpresaCliente_Travado_
         {
             get { return EmpresaCliente_Travado; }
             set { EmpresaCliente_Travado = value; }
         }
 
-        private static string EmpresaCliente_Travado_ADM;
+        private static bool EmpresaCliente_Travado_ADM;
 
-        public static string EmpresaCliente_Travado_ADM_
+        public static bool EmpresaCliente_Travado_ADM_
         {
             get { return EmpresaCliente_Travado_ADM; }
             set { EmpresaCliente_Travado_ADM = value; }

@@ -1,6 +1,6 @@
 namespace Model.DataSet2TableAdapters {
     
     
-    internal class ControleDeAberturaTableAdapter {
+    public partial class ControleDeAberturaTableAdapter : TableAdapterBase {
     }
 }

@@ -1,7 +1,7 @@
 namespace Model.DataSet2TableAdapters {
     
     
-    public partial class NFeTableAdapter : global::System.ComponentModel.Component {
+    public partial class NFeTableAdapter : TableAdapterBase {
 
         /// <summary>
         /// Writes one invoice row through the adapter's InsertCommand and returns ExecuteNonQuery's

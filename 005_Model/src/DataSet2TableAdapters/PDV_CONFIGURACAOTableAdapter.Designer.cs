@@ -2,7 +2,7 @@ namespace Model.DataSet2TableAdapters {
     /// <summary>
     ///Represents the connection and commands used to retrieve and save data.
     ///</summary>
-    public partial class PDV_CONFIGURACAOTableAdapter : global::System.ComponentModel.Component {
+    public partial class PDV_CONFIGURACAOTableAdapter : TableAdapterBase {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "16.0.0.0")]

@@ -1,7 +1,9 @@
 namespace Model.DataSet2TableAdapters {
     
     
-    internal class PDV_ListaProdutoTableAdapter {
+    public partial class PDV_ListaProdutoTableAdapter : TableAdapterBase {
+        public virtual global::Model.DataSet2.PDV_ListaProdutoDataTable GetDataByCodProd(int CodProduto) {
+            return Fill(new global::Model.DataSet2.PDV_ListaProdutoDataTable(), "SELECT * FROM [PDV_ListaProduto] WHERE [CodProduto] = @p0", CodProduto);
+        }
     }
 }
-#pragma warning restore 1591
