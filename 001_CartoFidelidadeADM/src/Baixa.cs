@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -51,7 +52,7 @@ namespace CartãoFidelidadeADM
         private TextBox txbSaldoGeral;
         private Label label7;
 
-        private MySqlConnection mConn = new MySqlConnection("server=203.0.113.10;user id=USUARIO;password=SENHA;database=lanvebex_cliente");
+        private MySqlConnection mConn = new MySqlConnection(ConfigurationManager.ConnectionStrings["CartaoFidelidade"].ConnectionString);
 
         private IContainer components = null;
 
@@ -92,10 +93,9 @@ namespace CartãoFidelidadeADM
                       
             foreach (DataRow row in dsl.Rows)
             {
-                // A row with an empty or "0,00" Credito counts as a sale and shows ValorCompra.
-                // Any other row is a top-up and shows Credito. The "0,00" match depends on a
-                // comma-decimal culture.
-                if (string.IsNullOrEmpty(row[3].ToString()) || row[3].ToString() == "0,00")
+                // A row with an empty or zero Credito counts as a sale and shows ValorCompra.
+                // Any other row is a top-up and shows Credito.
+                if (string.IsNullOrEmpty(row[3].ToString()) || Convert.ToDecimal(row[3]) == 0)
                 {
                     // Remove(10) keeps only the dd/MM/yyyy part of the date text. It throws if
                     // that text is shorter than 10 characters.
@@ -154,11 +154,11 @@ namespace CartãoFidelidadeADM
         {
             foreach (DataGridViewRow row in dgwRecargas.Rows)
             {
-                row.Cells[3].Value = selcd.Checked;
+                row.Cells[3].Value = selcd.Checked ? "1" : "0";
             }
 
             // Select-all sets the totals back to the opening figures instead of summing rows.
-            // ValPagoCredito is left unchanged.
+            ValPagoCredito = selcd.Checked ? ValpendRecebimento : 0;
             if (selcd.Checked)
             {
                 VRec.Text = pendRecebimentoini;
@@ -175,7 +175,7 @@ namespace CartãoFidelidadeADM
         private void dgwVendas_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             if (dgwVendas.CurrentRow == null) return;
-            if (e.ColumnIndex == dgwVendas.Columns["Pago"].Index)
+            if (e.ColumnIndex == dgwVendas.Columns["pago"].Index)
             {
                 var marcado = dgwVendas.CurrentRow.Cells[3].Value.ToString() != "1";
                 dgwVendas.Refresh();
@@ -186,7 +186,7 @@ namespace CartãoFidelidadeADM
         private void dgwVendas_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (dgwVendas.CurrentRow == null) return;
-            if (e.ColumnIndex == dgwVendas.Columns["Pago"].Index)
+            if (e.ColumnIndex == dgwVendas.Columns["pago"].Index)
             {
                 if (dgwVendas.CurrentRow.Cells[3].Value.ToString() != "1")
                 {
@@ -208,8 +208,9 @@ namespace CartãoFidelidadeADM
         {
             foreach (DataGridViewRow row in dgwVendas.Rows)
             {
-                row.Cells[3].Value = selvd.Checked;
+                row.Cells[3].Value = selvd.Checked ? "1" : "0";
             }
+            ValPagovd = selvd.Checked ? ValpendRepasse : 0;
 
             if (selvd.Checked)
             {
@@ -221,7 +222,7 @@ namespace CartãoFidelidadeADM
                 VRepasse.Text = "0";
                 PRepasse.Text = ValpendRecebimentoini;
             }
-            txbSaldoGeral.Text = (Convert.ToDecimal(PRec.Text.Replace("R$", "").Replace(" ", "")) - Convert.ToDecimal(PRepasse.Text.Replace("R$", "").Replace(" ", "")) - Convert.ToDecimal(VRepasse.Text.Replace("R$", "").Replace(" ", ""))).ToString("c2");
+            txbSaldoGeral.Text = (Convert.ToDecimal(PRec.Text.Replace("R$", "").Replace(" ", "")) - Convert.ToDecimal(PRepasse.Text.Replace("R$", "").Replace(" ", ""))).ToString("c2");
         }
 
         /// <summary>
@@ -440,6 +441,7 @@ namespace CartãoFidelidadeADM
             dgwVendas.Location = new Point(6, 49);
             dgwVendas.MultiSelect = false;
             dgwVendas.Name = "dgwVendas";
+            dgwVendas.ReadOnly = true;
             dgwVendas.RowHeadersVisible = false;
             dataGridViewCellStyle7.BackColor = Color.White;
             dataGridViewCellStyle7.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -4,7 +4,7 @@ namespace BRALATEC.DataSet1TableAdapters {
     /// <summary>
     ///Represents the connection and commands used to retrieve and save data.
     ///</summary>
-    public partial class PDV_CONFIGURACAOTableAdapter : global::System.ComponentModel.Component {
+    public partial class PDV_CONFIGURACAOTableAdapter : global::Model.DataSet2TableAdapters.TableAdapterBase {
         
         /// <summary>
         /// Inserts one settings row from fifty positional arguments and returns the row count

@@ -5,7 +5,7 @@ namespace ExtremeInstall.DataSet1TableAdapters {
     /// <summary>
     ///Represents the connection and commands used to retrieve and save data.
     ///</summary>
-    public partial class PDV_Venda2TableAdapter : global::System.ComponentModel.Component {
+    public partial class PDV_Venda2TableAdapter : global::Model.DataSet2TableAdapters.TableAdapterBase {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]

@@ -1,5 +1,5 @@
 namespace ExtremeInstall.DataSet1TableAdapters {
-    public partial class PDV_Venda2TableAdapter : global::System.ComponentModel.Component {
+    public partial class PDV_Venda2TableAdapter : global::Model.DataSet2TableAdapters.TableAdapterBase {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]

@@ -8,7 +8,7 @@ namespace ExtremeInstall.DataSet1TableAdapters {
     [global::System.ComponentModel.DesignerAttribute("Microsoft.VSDesigner.DataSource.Design.TableAdapterDesigner, Microsoft.VSD" +
         "esigner, Version=10.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class PDV_Venda2TableAdapter : global::System.ComponentModel.Component {
+    public partial class PDV_Venda2TableAdapter : global::Model.DataSet2TableAdapters.TableAdapterBase {
         
         /// <summary>
         /// Writes one sales row and returns how many rows the command changed. Every column goes in

@@ -132,6 +132,7 @@ namespace BelviFen
             // BKValidade
             // 
             this.BKValidade.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BKValidade_DoWork);
+            this.BKValidade.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BKValidade_RunWorkerCompleted);
             // 
             // timer1
             // 

@@ -32,6 +32,7 @@ namespace BelviFen
         public bool ECFOK = false;
 
         public bool TemNFe = false;
+        private bool liberado = false;
         #endregion
 
         public Carregando()
@@ -43,7 +44,8 @@ namespace BelviFen
             if (ClasseGlobal._Configuracoes == null)
             {
                 ClasseGlobal._Configuracoes = Conecta();
-                if (ClasseGlobal._Configuracoes == null)
+                // No configuration for this computer: Configuracoes makes one (it sets _Configuracoes).
+                if (ClasseGlobal._Configuracoes == null && new Configuracoes(NT).ShowDialog() != DialogResult.OK)
                 {
                     this.NT = null;
                     this.Close();
@@ -55,18 +57,12 @@ namespace BelviFen
           
             timer2.Enabled = true;
             timer2.Start();
-            if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "EC") backgroundWorker1.RunWorkerAsync();
             if (String.IsNullOrEmpty(ClasseGlobal._Configuracoes.LocalNotaFiscal))
             {
                 if (!Directory.Exists("c:\\LanveBex\\NFe\\XML"))
                     Directory.CreateDirectory("c:\\LanveBex\\NFe\\XML");
 
                 ClasseGlobal._Configuracoes.LocalNotaFiscal = "c:\\LanveBex\\NFe\\XML";
-            }
-            if (!File.Exists(ClasseGlobal._Configuracoes.LocalNotaFiscal + "\\" + DateTime.Now.Year.ToString() + "\\FechamentoFiscalSAT_" + DateTime.Now.AddMonths(-1).Date.ToString("MMyy") + ".ZIP"))
-            {
-                if (ClasseGlobal._Empresa.UltimoFechamento != DateTime.Now.ToString("MMyy"))
-                    BKEnviaFechamentoSAT.RunWorkerAsync();
             }
             TIni.Enabled = true;
             TIni.Start();
@@ -142,6 +138,7 @@ namespace BelviFen
         {
             try
             {
+                if (!liberado) return;
                 this.Close();
                 DialogResult = System.Windows.Forms.DialogResult.OK;
             }
@@ -195,8 +192,8 @@ namespace BelviFen
             {
                 if (!string.IsNullOrEmpty(ClasseGlobal._Configuracoes.PortaImpressora))
                 {
-                    impOK = CEvImp.VerificaImpAtiva(ClasseGlobal._Configuracoes.PortaImpressora, true);
-                    impOK = CEvImp.IniciaImpressora(ClasseGlobal._Configuracoes.PortaImpressora, ClasseGlobal._BaudImp) == 1;
+                    impOK = CEvImp.VerificaImpAtiva(ClasseGlobal._Configuracoes.PortaImpressora, true)
+                        && CEvImp.IniciaImpressora(ClasseGlobal._Configuracoes.PortaImpressora, ClasseGlobal._BaudImp) == 1;
                 }
                 else impOK = false;
                 ClasseGlobal._MarcaImp = ClasseGlobal._Configuracoes.Reserva3;
@@ -316,6 +313,13 @@ namespace BelviFen
 
         private void BK3_DoWork(object sender, DoWorkEventArgs e)
         {
+            ClasseGlobal._Empresa = new PDV_EmpresaTableAdapter().GetData().FirstOrDefault();
+            DateTime mesAnterior = DateTime.Now.AddMonths(-1);
+            if (!File.Exists(ClasseGlobal._Configuracoes.LocalNotaFiscal + "\\" + mesAnterior.Year.ToString() + "\\FechamentoFiscalSAT_" + mesAnterior.ToString("MMyy") + ".ZIP"))
+            {
+                if (ClasseGlobal._Empresa.UltimoFechamento != mesAnterior.ToString("MMyy"))
+                    BKEnviaFechamentoSAT.RunWorkerAsync();
+            }
         }
 
         private void BK3_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -325,17 +329,10 @@ namespace BelviFen
                 msg.Text = "Buscando Liberação do Software ...                                  ";
                 msg.Refresh();
                 BKValidade.RunWorkerAsync();
-                Thread.Sleep(1000);
-                BK4.RunWorkerAsync();
-                msg.Text = "Verificando Impressoras ...                                         ";
-                msg.Refresh();
             }
             catch
             {
-                BK4.RunWorkerAsync();
             }
-
-            Thread.Sleep(500);
         }
 
         private void BK4_DoWork(object sender, DoWorkEventArgs e)
@@ -378,19 +375,26 @@ namespace BelviFen
         {
             if (!string.IsNullOrEmpty(ClasseGlobal._Configuracoes.Impressora) && !string.IsNullOrEmpty(ClasseGlobal._Configuracoes.PortaImpressora))
             {
-            }
-            else
-            {
                 if (ClasseGlobal._ImpressoraATIVA) msg.Text = "Impressora " + ClasseGlobal._Configuracoes.Impressora + " OK                                         ";
                 else msg.Text = "Impressora Desativada                                                      ";
                 msg.Refresh();
                 Thread.Sleep(2000);
             }
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            if (DialogResult == System.Windows.Forms.DialogResult.None) DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void BKValidade_DoWork(object sender, DoWorkEventArgs e)
         {
+            liberado = Licenca();
+        }
+
+        private void BKValidade_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Refused: Licenca set DialogResult Retry, and the start ends there.
+            if (!liberado) return;
+            BK4.RunWorkerAsync();
+            msg.Text = "Verificando Impressoras ...                                         ";
+            msg.Refresh();
         }
 
         private void Carregando_Shown(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace BelviFen
             ini = inicial;
             if(TP=="SP")
             {
-                if(inicial)label1.Text = "  Valor do Suprimento  ";
+                if(!inicial)label1.Text = "  Valor do Suprimento  ";
                 // The shorter height for SP hides the justification label and box, which sit below
                 // 375.
                 this.Height = 380;

@@ -49,7 +49,7 @@ namespace Model
             qtdLinhas = File.ReadLines(IDV + ".txt").Count();
             using (FileStream fs = new FileStream(IDV + ".txt", FileMode.Open))
             {
-                using (StreamReader sr = new StreamReader(fs, Encoding.ASCII))
+                using (StreamReader sr = new StreamReader(fs, Encoding.UTF8))
                 {
                     stringToPrint = sr.ReadToEnd();
                 }
@@ -66,7 +66,15 @@ namespace Model
 
                 ReadFile();
 
-                printDocument1.Print();
+                if (PortaArquivo(Porta))
+                    // No printer of that name: the port is a file, and the page's text is appended
+                    // to it as documento_PrintPage lays it out (the QR image is left out).
+                    File.AppendAllText(Porta, stringToPrint.TrimEnd() + "\n" + "".PadLeft(40, '-') + "\n" + ClasseGlobal._Configuracoes.TextoCupomVenda + "\n");
+                else
+                {
+                    if (!string.IsNullOrEmpty(Porta)) printDocument1.PrinterSettings.PrinterName = Porta;
+                    printDocument1.Print();
+                }
 
                 // Reached only when Print returned without throwing. On an exception the file is
                 // kept and a warning is shown.
@@ -82,6 +90,14 @@ namespace Model
             Thread.Sleep(1000);
 
         }
+        /// <summary>
+        /// True when no printer of this name is installed, so the name is taken as a file path.
+        /// </summary>
+        public static bool PortaArquivo(string porta)
+        {
+            return !string.IsNullOrEmpty(porta) && !PrinterSettings.InstalledPrinters.Cast<string>().Contains(porta);
+        }
+
         public void imprimir_QRCode()
         {
             try

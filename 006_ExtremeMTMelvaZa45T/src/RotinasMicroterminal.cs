@@ -104,9 +104,11 @@ namespace ExtremeMTMelvaZa_45T
                 }
                 try
                 {
-                    // Read blocks until data arrives. An IOException, such as a dropped
-                    // connection, ends the loop and the thread.
+                    // Read blocks until data arrives. A read of zero bytes (the terminal closed
+                    // the connection) or an IOException ends the loop and the thread.
                     int i = MicroStream.Read(bytes, 0, bytes.Length);
+                    if (i == 0)
+                        return;
                     rx = System.Text.Encoding.ASCII.GetString(bytes, 0, (int)i);
                     // A framed packet outside state 10 is discarded and also clears dados. In
                     // state 10 the same framing carries the scale reading. `|` and `&` evaluate
@@ -374,13 +376,13 @@ namespace ExtremeMTMelvaZa_45T
                                             return;
                                         }
 
-                                        // Marks the ticket as in use under terminal "2", the same
-                                        // id put into PD.Terminal when the order starts.
+                                        // Marks the ticket as in use under this connection's id,
+                                        // the same id put into PD.Terminal when the order starts.
                                         // DeleteQueryterm releases by that id, so the two values
                                         // must stay equal or the ticket stays locked.
-                                        taComUso.InsertQuery(new int?(Conversions.ToInteger(dados)), "2");
-                                        // VerificaMesa returns null when no table matches the
-                                        // ticket number. CompareString treats null as "", so no
+                                        taComUso.InsertQuery(new int?(Conversions.ToInteger(dados)), Conversions.ToString(IDM));
+                                        // VerificaMesa returns null when no table is linked to
+                                        // the ticket. CompareString treats null as "", so no
                                         // match leads to the table prompt, and a match goes
                                         // straight to products.
                                         MESA = VerificaMesa(dados);
@@ -591,9 +593,10 @@ namespace ExtremeMTMelvaZa_45T
                                 {
                                     Rotina = 9;
                                 }
+
+                                ServerCompareRotina(Rotina);
                             }
 
-                            ServerCompareRotina(Rotina);
                             break;
                         }
 
@@ -607,7 +610,7 @@ namespace ExtremeMTMelvaZa_45T
                             {
                                 PD = default;
                                 PD.NPedido = GetNS();
-                                PD.Terminal = "2";
+                                PD.Terminal = Conversions.ToString(IDM);
                                 // Table, ticket and operator are captured once per order. Later
                                 // changes to MESA or COM do not reach PD.
                                 PD._comanda.MesaVinculada = MESA;
@@ -745,11 +748,10 @@ namespace ExtremeMTMelvaZa_45T
                     ss = _taConf.ScalarQuery().ToString();
                     fn = DateTime.Now.Date.ToString("dd");
                     // A stored value of two characters or fewer resets the counter to day+"01".
-                    // This call returns _IdVenda instead of a day-based number.
                     if (ss.Length <= 2)
                     {
                         _taConf.UpdateQueryNS(fn + "01");
-                        NS = Model.ClasseGlobal._IdVenda.ToString();
+                        NS = fn + "01";
                     }
                     else
                     {
@@ -900,7 +902,7 @@ namespace ExtremeMTMelvaZa_45T
             string VerificaMesaRet = default;
             try
             {
-                MesaRW = taMesa.GetDataBymesa(Convert.ToInt32(Mesa_)).FirstOrDefault();
+                MesaRW = taMesa.GetDataBy1comanda(Convert.ToInt32(Mesa_)).FirstOrDefault();
                 if (MesaRW is object)
                 {
                     MESA = Conversions.ToString(MesaRW.Mesa);

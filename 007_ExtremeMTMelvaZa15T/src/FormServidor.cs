@@ -235,9 +235,10 @@ namespace ExtremeMTMelvaZa_15T
 			title = "Confirmação";
 			response = Interaction.MsgBox(msg, style, title);
 			if (response == MsgBoxResult.Yes)
+			{
 				Application.Exit();
-
-			ProjectData.EndApp();
+				ProjectData.EndApp();
+			}
 		}
 
 		private void Button2_Click(object sender, EventArgs e)

@@ -476,7 +476,7 @@ namespace ExtremeMTMelvaZa_15T
                                         // Records the table for today's date with the current tab,
                                         // which is null when tabs are not used. A zero table goes
                                         // back to case 5 and asks again.
-                                        taMesa.InsertQuery(Conversions.ToInteger(MESA), DateTime.Now.Date.ToString(), COM, false);
+                                        taMesa.InsertQuery(Conversions.ToInteger(MESA), DateTime.Now.Date.ToString("dd/MM/yyyy"), COM, false);
                                     }
                                     else
                                     {
@@ -629,12 +629,10 @@ namespace ExtremeMTMelvaZa_15T
                                 {
                                     Rotina = 9;
                                 }
-
-
+                                // With a valid quantity this call goes to case 11, and after an
+                                // invalid one to case 9.
+                                ServerCompareRotina(Rotina);
                             }
-                            // With a valid quantity this call goes to case 11, and after an
-                            // invalid one to case 9.
-                            ServerCompareRotina(Rotina);
                             break;
                         }
                     // Lanca Produto no pedido
@@ -699,7 +697,7 @@ namespace ExtremeMTMelvaZa_15T
                                     linha1 = "MESA:";
                                     ServerSend(linha1);
                                     ServerSend(cmd.PosicionaCursorLLCC(1, 6));
-                                    Rotina = 4;
+                                    Rotina = 6;
                                 }
                                 else
                                 {
@@ -821,6 +819,8 @@ namespace ExtremeMTMelvaZa_15T
             int i = 0;
             string mesa = "-1";
             string operador = "1";
+            if (PD.L_Produto == null)
+                return functionReturnValue;
             try
             {
                 for (i = 0; i < PD.L_Produto.Count; i++)

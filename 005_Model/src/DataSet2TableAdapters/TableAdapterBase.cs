@@ -135,9 +135,11 @@ namespace Model.DataSet2TableAdapters
             return Run(WithValues(command, values), c => c.ExecuteNonQuery());
         }
 
+        /// <summary>The first value of the first row; null when there is none or it is NULL, as the generated queries return.</summary>
         private protected object Scalar(string sql, params object[] values)
         {
-            return Run(Bind(sql, values), c => c.ExecuteScalar());
+            object value = Run(Bind(sql, values), c => c.ExecuteScalar());
+            return value is System.DBNull ? null : value;
         }
 
         /// <summary>Runs a command, opening the connection only when closed and closing it again after.</summary>
@@ -155,6 +157,15 @@ namespace Model.DataSet2TableAdapters
                 if (previous == ConnectionState.Closed)
                     command.Connection.Close();
             }
+        }
+
+        /// <summary>A day the callers pass as text: "dd/MM/yyyy" or the culture's own date format.</summary>
+        private protected static System.DateTime DiaDoTexto(string text)
+        {
+            System.DateTime day;
+            if (System.DateTime.TryParseExact(text.Trim(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out day))
+                return day;
+            return System.DateTime.Parse(text, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         private SqlCommand Bind(string sql, object[] values)
