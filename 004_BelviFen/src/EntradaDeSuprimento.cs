@@ -57,8 +57,6 @@ namespace BelviFen
             // keypad.
             if (msgaux.Focused)
                 return;
-            if (e.KeyChar == 8&e.KeyChar=='.')
-                e.KeyChar = '\x0003';
             if (e.KeyChar == '0')
                 keyButtonD0_Click(sender, e);
             else if (e.KeyChar == '.')
@@ -85,6 +83,9 @@ namespace BelviFen
                 keyButtonPonto_Click(sender, e);
             else if (e.KeyChar == 8)
                 keyButton1_Click(sender, e);
+            // Backspace and '.' were applied through the keypad above; no control takes them again.
+            if (e.KeyChar == 8 || e.KeyChar == '.')
+                e.KeyChar = '\x0003';
         }
 
         private void tratarKeyDown(object sender, KeyEventArgs e)
