@@ -1,8 +1,5 @@
 using Model;
 using MessagingToolkit.QRCode.Codec;
-using Model.Domain;
-using Model.DomainMethods;
-using Model.Report;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,6 +35,7 @@ namespace BelviFen
         private Panel panel2;
         public TextBox LbTotalVenda;
         public Label LbDesc;
+        public Label lbunid;
         public Button BtVoltarCancela;
         public Button BtFinalizaVenda;
         public Button BtBuscarProduto;
@@ -179,7 +177,7 @@ namespace BelviFen
         public TextBox LbCaixa;
         private Label label5;
         private GroupBox groupBox11;
-        public TextBox lbrazao;
+        public TextBox lbRazao;
         private BackgroundWorker BKNuvemConect;
         private BackgroundWorker BKBxArquivosNuvem;
         private Label label7;
@@ -207,7 +205,7 @@ namespace BelviFen
 
         private IContainer components = null;
 
-        public Menu_1280x800()
+        public Menu_1280x800(string acbrECF_ = null)
         {
             InitializeComponent();
             timerFalha.Start();
@@ -444,6 +442,7 @@ namespace BelviFen
             btgp2 = new Button();
             btgp1 = new Button();
             LbDesc = new Label();
+            lbunid = new Label();
             LbQtidadeCod = new TextBox();
             LbMsg = new TextBox();
             LbTotalVenda = new TextBox();
@@ -519,7 +518,7 @@ namespace BelviFen
             LbCaixa = new TextBox();
             label5 = new Label();
             groupBox7 = new GroupBox();
-            lbrazao = new TextBox();
+            lbRazao = new TextBox();
             LbHora = new TextBox();
             LbData = new TextBox();
             groupBox5 = new GroupBox();
@@ -1777,6 +1776,7 @@ namespace BelviFen
             groupBox3.Controls.Add(LBEstoque);
             groupBox3.Controls.Add(LbSubTotItem);
             groupBox3.Controls.Add(LbQtd);
+            groupBox3.Controls.Add(lbunid);
             groupBox3.Controls.Add(LbPrecoUn);
             groupBox3.Controls.Add(LbCod);
             groupBox3.Controls.Add(label3);
@@ -1836,6 +1836,13 @@ namespace BelviFen
             LbQtd.Size = new Size(90, 19);
             LbQtd.TabIndex = 4;
             LbQtd.TextAlign = HorizontalAlignment.Center;
+            // 
+            // lbunid
+            // 
+            lbunid.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lbunid.Location = new Point(291, 38);
+            lbunid.Name = "lbunid";
+            lbunid.Size = new Size(19, 16);
             // 
             // LbPrecoUn
             // 
@@ -1966,7 +1973,7 @@ namespace BelviFen
             // 
             groupBox7.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             groupBox7.BackColor = Color.Transparent;
-            groupBox7.Controls.Add(lbrazao);
+            groupBox7.Controls.Add(lbRazao);
             groupBox7.Controls.Add(LbHora);
             groupBox7.Controls.Add(LbData);
             groupBox7.FlatStyle = FlatStyle.Flat;
@@ -1976,19 +1983,19 @@ namespace BelviFen
             groupBox7.TabIndex = 65;
             groupBox7.TabStop = false;
             // 
-            // lbrazao
+            // lbRazao
             // 
-            lbrazao.BackColor = Color.LightGray;
-            lbrazao.BorderStyle = BorderStyle.None;
-            lbrazao.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            lbrazao.ForeColor = Color.Black;
-            lbrazao.Location = new Point(6, 10);
-            lbrazao.Name = "lbrazao";
-            lbrazao.ReadOnly = true;
-            lbrazao.Size = new Size(172, 13);
-            lbrazao.TabIndex = 4;
-            lbrazao.TabStop = false;
-            lbrazao.TextAlign = HorizontalAlignment.Center;
+            lbRazao.BackColor = Color.LightGray;
+            lbRazao.BorderStyle = BorderStyle.None;
+            lbRazao.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lbRazao.ForeColor = Color.Black;
+            lbRazao.Location = new Point(6, 10);
+            lbRazao.Name = "lbRazao";
+            lbRazao.ReadOnly = true;
+            lbRazao.Size = new Size(172, 13);
+            lbRazao.TabIndex = 4;
+            lbRazao.TabStop = false;
+            lbRazao.TextAlign = HorizontalAlignment.Center;
             // 
             // LbHora
             // 

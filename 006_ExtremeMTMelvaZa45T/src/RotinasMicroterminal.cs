@@ -652,6 +652,7 @@ namespace ExtremeMTMelvaZa_45T
                             LancaPedido(PD);
                             LancaItens(PD);
                             PD = default;
+                            dados = null;
                             ServerSend(cmd.ApagaTela());
                             if (Model.ClasseGlobal._MicroTerminal.usaComanda)
                             {

@@ -676,6 +676,7 @@ namespace ExtremeMTMelvaZa_15T
                             LancaPedido(PD);
                             LancaItens(PD);
                             PD = new PedidoProd();
+                            dados = null;
                             ServerSend(cmd.ApagaTela());
                             if (Model.ClasseGlobal._MicroTerminal.usaComanda)
                             {

@@ -1,25 +1,11 @@
 using ACBrFramework;
 using ACBrFramework.ECF;
-using ACBrFramework.PAF;
-using BririNex.BririNex;
-using MelleVio.AmbienteWeb;
-using MelleVio.Balanca;
-using MelleVio.Classes;
-using MelleVio.Delivery;
-using MelleVio.MesasEGarsons;
 using MelleVio.Properties;
-using MelleVio.View;
 using MessagingToolkit.QRCode.Codec;
-using Microsoft.Reporting.WinForms;
 using Model;
-using Model.DataSet1TableAdapters;
 using Model.DataSet2TableAdapters;
 using MySql.Data.MySqlClient;
-using NFSE;
 using BelviFen;
-using BelviFen.Classes;
-using BelviFen.Controls.BelviFen.Controls;
-using BelviFen.Repositories;
 using QRCoder;
 using System;
 using System.Collections.Generic;
@@ -37,7 +23,6 @@ using System.Text.Json.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using MelleVio.Controles;
 
 #pragma warning disable IDE1006 // Estilos de Nomenclatura
 namespace BelviFen.Controls

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 
 using Model;
-using System.Data.Entity;
 
 namespace BelviFen.Controls
 {

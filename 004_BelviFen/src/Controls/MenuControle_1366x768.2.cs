@@ -9,21 +9,11 @@ using System.ComponentModel;
 using System.Security.Policy;
 using ACBrFramework.ECF;
 using ACBrFramework.BAL;
-using ACBrFramework.NFCe;
 using MessagingToolkit.QRCode.Codec;
 using System.Text.RegularExpressions;
-using BelviFen.Forms;
 using ExtremeCalculadora;
-using Control;
 using Model;
-using Keyboard;
-using OpenGaveta;
-using MelleVio.Classes;
-using MelleVio.DialogForms;
-using MelleVioForms.Forms;
 using MelleVio;
-using MelleVio.order;
-using MelleVio.Forms;
 
 namespace BelviFen.Controls
 {

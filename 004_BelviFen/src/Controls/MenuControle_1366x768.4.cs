@@ -1,7 +1,6 @@
 using Model;
-using Model.DataSet2;
+using static Model.DataSet2;
 using Model.DataSet2TableAdapters;
-using Model.SAT;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -11,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Schema;
-using TouchscreenKeyboard;
 using ACBrFramework;
 using ACBrFramework.BAL;
 

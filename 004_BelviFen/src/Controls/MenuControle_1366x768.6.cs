@@ -4,14 +4,8 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
-using Entities.Extreme;
-using Controllers.Extreme;
-using APICaixa;
-using ExtremeCalculadora_1366x768;
 using Model;
-using Model.DataSetCupomTableAdapters;
 using Model.DataSet2TableAdapters;
-using Model.DataSetCaixaTableAdapters;
 
 namespace BelviFen.Controls
 {

@@ -1,6 +1,4 @@
 using Model;
-using Model.DAO;
-using Model.Models;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,7 +6,6 @@ using System.Data.SqlClient;
 using Microsoft.Win32;
 using ACBrFramework;
 using FiscalPrinterBematech;
-using Keyboard;
 using System.Drawing;
 using Model.DataSet2TableAdapters;
 

@@ -106,7 +106,7 @@ namespace BelviFen.Controls
         #endregion
         #endregion
         #region Instancias de formulario
-        private Menu_1366x768 _menu;
+        private Menu_1280x800 _menu;
         #endregion
         #region Int
         private MenuDelivery _delivery;
@@ -136,7 +136,6 @@ namespace BelviFen.Controls
         private Model.DataSet2TableAdapters.PDV_GrupoProdutoMaisTableAdapter TA_GrupoProd = new Model.DataSet2TableAdapters.PDV_GrupoProdutoMaisTableAdapter();
         #endregion
         #region String
-        public static ModeloECF ECF_Modelo;
         public string StrCuponNFiscal = "";
         private string _satCabecario = "";
         private string _satCabecario2 = "";
@@ -215,7 +214,7 @@ namespace BelviFen.Controls
         public MenuControle_1366x768()
         {
             _httpClient = new HttpClient();
-            _menu = new Menu_1366x768();
+            _menu = new Menu_1280x800();
             style = NumberStyles.AllowDecimalPoint;
             // With the fr-FR culture the comma is the decimal separator. Together with
             // AllowDecimalPoint, "12,50" parses as 12.5 under this culture.
@@ -703,7 +702,7 @@ namespace BelviFen.Controls
 
                     login login = new login(false);
                     login.ShowDialog();
-                    if (login.DialogResult != DialogResult.OK || !login.per.CancelarItem)
+                    if (login.DialogResult != DialogResult.OK || !login.per.CancelarVenda)
                     {
                         MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         ClasseGlobal._Permissoes = p;
@@ -748,7 +747,7 @@ namespace BelviFen.Controls
 
                 // Any exception in this method is swallowed, so a failed cancellation gives no
                 // message here.
-                CancelaVenda(_idUltimaVenda);
+                CancelaVenda(IDV);
 
 
 

@@ -17,7 +17,7 @@ namespace MelleVio
     /// _IdCliente), and the caller reads some of it back, for example the comanda number set by
     /// btped_Click before Close.
     /// </summary>
-    public class Menu_Delivery : Form
+    public class MenuDelivery : Form
     {
         public Model.DataSet2.PDV_VendaRow _venda = null;
         private readonly PDV_ListaClientesTelTableAdapter _taListaCli = new PDV_ListaClientesTelTableAdapter();
@@ -65,7 +65,6 @@ namespace MelleVio
         private readonly SubProdutoTableAdapter TA_SubProd = new SubProdutoTableAdapter();
         private PedidosTableAdapter tapedido = new PedidosTableAdapter();
         public string StrCuponNFiscal = "";
-        private BelviFen.CEP _cp;
         public decimal _Desconto = 0;
         private string _satCabecario = "";
         private string _satCabecario2 = "";
@@ -89,7 +88,7 @@ namespace MelleVio
         /// Holds the typed phone while NV_Click clears TxtTel, so the search can still use it.
         /// </summary>
         private string NTel = "";
-        public Menu_Delivery(string satCabecario, decimal TROCO, decimal PDN, decimal PCT, int IDV_, List<int> lista)
+        public MenuDelivery(string satCabecario, decimal TROCO, decimal PDN, decimal PCT, int IDV_, List<int> lista)
         {
             try
             {
@@ -1655,7 +1654,7 @@ namespace MelleVio
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Menu_Delivery));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(MenuDelivery));
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
