@@ -184,7 +184,7 @@ namespace BelviFen
 
         private void keypressed(object o, KeyPressEventArgs e)
         {
-            if ((e.KeyChar == 8) & (e.KeyChar == '.')) e.KeyChar = (char) 3;
+            if (e.KeyChar == '.') e.KeyChar = (char) 3;
             // Enter with no current row runs the search. With a current row, it picks that row
             // only if it is selected, which searches deliberately clear.
             if (e.KeyChar == 13)

@@ -85,16 +85,15 @@ namespace BelviFen
                 // Typed DataSet row properties throw when the column holds DBNull. The catch keeps
                 // such a row from stopping the fill.
                 try { Terminal = Cmandas.TerminalVenda; }
-                catch { }
+                catch { Terminal = ""; }
 
                 // Only positions inside the current page's window are drawn. With pgAtual 1 that
                 // is cc 1 to 18; with pgAtual 2 it is cc 19 to 36.
                 if (cc < ((pgAtual * 18) + 1) && cc >= ((pgAtual - 1) * 18) + 1)
                 {
                     // Each case lists the positions that land on one tile: tile = ((cc - 1) % 18)
-                    // + 1, e.g. cc 20 gives tile 2. The listed positions stop at 162, nine pages,
-                    // so a position above that matches no case and no tile is drawn for it.
-                    switch (cc)
+                    // + 1, e.g. cc 20 gives tile 2.
+                    switch (((cc - 1) % 18) + 1)
                     {
                         // Tile 1 holds the first tab of each page.
                         case 1:
@@ -195,7 +194,7 @@ namespace BelviFen
                             cx3.Text = Terminal;
 
                             op3.Visible = true;
-                            op3.Visible = true;
+                            cx3.Visible = true;
 
                             LbNC2.Visible = true;
                             LbNC3.Visible = true;

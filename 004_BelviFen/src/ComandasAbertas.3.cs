@@ -54,7 +54,7 @@ namespace BelviFen
         private void Btd_Click(object sender, EventArgs e)
         {
             // The forward button does nothing once the last counted page is shown.
-            if (pgAtual == PGina) return;
+            if (pgAtual >= PGina) return;
             pgAtual++;
             invisiveis();
             Preenchetela();
@@ -161,7 +161,27 @@ namespace BelviFen
             lbcomvlr16.Visible = false;
             lbcmdt16.Visible = false;
             lbchr16.Visible = false;
+            ImgDelivery16.Visible = false;
+            nome1.Visible = false;
+            nome2.Visible = false;
+            nome3.Visible = false;
+            nome4.Visible = false;
+            nome5.Visible = false;
+            nome6.Visible = false;
+            nome7.Visible = false;
+            nome8.Visible = false;
+            nome9.Visible = false;
+            nome10.Visible = false;
+            nome11.Visible = false;
+            nome12.Visible = false;
+            nome13.Visible = false;
+            nome14.Visible = false;
+            nome15.Visible = false;
+            nome16.Visible = false;
+            nome17.Visible = false;
+            nome18.Visible = false;
             ImgDelivery17.Visible = false;
+            ImgDelivery18.Visible = false;
             cm17.Visible = false;
             LbNC17.Visible = false;
             lbcomvlr17.Visible = false;
@@ -230,6 +250,7 @@ namespace BelviFen
             // / 18 = 2.06, which rounds up to 3 pages, while integer division would give 2 and
             // hide the last page.
             PGina = Math.Ceiling((decimal)IV.Count / 18m);
+            pgAtual = Math.Max(1, Math.Min(pgAtual, PGina));
             invisiveis();
             Preenchetela();
         }

@@ -92,17 +92,16 @@ namespace BelviFen
                 if (!string.IsNullOrEmpty(nc.Text))
                 {
 
-                    Ncmda = nc.Text;
-                    IV = null;
                     // Opens the tab's check as a modal dialog and waits for it to close.
-                    ConferenciaComanda c = new ConferenciaComanda(0, Ncmda);
+                    ConferenciaComanda c = new ConferenciaComanda(0, nc.Text);
                     c.ShowDialog();
 
-                    // If the check does not return OK, this screen stays open. Ncmda still holds
-                    // the typed number in that case.
+                    // If the check does not return OK, this screen stays open with nothing picked.
                     if (c.DialogResult != DialogResult.OK)
                         return;
 
+                    Ncmda = nc.Text;
+                    IV = null;
                     this.Close();
                 }
             }

@@ -354,7 +354,7 @@ namespace BelviFen
         private void Btd_Click(object sender, EventArgs e)
         {
             // PGina is the last page, so going forward stops there.
-            if (pgAtual == PGina)
+            if (pgAtual >= PGina)
                 return;
             pgAtual++;
             invisiveis();
@@ -462,7 +462,9 @@ namespace BelviFen
             lbcomvlr16.Visible = false;
             lbcmdt16.Visible = false;
             lbchr16.Visible = false;
+            ImgDelivery16.Visible = false;
             ImgDelivery17.Visible = false;
+            ImgDelivery18.Visible = false;
             cm17.Visible = false;
             LbNC17.Visible = false;
             lbcomvlr17.Visible = false;
@@ -531,6 +533,7 @@ namespace BelviFen
             // page up: 37 tabs give 37 / 18 = 2.06, so 3 pages, while exactly 36 give 2. With int
             // division 37 / 18 would truncate to 2 and the last tab would have no page.
             PGina = Math.Ceiling(IV.Count / 18M);
+            pgAtual = Math.Max(1, Math.Min(pgAtual, PGina));
             // Hide every slot before refilling, so a slot that Preenchetela does not fill on this
             // pass stays hidden instead of showing a tab from the previous list.
             invisiveis();

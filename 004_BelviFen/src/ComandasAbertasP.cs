@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BelviFen.Controls;
 using BelviFen;
-using BelviFen.Properties;
 using Model;
 namespace BelviFen
 {
@@ -237,16 +236,18 @@ namespace BelviFen
                 {                    
                     // Ncmda is assigned before the dialog opens. If the dialog is not confirmed,
                     // Ncmda still holds the typed text while the screen stays open.
-                    Ncmda = nc.Text;
-                    IV = null;
                     // A typed number opens the check dialog with sale id 0 and the raw typed text.
                     // No lookup in IV is made on this path.
-                    ConferenciaComanda CC1 = new ConferenciaComanda(0,Ncmda);
+                    ConferenciaComanda CC1 = new ConferenciaComanda(0,nc.Text);
                     CC1.ShowDialog();
                     // The screen closes only when the check dialog is confirmed. Otherwise focus
                     // returns here with the typed number still in the box.
                     if (CC1.DialogResult == DialogResult.OK)
+                    {
+                        Ncmda = nc.Text;
+                        IV = null;
                         Close();
+                    }
                 }
 
             }
@@ -334,7 +335,7 @@ namespace BelviFen
                     }
                     catch
                     {
-
+                        TV = "";
                     }
 
                     // The row counter cc runs across all open tabs, but only rows whose position
@@ -352,9 +353,8 @@ namespace BelviFen
 
                     // Each case picks a screen slot from the running position. The labels in one
                     // case are 18 apart, so the slot is ((cc - 1) mod 18) + 1. Row 20 lands in
-                    // slot 2 and row 37 in slot 1. The labels stop at 162, which is nine full
-                    // pages of 18. A position past that matches no case and only advances cc.
-                    switch (cc)
+                    // slot 2 and row 37 in slot 1.
+                    switch (((cc - 1) % 18) + 1)
                     {
                         case 1:
                         case 19:
@@ -821,10 +821,6 @@ namespace BelviFen
            
         }
 
-        private void Btd_Click(object sender, EventArgs e)
-        {
-            
-       }
 
         
 
@@ -864,282 +860,6 @@ namespace BelviFen
             {
                 Ncmda = LbNC1.Text;
 
-                Close();
-            }
-        }
-
-        /// <summary>
-        /// Slots 2 to 18 repeat the slot 1 handler, each reading its own LbNC box for the lookup,
-        /// the dialog and the returned number.
-        /// </summary>
-        private void cm2_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC2.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC2.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC2.Text;
-                Close();
-            }
-        }
-
-        private void cm3_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC3.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC3.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC3.Text;
-                Close();
-            }
-        }
-
-        private void cm4_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC4.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC4.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC4.Text;
-                Close();
-            }
-        }
-
-        private void cm5_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC5.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC5.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC5.Text;
-                Close();
-            }
-        }
-
-        private void cm6_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC6.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC6.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC6.Text;
-                Close();
-            }
-        }
-
-        private void cm7_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC7.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC7.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC7.Text;
-                Close();
-            }
-        }
-
-        private void cm8_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC8.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC8.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC8.Text;
-                Close();
-            }
-        }
-
-        private void cm9_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC9.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC9.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC9.Text;
-                Close();
-            }
-        }
-
-        private void cm10_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC10.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC10.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC10.Text;
-                Close();
-            }
-        }
-
-        private void cm11_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC11.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC11.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC11.Text;
-                Close();
-            }
-        }
-
-        private void cm12_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC12.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC12.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC12.Text;
-                Close();
-            }
-        }
-
-        private void cm13_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC13.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC13.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC13.Text;
-                Close();
-            }
-        }
-
-        private void cm14_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC14.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC14.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC14.Text;
-                Close();
-            }
-        }
-
-        private void cm15_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC15.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC15.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC15.Text;
-                Close();
-            }
-        }
-
-        private void cm16_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC16.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC16.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC16.Text;
-                Close();
-            }
-        }
-
-        private void cm17_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC17.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC17.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC17.Text;
-                Close();
-            }
-        }
-
-        private void cm18_Click(object sender, EventArgs e)
-        {
-            foreach (DataSet2.PDV_ComandasAbertasRow row in IV)
-            {
-                if (row.nc == Convert.ToInt32(LbNC18.Text)) idd = row.IdVenda;
-            }
-
-            ConferenciaComanda CC = new ConferenciaComanda(idd, LbNC18.Text);
-            CC.ShowDialog();
-            if (CC.DialogResult == DialogResult.OK)
-            {
-                Ncmda = LbNC18.Text;
                 Close();
             }
         }

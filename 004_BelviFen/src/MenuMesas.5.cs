@@ -1,5 +1,3 @@
-using BLL;
-using MelleVio.Controller;
 using Model;
 using Model.DataSet2TableAdapters;
 using BelviFen;

@@ -125,9 +125,9 @@ namespace BelviFen
             // numeric. Clicking the same table twice repaints it here before MesaClick runs.
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            // MesaClick's result replaces this button's own field, so each button carries its
-            // value from one click to the next.
-            CdMs41 = MesaClick(ms41, CdMs41);
+            // MesaClick returns the code kept for the table shown (on tabs 2 and 3 this button
+            // shows 91 or 141), so it is not stored back into this button's page-1 field.
+            MesaClick(ms41, CdMs41);
         }
 
         private void ms42_Click(object sender, EventArgs e)
@@ -142,7 +142,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs42 = MesaClick(ms42, CdMs42);
+            MesaClick(ms42, CdMs42);
         }
 
         private void ms43_Click(object sender, EventArgs e)
@@ -157,7 +157,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs43 = MesaClick(ms43, CdMs43);
+            MesaClick(ms43, CdMs43);
         }
         
         private void ms44_Click(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs44 = MesaClick(ms44, CdMs44);
+            MesaClick(ms44, CdMs44);
         }
 
         private void ms45_Click(object sender, EventArgs e)
@@ -187,7 +187,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs45 = MesaClick(ms45, CdMs45);
+            MesaClick(ms45, CdMs45);
         }
 
         private void ms46_Click(object sender, EventArgs e)
@@ -202,7 +202,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs46 = MesaClick(ms46, CdMs46);
+            MesaClick(ms46, CdMs46);
         }
 
         private void ms47_Click(object sender, EventArgs e)
@@ -217,7 +217,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs47 = MesaClick(ms47, CdMs47);
+            MesaClick(ms47, CdMs47);
         }
 
         private void ms48_Click(object sender, EventArgs e)
@@ -232,7 +232,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs48 = MesaClick(ms48, CdMs48);
+            MesaClick(ms48, CdMs48);
         }
 
         private void ms49_Click(object sender, EventArgs e)
@@ -247,7 +247,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs49 = MesaClick(ms49, CdMs49);
+            MesaClick(ms49, CdMs49);
         }
 
         private void ms50_Click(object sender, EventArgs e)
@@ -262,7 +262,7 @@ namespace BelviFen
 
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
-            CdMs50 = MesaClick(ms50, CdMs50);
+            MesaClick(ms50, CdMs50);
         }
 
         protected override void Dispose(bool disposing)

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Model;
 using Model.DataSet2TableAdapters;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 
 namespace BelviFen {
     public partial class MenuMesas :System.Windows.Forms.Form {

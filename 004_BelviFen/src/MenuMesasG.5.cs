@@ -1,4 +1,3 @@
-using CrystalDecisions.CrystalReports.Engine;
 using System;
 using System.Data;
 using System.Linq;
@@ -6,10 +5,6 @@ using System.Resources;
 using System.Timers;
 using System.Windows.Forms;
 using Model;
-using PDVM209.Fontes;
-using PDVMontarRefeicao;
-using PdvSat;
-using PDVSATMFE.Resources;
 
 
 namespace BelviFen

@@ -93,9 +93,9 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            // MesaClick's result replaces this table's own field. Each handler must pass and store
-            // the field that matches its button, or one table's value would overwrite another's.
-            CdMs41 = MesaClick(ms41, CdMs41);
+            // MesaClick returns the code kept for the table shown (on tabs 2 and 3 this button
+            // shows 91 or 141), so it is not stored back into this button's page-1 field.
+            MesaClick(ms41, CdMs41);
         }
 
         private void ms42_Click(object sender, EventArgs e)
@@ -109,7 +109,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs42 = MesaClick(ms42, CdMs42);
+            MesaClick(ms42, CdMs42);
         }
 
         private void ms43_Click(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs43 = MesaClick(ms43, CdMs43);
+            MesaClick(ms43, CdMs43);
         }
 
         private void ms44_Click(object sender, EventArgs e)
@@ -137,7 +137,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs44 = MesaClick(ms44, CdMs44);
+            MesaClick(ms44, CdMs44);
         }
 
         private void ms45_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs45 = MesaClick(ms45, CdMs45);
+            MesaClick(ms45, CdMs45);
         }
 
         private void ms46_Click(object sender, EventArgs e)
@@ -165,7 +165,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs46 = MesaClick(ms46, CdMs46);
+            MesaClick(ms46, CdMs46);
         }
 
         private void ms47_Click(object sender, EventArgs e)
@@ -179,7 +179,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs47 = MesaClick(ms47, CdMs47);
+            MesaClick(ms47, CdMs47);
         }
 
         private void ms48_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs48 = MesaClick(ms48, CdMs48);
+            MesaClick(ms48, CdMs48);
         }
 
         private void ms49_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs49 = MesaClick(ms49, CdMs49);
+            MesaClick(ms49, CdMs49);
         }
 
         private void ms50_Click(object sender, EventArgs e)
@@ -221,7 +221,7 @@ namespace BelviFen
             if (MesaBase != null)
                 PintaUltimaMesaSelecionada(Convert.ToInt32(MesaBase.Text));
 
-            CdMs50 = MesaClick(ms50, CdMs50);
+            MesaClick(ms50, CdMs50);
         }
 
         protected override void Dispose(bool disposing)

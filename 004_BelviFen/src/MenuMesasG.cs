@@ -1,24 +1,15 @@
 using Model;
 using Model.DataSet2TableAdapters;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TouchscreenKeyboard;
-using BelviFen.Model;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using MelleVio;
-using BelviFen.Properties;
-using BelviFen.Class;
-using BelviFen.Model.ModelStone;
 using MessagingToolkit.QRCode.Codec;
 using System.Security.Policy;
-using BelviFen.Cupom;
-using BelviFen.Model.SmartRestaurantAPI;
-using ACBrFramework.Sat;
-using System.Data.Entity.Infrastructure;
-using Model.ModelAPI;
 using static Model.PDVEFDTableAdapters.SP_BUSCAR_NUMERO_MESATableAdapter;
 
 namespace BelviFen

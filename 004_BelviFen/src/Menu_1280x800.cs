@@ -32,7 +32,7 @@ namespace BelviFen
         public Button Keybottoncifrao;
         public PictureBox Baner;
         public PictureBox ImagemProduto;
-        private Panel panel2;
+        public Panel panel2;
         public TextBox LbTotalVenda;
         public Label LbDesc;
         public Label lbunid;
@@ -202,6 +202,7 @@ namespace BelviFen
         private DataGridViewTextBoxColumn SubTotal;
         private DataGridViewTextBoxColumn id;
         private DataGridViewTextBoxColumn pl;
+        private DataGridViewTextBoxColumn pr;
 
         private IContainer components = null;
 
@@ -554,6 +555,7 @@ namespace BelviFen
             SubTotal = new DataGridViewTextBoxColumn();
             id = new DataGridViewTextBoxColumn();
             pl = new DataGridViewTextBoxColumn();
+            pr = new DataGridViewTextBoxColumn();
             toolTip1 = new ToolTip(components);
             TimerMT = new Timer(components);
             TimerSATCancelamento = new Timer(components);
@@ -1041,7 +1043,7 @@ namespace BelviFen
             LbDesc.Name = "LbDesc";
             LbDesc.Size = new Size(11, 16);
             LbDesc.TabIndex = 1;
-            LbDesc.Text = " ";
+            LbDesc.Text = "0";
             LbDesc.Visible = false;
             // 
             // LbQtidadeCod
@@ -1741,6 +1743,8 @@ namespace BelviFen
             panel1.Controls.Add(BtCalc);
             panel1.Controls.Add(BTMenuOp);
             panel1.Controls.Add(paneltc);
+            panel1.Controls.Add(CaixaLivre);
+            panel1.Controls.Add(DgVenda);
             panel1.Controls.Add(panel2);
             panel1.Controls.Add(LbTotalVenda);
             panel1.Controls.Add(LbMsg);
@@ -2356,8 +2360,6 @@ namespace BelviFen
             // 
             panel2.BackgroundImage = MelleVio.Properties.Resources.Imagem1;
             panel2.BackgroundImageLayout = ImageLayout.Stretch;
-            panel2.Controls.Add(CaixaLivre);
-            panel2.Controls.Add(DgVenda);
             panel2.Location = new Point(7, 44);
             panel2.Name = "panel2";
             panel2.Size = new Size(672, 412);
@@ -2367,7 +2369,7 @@ namespace BelviFen
             // 
             CaixaLivre.BackColor = Color.Transparent;
             CaixaLivre.Image = MelleVio.Properties.Resources.CaixaLivre1;
-            CaixaLivre.Location = new Point(2, 3);
+            CaixaLivre.Location = new Point(9, 47);
             CaixaLivre.Name = "CaixaLivre";
             CaixaLivre.Size = new Size(667, 406);
             CaixaLivre.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -2395,7 +2397,7 @@ namespace BelviFen
             columnHeaderStyle.WrapMode = DataGridViewTriState.True;
             DgVenda.ColumnHeadersDefaultCellStyle = columnHeaderStyle;
             DgVenda.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            DgVenda.Columns.AddRange(new DataGridViewColumn[] { ItemVenda, Cod, Produto, Qtd, Preco, Desconto, SubTotal, id, pl });
+            DgVenda.Columns.AddRange(new DataGridViewColumn[] { ItemVenda, Cod, Produto, Qtd, Preco, Desconto, SubTotal, id, pl, pr });
             defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             defaultCellStyle.BackColor = Color.White;
             defaultCellStyle.Font = new Font("Arial", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -2405,7 +2407,7 @@ namespace BelviFen
             defaultCellStyle.WrapMode = DataGridViewTriState.False;
             DgVenda.DefaultCellStyle = defaultCellStyle;
             DgVenda.EnableHeadersVisualStyles = false;
-            DgVenda.Location = new Point(3, 2);
+            DgVenda.Location = new Point(10, 46);
             DgVenda.MultiSelect = false;
             DgVenda.Name = "DgVenda";
             DgVenda.ReadOnly = true;
@@ -2501,6 +2503,13 @@ namespace BelviFen
             pl.Name = "pl";
             pl.ReadOnly = true;
             pl.Visible = false;
+            // 
+            // pr
+            // 
+            pr.HeaderText = "pr";
+            pr.Name = "pr";
+            pr.ReadOnly = true;
+            pr.Visible = false;
             // 
             // TimerMT
             // 

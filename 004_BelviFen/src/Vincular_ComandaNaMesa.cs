@@ -84,7 +84,8 @@ namespace BelviFen
 
                 Model.DataSet2.PDV_MesaDataTable DT_Mesa = TA_Mesa.GetDataBy1comanda(Convert.ToInt32(NComanda.Text.Trim()));
 
-                if (DT_Mesa.Count > 0)
+                // Only a slip linked to this table can be unlinked here.
+                if (DT_Mesa.Count > 0 && DT_Mesa[0].Mesa == Convert.ToInt32(Mesa.Text))
                 {
                     NumComanda = NComanda.Text.Trim();
                     // The caller reads false here as a request to unlink the slip.
@@ -101,61 +102,51 @@ namespace BelviFen
         private void keyButtonD1_Click(object sender, EventArgs e)
         {
             NComanda.Text += "1";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD2_Click(object sender, EventArgs e)
         {
             NComanda.Text += "2";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD3_Click(object sender, EventArgs e)
         {
             NComanda.Text += "3";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD4_Click(object sender, EventArgs e)
         {
             NComanda.Text += "4";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD5_Click(object sender, EventArgs e)
         {
             NComanda.Text += "5";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD6_Click(object sender, EventArgs e)
         {
             NComanda.Text += "6";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD7_Click(object sender, EventArgs e)
         {
             NComanda.Text += "7";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD8_Click(object sender, EventArgs e)
         {
             NComanda.Text += "8";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD9_Click(object sender, EventArgs e)
         {
             NComanda.Text += "9";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonD0_Click(object sender, EventArgs e)
         {
             NComanda.Text += "0";
-            NumComanda = NComanda.Text.Trim();
         }
 
         private void keyButtonBack_Click(object sender, EventArgs e)
@@ -166,7 +157,6 @@ namespace BelviFen
             // Without this guard, Substring would get a length of -1 on empty text and throw.
             if (NComanda.Text.Length > 0)
                 NComanda.Text = NComanda.Text.Substring(0, NComanda.Text.Length - 1);
-            NumComanda = NComanda.Text.Trim();
         }
         #endregion
     }

@@ -4,7 +4,7 @@
 
 CREATE TABLE [PDV_CONFIGURACAO] (
   [ID] INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  [AliasComanda] VARCHAR(255) NULL,
+  [AliasComanda] VARCHAR(255) NULL DEFAULT 'Comanda',
   [BalBaud] VARCHAR(255) NULL,
   [BalMod] VARCHAR(255) NULL,
   [BalMonitora] TINYINT(1) NULL,
@@ -43,7 +43,7 @@ CREATE TABLE [PDV_CONFIGURACAO] (
   [MostrarVendaOpcional2] TINYINT(1) NULL,
   [MostrarVendaOpcional3] TINYINT(1) NULL,
   [MostrarVendaOpcional4] TINYINT(1) NULL,
-  [NMesas] VARCHAR(255) NULL,
+  [NMesas] VARCHAR(255) NULL DEFAULT '0',
   [NoCaixa] INT NULL,
   [NS] VARCHAR(255) NULL,
   [NS1] VARCHAR(255) NULL,
@@ -824,7 +824,7 @@ CREATE VIEW [PDV_ProdMaisVendido] AS
 -- One row per open tab (its items not yet paid, not cancelled); Aliquota is the customer's id.
 CREATE VIEW [PDV_ComandasAbertas] AS
   SELECT iv.[NComanda] AS [nc], MAX(iv.[IdVenda]) AS [IdVenda], SUM(iv.[TotalBruto]) AS [Total],
-         MAX(iv.[DataVenda]) AS [dt], MIN(iv.[DataVenda]) AS [DTMin], MAX(f.[Nome]) AS [Login],
+         MAX(iv.[DataVenda]) AS [dt], MIN(iv.[DataVenda]) AS [DTMin], COALESCE(MAX(f.[Nome]), '') AS [Login],
          MAX(iv.[TerminalVenda]) AS [TerminalVenda], MAX(iv.[Aliquota]) AS [Aliquota]
   FROM [PDV_ItensVendidos] iv
   LEFT JOIN [PDV_Funcionarios] f ON f.[CDF] = iv.[IdUsuario]

@@ -457,6 +457,16 @@ namespace Model
     /// Process-wide session state: every member is static, so there is one value per running
     /// application. Clearing sale-specific values between sales is left to the callers.
     /// </summary>
+    /// <summary>
+    /// One payment of a sale: payment item, modality id, amount, discount and change.
+    /// </summary>
+    public class PgtosVo
+    {
+        public int Item;
+        public int Mod;
+        public decimal Valor, Desconto, Troco;
+    }
+
     public class ClasseGlobal
     {
         #region Struct
@@ -519,6 +529,24 @@ namespace Model
             public int id;
         }
         #endregion
+
+        /// <summary>
+        /// Module numbers compared with _MODULO: the waiter (basic) module is 0.
+        /// </summary>
+        public static class Modulo
+        {
+            public const int Garcom = 0;
+        }
+
+        /// <summary>
+        /// Position of the chosen customer in _ListaClientes.
+        /// </summary>
+        public static int Index;
+
+        /// <summary>
+        /// The payments of the sale being paid, one entry per modality (set by FinalizaVenda).
+        /// </summary>
+        public static List<PgtosVo> ListaPgto_;
 
         /// <summary>
         /// ErroImpressora, ErroImpressoraP, ErroImpressora_ and ErroImpressora_P are four separate

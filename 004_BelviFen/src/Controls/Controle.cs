@@ -3,6 +3,7 @@ using ACBrFramework.ECF;
 using MelleVio;
 using MessagingToolkit.QRCode.Codec;
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using BelviFen;
 using System;
 using System.Drawing;
@@ -109,7 +110,8 @@ namespace BelviFen.Controls
             // UsaReserva6 selects which menu form is built.
             if (ClasseGlobal._Configuracoes.UsaReserva6)
             {
-                MenuControle_00_1366 MC_ = new MenuControle_00_1366();
+                // TODO(issue 17): the "00" layout's controller MenuControle_00_1366 does not exist yet.
+                MenuControle_1366x768 MC_ = new MenuControle_1366x768();
             }
             else
             {

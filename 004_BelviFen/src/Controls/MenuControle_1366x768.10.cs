@@ -88,12 +88,15 @@ namespace BelviFen.Controls
                     {
                         AlertaDeNaoAutorizado alerta2 = new AlertaDeNaoAutorizado();//não autorizado a cancek
                         alerta2.ShowDialog();
+                        ClasseGlobal._Permissoes = p;
                     }
                 }
             }
             catch { }
-
-            EmCancelamento = false;
+            finally
+            {
+                EmCancelamento = false;
+            }
         }
 
         private void cancelaComanda()

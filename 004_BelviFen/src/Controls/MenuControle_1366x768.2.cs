@@ -57,7 +57,7 @@ namespace BelviFen.Controls
             _menu.btgp1.Click += new EventHandler(btgp1_Click);
             _menu.btgp2.Click += new EventHandler(btgp2_Click);
             _menu.btgp3.Click += new EventHandler(btgp3_Click);
-            _menu.LbQtidadeCod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LbQtidadeCod_KeyDown);
+            _menu.LbQtidadeCod.KeyDown += new System.Windows.Forms.KeyEventHandler(LbQtidadeCod_KeyDown);
             _menu.LbQtidadeCod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LbQtidadeCod_KeyPress);
             _menu.LbQtidadeCod.TextChanged += new EventHandler(LbQtidadeCod_TextChanged);
             _menu.LbQtidadeCod.KeyUp += new KeyEventHandler(LbQtidadeCod_KeyUp);
@@ -518,12 +518,13 @@ namespace BelviFen.Controls
                 e.KeyChar = (char)0x003;
                 return;
             }
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && (_menu.LbMsg.Text.Trim() == "Digite a Comanda!" || _menu.LbMsg.Text.Trim() == "Digite a Mesa!") && (e.KeyChar == '.' || e.KeyChar == ',' || e.KeyChar != ' '))
+            if ((e.KeyChar < 48 || e.KeyChar > 57) && (_menu.LbMsg.Text.Trim() == "Digite a Comanda!" || _menu.LbMsg.Text.Trim() == "Digite a Mesa!") && (e.KeyChar == '.' || e.KeyChar == ','))
             {
                 e.KeyChar = (char)0x003;
                 return;
             }
-            if (e.KeyChar == 8 & e.KeyChar == '.')
+            // Backspace has already removed a character in tratarKeyDown (KeyBottonSeta_Click).
+            if (e.KeyChar == 8 || e.KeyChar == '.')
                 e.KeyChar = (char)0x003;
             // '*' runs the asterisk action and is then rewritten, so it is never inserted into the
             // field.

@@ -217,6 +217,7 @@ namespace BelviFen.Controls
                     return false;
                 }
 
+                _cont.QtdProd = _qtdProd;
                 _cont.CalculaValorLegal();
 
 
@@ -225,7 +226,7 @@ namespace BelviFen.Controls
             {
                 _menu.LbMsg.Clear();
                 _modoPedePreço = false;
-                _menu.DgVenda.CurrentRow.Selected = false;
+                if (_menu.DgVenda.CurrentRow != null) _menu.DgVenda.CurrentRow.Selected = false;
                 return true;
             }
             catch (Exception ex)

@@ -26,7 +26,7 @@ namespace BelviFen.Controls
                 return;
             // When comandas are used outside the LOCAL module, nothing loads until a comanda is
             // shown.
-            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != Mod.LOCAL && string.IsNullOrEmpty(_menu.LbComanda.Text))
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
                 return;
 
             ClasseGlobal._Produto = TA_Produtos.GetDataBycodprod(CdProd, CdProd.ToString()).FirstOrDefault();
@@ -130,7 +130,7 @@ namespace BelviFen.Controls
         private void CarregaProdutoEAN13(string CdProd)
         {
             if (string.IsNullOrEmpty(CdProd)) return;
-            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != Mod.LOCAL && string.IsNullOrEmpty(_menu.LbComanda.Text))
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
                 return;
             // A trimmed code longer than 5 characters is looked up as a barcode with code 0. A
             // shorter one is treated as the internal product code, and Convert.ToInt32 throws if
@@ -581,7 +581,7 @@ namespace BelviFen.Controls
             // This runs before LbMsg is reset below, while the prompt text is still in place.
             VerificaSeValorDescontoMenorQuePreco();
 
-            _menu.LbMsg.Text = "Insira Um Produto!";
+            _menu.LbMsg.Text = "Insira um Produto!";
             _menu.LbQtd.Text = _menu.LbQtidadeCod.Text;
             decimal TotaItem = Convert.ToDecimal(_menu.LbQtd.Text);
             TotaItem *= ClasseGlobal.Venda_;

@@ -132,7 +132,7 @@ namespace BelviFen.Controls
                         //Tratamento Acima de 99999
                         if (!string.IsNullOrEmpty(_menu.LbQtidadeCod.Text) && Convert.ToDecimal(_menu.LbQtidadeCod.Text) > 99999)
                         {
-                            if (_menu.LbMsg.Text.ToUpper().EndsWith("quantidade!"))
+                            if (_menu.LbMsg.Text.ToUpper().EndsWith("QUANTIDADE!"))
                             {
                                 MessageBox.Show("Valor Invalido !!! " + _menu.LbQtidadeCod.Text, "Alerta");
                                 _menu.LbQtidadeCod.Text = "";
@@ -173,7 +173,7 @@ namespace BelviFen.Controls
                                 _menu.LbSubTotItem.Text = ((Math.Round(Convert.ToDecimal(_menu.LbQtidadeCod.Text) * 100) / 100).ToString("f2"));
                                 var bala = (Convert.ToDecimal(_menu.LbQtidadeCod.Text) / Model.ClasseGlobal.Venda_);
                                 _menu.LbQtd.Text = decimal.Round(bala, 3).ToString();
-                                _menu.LbMsg.Text = "Insira Um Produto!";
+                                _menu.LbMsg.Text = "Insira um Produto!";
 
                                 _menu.LbQtidadeCod.Focus();
                                 _menu.LbQtidadeCod.Text = "";

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Model;
 using Model.DataSet2TableAdapters;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 
 namespace BelviFen.Controls
 {

@@ -389,8 +389,7 @@ namespace BelviFen.Controls
                         {
                             continue;
                         }
-                        // Unlike CarregaComanda, the global product is not reloaded for each row
-                        // here.
+                        Model.ClasseGlobal._Produto = TA_Pr.GetDataByidprod(itensRow.IdProduto).FirstOrDefault();
                         _qtdProd = itensRow.QtdVendida;
                         if (!InserirItemVendido(itensRow.Cancelado, true, false, itensRow)) return;
                         if (itensRow.Cancelado) _menu.DgVenda.Rows[_menu.DgVenda.Rows.Count - 1].DefaultCellStyle.Font = new Font(_menu.Font, FontStyle.Strikeout);

@@ -524,6 +524,7 @@ namespace BelviFen.Controls
                     // When the rows gave no approximate tax, it becomes total paid × ImpostoLegal,
                     // e.g. 100.00 × 0,08 = 8.00. This path sets no default rate, so an empty
                     // setting leaves it at 0.
+                    if (_valorLegal == 0) _valorLegal = _cont.ValorLegal;
                     if (_valorLegal == 0 && !string.IsNullOrEmpty(ClasseGlobal._Configuracoes.ImpostoLegal))
                         _valorLegal = _totalPgnaEcf * Convert.ToDecimal(ClasseGlobal._Configuracoes.ImpostoLegal);
                     acbrECF.InfoRodapeCupom.Imposto.ValorAproximado = _valorLegal;
@@ -593,6 +594,7 @@ namespace BelviFen.Controls
             _menu.BtFalha.Visible = false;
             TA_ComUso.DeleteQueryterm(ClasseGlobal._Configuracoes.COMPUTADOR);
             _totalVenda = 0m;
+            _cont.ValorLegal = 0;
             _menu.LbTotalVenda.Text = 0.ToString("c2");
             _menu.LbQtidadeCod.Text = "";
             _menu.LbQtidadeCod.Focus();

@@ -52,8 +52,8 @@ namespace MelleVio
         private readonly EntregaTableAdapter _taEntrega = new EntregaTableAdapter();
         private AlertaRetornoSAT SAT = null;
         /// <summary>
-        /// Orders shown in DG. It is refetched only while the "Tds" option is checked, so the other
-        /// options redraw the last fetched list.
+        /// Orders shown in DG: those of the date range, all of them with "Tds" checked, otherwise
+        /// only those in the status the checked option names.
         /// </summary>
         public List<PDV_VendaRow> IVDellivery = null;
         /// <summary>
@@ -146,7 +146,9 @@ namespace MelleVio
         {
             try
             {
-                if (rbtd.Checked) IVDellivery = _taVenda.GetDataByDelivery(dt.Value.ToString("dd/MM/yyyy"), dtf.Value.ToString("dd/MM/yyyy")).ToList();
+                // Finalizados: 4; Entrega: out for delivery, paid or not (2, 3); Produção: not yet sent out (0, 1).
+                var filtro = rbf.Checked ? new[] { "4" } : rbe.Checked ? new[] { "2", "3" } : new[] { "0", "1" };
+                IVDellivery = _taVenda.GetDataByDelivery(dt.Value.ToString("dd/MM/yyyy"), dtf.Value.ToString("dd/MM/yyyy")).Where(v => rbtd.Checked || filtro.Contains(v.StatusDelivery)).ToList();
                 DG.Rows.Clear();
                 var j = 0;
                 var k = 0;
@@ -471,7 +473,8 @@ namespace MelleVio
             }
         }
         /// <summary>
-        /// Shows _ListaClientes[_ind], or clears the fields when the list is null. The arrows are
+        /// Shows _ListaClientes[_ind] (ClasseGlobal.Index follows it, so the caller takes the same
+        /// customer), or clears the fields when the list is null. The arrows are
         /// shown only when there is a previous or next match.
         /// </summary>
         private void CarregaCliente()
@@ -494,6 +497,7 @@ namespace MelleVio
                 return;
             }
 
+            ClasseGlobal.Index = _ind;
             CBNome.Text = ClasseGlobal._ListaClientes[_ind].Nome;
             txtCEP.Text = ClasseGlobal._ListaClientes[_ind].Cep;
             txtLogradouro.Text = ClasseGlobal._ListaClientes[_ind].Rua;
@@ -777,6 +781,7 @@ namespace MelleVio
             PgtoDIN.Text = "";
             HoraEnt.Text = "";
             DgVenda.Rows.Clear();
+            _ind = 0;
             ClasseGlobal._ListaClientes = null;
             ClasseGlobal._NComanda = 0;
             btped.Enabled = false;
@@ -922,8 +927,9 @@ namespace MelleVio
                 {
                     if (row.Cancelado)
                         continue;
-                    // A negative quantity puts the sold amount back into stock.
-                    FUNCOES.AtualizaEstoque(row.IdProduto, row.QtdVendida * -1, (int)IDV, 2, "Excluido - PDV Delivery Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario.ToString());
+                    // A negative quantity puts the sold amount back into stock, under the product's
+                    // code (the item holds the product's id).
+                    FUNCOES.AtualizaEstoque(_taProd.GetDataByidprod(row.IdProduto).First().CodProduto, row.QtdVendida * -1, (int)IDV, 2, "Excluido - PDV Delivery Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario.ToString());
                 }
                 _taVenda.UpdateQueryDelete(".Venda Cancelada em Delivery dia " + DateTime.Now.ToString() + " por " + ClasseGlobal.IdUsuario.ToString() +
                                           " Valor " + lrt.Sum(x => x.TotalBruto).ToString() + " COMP:" + ClasseGlobal._Configuracoes.COMPUTADOR, IDV);
@@ -1076,9 +1082,8 @@ namespace MelleVio
             ClasseGlobal._IdCliente = ClasseGlobal._ListaClientes[_ind].idCliente;
             var fv = new BelviFen.FinalizaVenda((int)IDV, Tot.Text, true, false, false, "", true, Lista,0);
             fv.ShowDialog();
-            // A modality of 0 means the payment dialog closed without paying, and nothing further
-            // happens.
-            if (fv.ModalidadePgto == 0)
+            // The payment dialog closed without paying: nothing further happens.
+            if (fv.DialogResult != DialogResult.OK)
                 return;
             CarregaPedido();
             FinalizaSeCuponNaoFiscal(fv.ModalidadePgto, Convert.ToDecimal(Tot.Text.ToString()));
@@ -1307,8 +1312,8 @@ namespace MelleVio
                         decimal pfe = 0;
                         foreach (Model.DataSet2.ValAproxTribRow vatRow in lts)
                         {
-                            if (!string.IsNullOrEmpty(vatRow.VAproxTributo)) pfe = pfe + Convert.ToDecimal(vatRow.VAproxTributo);
-                            if (!string.IsNullOrEmpty(vatRow.VAproxTributoEst)) pff = pff + Convert.ToDecimal(vatRow.VAproxTributoEst);
+                            if (!string.IsNullOrEmpty(vatRow.VAproxTributo)) pff = pff + Convert.ToDecimal(vatRow.VAproxTributo);
+                            if (!string.IsNullOrEmpty(vatRow.VAproxTributoEst)) pfe = pfe + Convert.ToDecimal(vatRow.VAproxTributoEst);
                         }
                         _satObsContribuinte = _satObsContribuinte + "OBSERVACOES DO CONTRIBUINTE \n\n";
                         var pec = Convert.ToDouble(ClasseGlobal._Configuracoes.ImpostoLegal);
@@ -1344,10 +1349,42 @@ namespace MelleVio
             {
                 MessageBox.Show("Falha ao escrever na variavel SATCodBarra", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+            try
+            {
+                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL")
+                {
+                    var fCPF = new CPFCliente(modalidade);
+                    fCPF.ShowDialog();
+                    FUNCOES.GerarArquivoXml(objSAT);
+                    // A fiscal sale is authorised through the SAT dialog, which returns the key
+                    // and QR code. A non-fiscal sale prints the delivery slip instead.
+                    if (ClasseGlobal.CupomFiscal_)
+                    {
+                        SAT = new AlertaRetornoSAT(ClasseGlobal._IdVenda);
+                        SAT.ShowDialog();
+                        _satBarraCodConsulta = SAT.ChaveConsulta;
+                        _satqrCod = SAT.QrCod;
+                    }
+                    else
+                    {
+                        MontarCupomOrcamentoCupom("1");
+                    }
+                    // Without a key the sale falls back to non-fiscal. This changes the shared
+                    // flag, so later printing here is skipped.
+                    if (string.IsNullOrEmpty(_satBarraCodConsulta))
+                    {
+                        ClasseGlobal.CupomFiscal_ = false;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Falha ao gerar Arquivo e enviar ao sat", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             _satCabecario2 = _satCabecario2 + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
             _satCabDetalhe = _satCabDetalhe + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
             // The non-fiscal header is used unless the sale is fiscal on a type other than "NF"
-            // and a consultation key is already present.
+            // and SAT, just above, returned this sale's consultation key.
             if (!(ClasseGlobal._Configuracoes.TIPO_SISTEMA != "NF" && ClasseGlobal.CupomFiscal_) || string.IsNullOrEmpty(_satBarraCodConsulta))
             {
                 _satCabecario2 = _satCabecario2 + CEvImp.GetstrCentralizada("CUPOM NAO FISCAL \n");
@@ -1429,38 +1466,6 @@ namespace MelleVio
             }
             try
             {
-                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL")
-                {
-                    var fCPF = new CPFCliente(modalidade);
-                    fCPF.ShowDialog();
-                    FUNCOES.GerarArquivoXml(objSAT);
-                    // A fiscal sale is authorised through the SAT dialog, which returns the key
-                    // and QR code. A non-fiscal sale prints the delivery slip instead.
-                    if (ClasseGlobal.CupomFiscal_)
-                    {
-                        SAT = new AlertaRetornoSAT(ClasseGlobal._IdVenda);
-                        SAT.ShowDialog();
-                        _satBarraCodConsulta = SAT.ChaveConsulta;
-                        _satqrCod = SAT.QrCod;
-                    }
-                    else
-                    {
-                        MontarCupomOrcamentoCupom("1");
-                    }
-                    // Without a key the sale falls back to non-fiscal. This changes the shared
-                    // flag, so later printing here is skipped.
-                    if (string.IsNullOrEmpty(_satBarraCodConsulta))
-                    {
-                        ClasseGlobal.CupomFiscal_ = false;
-                    }
-                }
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("Falha ao gerar Arquivo e enviar ao sat", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-            try
-            {
                 // The receipt file is written and printed only for fiscal sales that have item
                 // lines.
                 if (ClasseGlobal.CupomFiscal_)
@@ -1485,6 +1490,7 @@ namespace MelleVio
             _satObsContribuinte = "";
             _satCodBarra = "";
             _satqrCod = "";
+            _satBarraCodConsulta = "";
             System.Threading.Thread.Sleep(1000);
         }
 
@@ -1946,6 +1952,7 @@ namespace MelleVio
             this.btpagar.TabIndex = 14;
             this.btpagar.TextAlign = ContentAlignment.BottomCenter;
             this.btpagar.UseVisualStyleBackColor = false;
+            this.btpagar.Click += new EventHandler(this.btpagar_Click);
             // 
             // button2
             // 
@@ -1965,6 +1972,7 @@ namespace MelleVio
             this.button2.TabIndex = 14;
             this.button2.TextAlign = ContentAlignment.BottomCenter;
             this.button2.UseVisualStyleBackColor = false;
+            this.button2.Click += new EventHandler(this.button2_Click_1);
             // 
             // BtCondFinalizado
             // 
@@ -2346,6 +2354,7 @@ namespace MelleVio
             this.btnSalvar.TabIndex = 67;
             this.btnSalvar.TextAlign = ContentAlignment.MiddleLeft;
             this.btnSalvar.UseVisualStyleBackColor = false;
+            this.btnSalvar.Click += new EventHandler(this.btnSalvar_Click_1);
             // 
             // label24
             // 
@@ -2422,6 +2431,7 @@ namespace MelleVio
             this.dtf.Name = "dtf";
             this.dtf.Size = new Size(82, 20);
             this.dtf.TabIndex = 52;
+            this.dtf.CloseUp += new EventHandler(this.dtf_CloseUp);
             // 
             // panel1
             // 
@@ -2448,6 +2458,7 @@ namespace MelleVio
             this.rbtd.TabStop = true;
             this.rbtd.Text = "Tds";
             this.rbtd.UseVisualStyleBackColor = true;
+            this.rbtd.Click += new EventHandler(this.radioButton1_Click);
             // 
             // rbf
             // 
@@ -2459,6 +2470,7 @@ namespace MelleVio
             this.rbf.TabIndex = 48;
             this.rbf.Text = "Finalizados";
             this.rbf.UseVisualStyleBackColor = true;
+            this.rbf.Click += new EventHandler(this.ckfin_Click);
             // 
             // rbe
             // 
@@ -2470,6 +2482,7 @@ namespace MelleVio
             this.rbe.TabIndex = 47;
             this.rbe.Text = "Entrega";
             this.rbe.UseVisualStyleBackColor = true;
+            this.rbe.Click += new EventHandler(this.ckEnt_Click);
             // 
             // rbp
             // 
@@ -2481,6 +2494,7 @@ namespace MelleVio
             this.rbp.TabIndex = 46;
             this.rbp.Text = "Produção";
             this.rbp.UseVisualStyleBackColor = true;
+            this.rbp.Click += new EventHandler(this.ckProd_Click);
             // 
             // dt
             // 
@@ -2490,6 +2504,7 @@ namespace MelleVio
             this.dt.Name = "dt";
             this.dt.Size = new Size(82, 20);
             this.dt.TabIndex = 51;
+            this.dt.CloseUp += new EventHandler(this.dt_CloseUp);
             // 
             // BTEntrega
             // 
@@ -2511,6 +2526,7 @@ namespace MelleVio
             this.BTEntrega.Text = " ";
             this.BTEntrega.TextAlign = ContentAlignment.BottomCenter;
             this.BTEntrega.UseVisualStyleBackColor = false;
+            this.BTEntrega.Click += new EventHandler(this.BTEntrega_Click);
             // 
             // BtCondCancela
             // 
@@ -2532,6 +2548,7 @@ namespace MelleVio
             this.BtCondCancela.Text = " ";
             this.BtCondCancela.TextAlign = ContentAlignment.BottomCenter;
             this.BtCondCancela.UseVisualStyleBackColor = false;
+            this.BtCondCancela.Click += new EventHandler(this.BtCondCancela_Click);
             // 
             // DG
             // 
@@ -2594,6 +2611,7 @@ namespace MelleVio
             this.DG.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.DG.Size = new Size(760, 473);
             this.DG.TabIndex = 4;
+            this.DG.Click += new EventHandler(this.DG_Click);
             // 
             // IDVenda
             // 
@@ -2729,6 +2747,7 @@ namespace MelleVio
             this.btped.Text = " ";
             this.btped.TextAlign = ContentAlignment.BottomCenter;
             this.btped.UseVisualStyleBackColor = false;
+            this.btped.Click += new EventHandler(this.btped_Click);
             // 
             // panel2
             // 
@@ -2765,6 +2784,7 @@ namespace MelleVio
             this.NV.Text = "limpar";
             this.NV.TextAlign = ContentAlignment.BottomCenter;
             this.NV.UseVisualStyleBackColor = false;
+            this.NV.Click += new EventHandler(this.NV_Click);
             // 
             // pictureBox1
             // 
@@ -2821,6 +2841,7 @@ namespace MelleVio
             this.Proc.Text = "Proc(F9)";
             this.Proc.TextAlign = ContentAlignment.BottomCenter;
             this.Proc.UseVisualStyleBackColor = false;
+            this.Proc.Click += new EventHandler(this.Proc_Click);
             // 
             // button4
             // 
@@ -2886,6 +2907,7 @@ namespace MelleVio
             this.btAvancar.TextImageRelation = TextImageRelation.ImageAboveText;
             this.btAvancar.UseVisualStyleBackColor = false;
             this.btAvancar.Visible = false;
+            this.btAvancar.Click += new EventHandler(this.btAvancar_Click);
             // 
             // BtVoltar
             // 
@@ -2905,6 +2927,7 @@ namespace MelleVio
             this.BtVoltar.TextImageRelation = TextImageRelation.ImageAboveText;
             this.BtVoltar.UseVisualStyleBackColor = false;
             this.BtVoltar.Visible = false;
+            this.BtVoltar.Click += new EventHandler(this.BtVoltar_Click);
             // 
             // txtPontodeReferencia
             // 
@@ -3055,6 +3078,7 @@ namespace MelleVio
             this.TxtTel.Size = new Size(127, 26);
             this.TxtTel.TabIndex = 0;
             this.TxtTel.TextAlign = HorizontalAlignment.Center;
+            this.TxtTel.Leave += new EventHandler(this.TxtTel_Leave);
             // 
             // button1
             // 
@@ -3075,6 +3099,7 @@ namespace MelleVio
             this.button1.TextAlign = ContentAlignment.BottomCenter;
             this.button1.TextImageRelation = TextImageRelation.ImageAboveText;
             this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new EventHandler(this.button1_Click);
             // 
             // Menu_Delivery
             // 
@@ -3091,7 +3116,9 @@ namespace MelleVio
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Menu_Delivery";
             this.TopMost = true;
-            this.WindowState = FormWindowState.Minimized;
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += new EventHandler(this.MenuDelivery_Load);
+            this.Shown += new EventHandler(this.MenuDelivery_Shown);
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
             ((ISupportInitialize)(this.DgVenda)).EndInit();

@@ -164,6 +164,8 @@ namespace Model.DataSet2TableAdapters
         public virtual int UpdateQueryZeraIdVendaPorNComanda(int NComanda, int IdVenda) { return Execute("UPDATE [PDV_ItensVendidos] SET [IdVenda] = 0 WHERE [NComanda] = @p0 AND [IdVenda] = @p1", NComanda, IdVenda); }
         public virtual int UpdateQueryporidiv(long IdVenda, DateTime? DataVenda, long Id) { return Execute("UPDATE [PDV_ItensVendidos] SET [IdVenda] = @p0, [DataVenda] = @p1 WHERE [Id] = @p2", IdVenda, DataVenda, Id); }
         public virtual int UpdateQueryIVPago(long IdVenda) { return Execute("UPDATE [PDV_ItensVendidos] SET [Pago] = 1 WHERE [IdVenda] = @p0", IdVenda); }
+        // A sale reopened (UltimasVendas): its items are open again under their tab.
+        public virtual int UpdateQueryReabreVenda(long IdVenda) { return Execute("UPDATE [PDV_ItensVendidos] SET [IdVenda] = 0, [Pago] = 0 WHERE [IdVenda] = @p0", IdVenda); }
         // Items written without a cost price (the micro-terminals') get 0, so the sale's cost and profit add up.
         public virtual int UpdateQueryPC() { return Execute("UPDATE [PDV_ItensVendidos] SET [PrecoCusto] = 0 WHERE [PrecoCusto] IS NULL"); }
         public virtual int UpdateQueryTrocadeNumComanda(int? NComanda, int? NComandaAnterior) { return Execute("UPDATE [PDV_ItensVendidos] SET [NComanda] = @p0 WHERE [NComanda] = @p1 AND " + Open, NComanda, NComandaAnterior); }
@@ -177,6 +179,8 @@ namespace Model.DataSet2TableAdapters
         // The dates come as text (dd/MM/yyyy); the second one is included whole.
         public virtual DataSet2.PDV_VendaDataTable GetDataByDelivery(string DataInicial, string DataFinal) { return Fill(new DataSet2.PDV_VendaDataTable(), "SELECT * FROM [PDV_Venda] WHERE [IsDelivery] = 1 AND [Data] >= @p0 AND [Data] < @p1 ORDER BY [id]", DiaDoTexto(DataInicial), DiaDoTexto(DataFinal).AddDays(1)); }
         public virtual object ScalarQuery() { return Scalar("SELECT MAX([id]) FROM [PDV_Venda]"); }
+        // The sales since the given moment that are not cancelled, the last first (UltimasVendas).
+        public virtual DataSet2.PDV_VendaDataTable GetDataByUltimas(DateTime Data) { return Fill(new DataSet2.PDV_VendaDataTable(), "SELECT * FROM [PDV_Venda] WHERE [Cancelado] = 0 AND [Data] >= @p0 ORDER BY [id] DESC", Data); }
         public virtual int InsertQuery(int IdCliente, int? ID_ECF_DAV, int? ID_ECF_PRE_VENDA_CABECALHO, int? IdAberturaCaixa, DateTime Data, bool Cancelado, int? COO, int? CCF, decimal? VALOR_VENDA, decimal? TAXA_DESCONTO, decimal? DESCONTO, decimal? TAXA_ACRESCIMO, decimal? ACRESCIMO, decimal? VALOR_FINAL, decimal? VALOR_RECEBIDO, decimal? TROCO, decimal? TOTAL_PRODUTOS, decimal? BASE_ICMS, decimal? ICMS, decimal? ICMS_OUTRAS, decimal? ISSQN, decimal? PIS, decimal? COFINS, decimal? ACRESCIMO_ITENS, decimal? DESCONTO_ITENS, string STATUS_VENDA, string NOME_CLIENTE, string CPF_CNPJ_CLIENTE, bool? IsDelivery, int? IndexEnd)
         {
             return Execute("INSERT INTO [PDV_Venda] ([IdCliente], [ID_ECF_DAV], [ID_ECF_PRE_VENDA_CABECALHO], [IdAberturaCaixa], [Data], [Cancelado], [COO], [CCF], [VALOR_VENDA], [TAXA_DESCONTO], [DESCONTO], [TAXA_ACRESCIMO], [ACRESCIMO], [VALOR_FINAL], [VALOR_RECEBIDO], [TROCO], " +
@@ -223,6 +227,7 @@ namespace Model.DataSet2TableAdapters
         public virtual DataSet2.PDV_MesaDataTable GetDataBy1comanda(int Comanda) { return Fill(new DataSet2.PDV_MesaDataTable(), "SELECT * FROM [PDV_Mesa] WHERE [Comanda] = @p0", Comanda); }
         public virtual int InsertQuery(int? Mesa, string Data, string Comanda, bool? Juntada) { return Execute("INSERT INTO [PDV_Mesa] ([Mesa], [Data], [Comanda], [Juntada]) VALUES (@p0, @p1, @p2, @p3)", Mesa, Data, Comanda, Juntada); }
         public virtual int DeleteQuery1(int? Comanda) { return Execute("DELETE FROM [PDV_Mesa] WHERE [Comanda] = @p0", Comanda); }
+        public virtual int UpdateQueryTrocaMesa(int Mesa, int MesaAnterior) { return Execute("UPDATE [PDV_Mesa] SET [Mesa] = @p0 WHERE [Mesa] = @p1", Mesa, MesaAnterior); }
     }
 
     public partial class PDV_ComandaEmUsoTableAdapter : TableAdapterBase
@@ -248,6 +253,8 @@ namespace Model.DataSet2TableAdapters
     public partial class PDV_ListaClientesTelTableAdapter : TableAdapterBase
     {
         public virtual DataSet2.PDV_ListaClientesTelDataTable GetDataByIdCli(int? idCliente) { return Fill(new DataSet2.PDV_ListaClientesTelDataTable(), "SELECT * FROM [PDV_ListaClientesTel] WHERE [idCliente] = @p0", idCliente); }
+        // The customers whose name, nickname or phone holds Busca (BuscaCliente).
+        public virtual DataSet2.PDV_ListaClientesTelDataTable GetDataByNomeTel(string Busca) { return Fill(new DataSet2.PDV_ListaClientesTelDataTable(), "SELECT * FROM [PDV_ListaClientesTel] WHERE [Nome] LIKE @p0 OR [Apelido] LIKE @p0 OR [Telefone] LIKE @p0 OR [Celular] LIKE @p0 ORDER BY [Nome]", "%" + Busca + "%"); }
         public virtual DataSet2.PDV_ListaClientesTelDataTable GetDataByTelefone(string Telefone, string Celular) { return Fill(new DataSet2.PDV_ListaClientesTelDataTable(), "SELECT * FROM [PDV_ListaClientesTel] WHERE [Telefone] = @p0 OR [Celular] = @p1", Telefone, Celular); }
     }
 
@@ -518,6 +525,8 @@ namespace Model.DataSet2TableAdapters
     {
         public virtual DataSet2.PDV_MesasReservadasDataTable GetData() { return Fill(new DataSet2.PDV_MesasReservadasDataTable(), "SELECT * FROM [PDV_MesasReservadas]"); }
         public virtual DataSet2.PDV_MesasReservadasDataTable GetDataBymesa(int Mesa) { return Fill(new DataSet2.PDV_MesasReservadasDataTable(), "SELECT * FROM [PDV_MesasReservadas] WHERE [Mesa] = @p0", Mesa); }
+        public virtual int InsertQuery(string Mesa, string Reserva) { return Execute("INSERT INTO [PDV_MesasReservadas] ([Mesa], [Reserva]) VALUES (@p0, @p1)", Mesa, Reserva); }
+        public virtual int DeleteQuery(int Mesa) { return Execute("DELETE FROM [PDV_MesasReservadas] WHERE [Mesa] = @p0", Mesa); }
     }
 
     public partial class BlackListProdTableAdapter : TableAdapterBase
@@ -563,6 +572,8 @@ namespace Model.DataSet2TableAdapters
     public partial class EntregaTableAdapter : TableAdapterBase
     {
         public virtual DataSet2.EntregaDataTable GetDataBy2(int id) { return Fill(new DataSet2.EntregaDataTable(), "SELECT * FROM [Entrega] WHERE [id] = @p0", id); }
+        public virtual int InsertQuery(string Entregador, DateTime DataHoraSaida) { return Execute("INSERT INTO [Entrega] ([Entregador], [DataHoraSaida]) VALUES (@p0, @p1)", Entregador, DataHoraSaida); }
+        public virtual object ScalarQuery() { return Scalar("SELECT MAX([id]) FROM [Entrega]"); }
     }
 
     public partial class ListaProdutoTableAdapter : TableAdapterBase
@@ -608,6 +619,7 @@ namespace Model.DataSet2TableAdapters
     public partial class VendasDasEntregasTableAdapter : TableAdapterBase
     {
         public virtual DataSet2.VendasDasEntregasDataTable GetDataBy11(int IdVenda) { return Fill(new DataSet2.VendasDasEntregasDataTable(), "SELECT * FROM [VendasDasEntregas] WHERE [IdVenda] = @p0", IdVenda); }
+        public virtual int InsertQuery(int ident, int IdVenda) { return Execute("INSERT INTO [VendasDasEntregas] ([ident], [IdVenda]) VALUES (@p0, @p1)", ident, IdVenda); }
     }
 }
 
