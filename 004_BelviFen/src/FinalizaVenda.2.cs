@@ -3,17 +3,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Model;
-using Model.DataSet1TableAdapters;
 using Model.DataSet2TableAdapters;
-using Model.DataSetTableAdapters;
 using System.Net.Http;
-using ACBrFramework.NFSe;
-using Model.lib;
 using ACBrFramework;
 using System.Linq;
 using System.Collections.Generic;
-using BelviFen.Classes_Diversas;
-using BelviFen.MesaEntregaConsumo;
 
 namespace BelviFen
 {
@@ -671,9 +665,8 @@ namespace BelviFen
                     if (ClasseGlobal._IdVenda > 0)
                     {
                         // The flag is true only when more than 0,05 is still missing, so a
-                        // remainder up to five cents counts like a settled sale here. "0,05" is
-                        // parsed with the current culture.
-                        UpgPg = TA_Venda.UpdateQueryPg(D_Falta - Convert.ToDecimal("0,05") > 0, ClasseGlobal._IdVenda);
+                        // remainder up to five cents counts like a settled sale here.
+                        UpgPg = TA_Venda.UpdateQueryPg(D_Falta - 0.05m > 0, ClasseGlobal._IdVenda);
                         UpIVPago = TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
                     }
 
@@ -1001,7 +994,7 @@ namespace BelviFen
 
                             if (ClasseGlobal._IdVenda > 0)
                             {
-                                TA_Venda.UpdateQueryPg(D_Falta - Convert.ToDecimal("0,05") > 0, ClasseGlobal._IdVenda);
+                                TA_Venda.UpdateQueryPg(D_Falta - 0.05m > 0, ClasseGlobal._IdVenda);
                                 TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
                             }
 

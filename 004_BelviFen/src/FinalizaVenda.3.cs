@@ -13,8 +13,6 @@ using Keyboard;
 using MessagingToolkit.QRCode.Codec;
 using Model;
 using BelviFen.Controls;
-using TouchscreenKeyboard;
-using Valor = BelviFen.Controls.Valor;
 namespace BelviFen
 {
     /// <summary>
@@ -237,11 +235,11 @@ namespace BelviFen
                             break;
                         case 4:
                             x = 1;
-                            // Each instalment gets an equal unrounded share: D_Falta 100 with NP 3
-                            // gives 33.3333… per row. An NP of zero throws here, and the catch
+                            // Each instalment chosen gets an equal unrounded share: D_Falta 100 with
+                            // NPCrediario 3 gives 33.3333… per row. Zero throws here, and the catch
                             // below returns false.
-                            decimal D_PagoA = D_Falta / NP;
-                            for (int i = 0; i < NP; i++)
+                            decimal D_PagoA = D_Falta / NPCrediario;
+                            for (int i = 0; i < NPCrediario; i++)
                             {
                                 resultado = TA_Pagto.InsertQuery(ClasseGlobal._IdVenda, 4, FormaPgto, ClasseGlobal._IdCliente, DateTime.Now.Date, DtVencimento.ToString(), D_PagoA, true, "",
                                                       Condicaopgto, x, ClasseGlobal._IdAberturaDoCaixa, idcrediario.ToString());
@@ -277,30 +275,15 @@ namespace BelviFen
             frm = mod.NomeModalidade;
             if (LFP.Count > 0)
             {
-                var formas = LFP.Where(x => x.Item == p).ToList();
+                // A repeated mode and condition adds to its entry; only a new one is appended.
+                var formas = LFP.Where(x => x.Item == p && x.Cond == Condicaopgto).ToList();
                 foreach (FPgtoVo fpa in formas)
+                    fpa.Valor += D_Pg;
+                if (formas.Count == 0)
                 {
-                    if (fpa.Cond == Condicaopgto)
-                        fpa.Valor += D_Pg;
+                    FP = new FPgtoVo() { Item = p, Cond = Condicaopgto, Valor = D_Pg, Descricao = frm };
+                    LFP.Add(FP);
                 }
-                if (ClasseGlobal.ListaPgto_?.Count > 0)
-                {
-                    var pely = ClasseGlobal.ListaPgto_.Where(x => x.Item == p).ToList();
-                    foreach (PgtosVo pg1 in pely)
-                    {
-                        if (pg1.Mod != mod.ID)
-                        {
-                            continue;
-                        }
-                        else
-                        {
-                            pg1.Valor += D_Pg;
-                            pg1.Troco = D_Troco;
-                        }
-                    }
-                }
-                FP = new FPgtoVo() { Item = p, Cond = Condicaopgto, Valor = D_Pg, Descricao = frm };
-                LFP.Add(FP);
 
                 if (ClasseGlobal.ListaPgto_?.Count > 0)
                 {

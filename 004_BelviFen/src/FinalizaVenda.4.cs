@@ -1,5 +1,5 @@
-using CrystalDecisions.Shared;
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -528,7 +528,7 @@ namespace BelviFen
             // FPgBandeira follows the number of the condition button pressed, from 2 to 6.
             FPgBandeira = 2;
             btCondPgto2.BackgroundImage = MelleVio.Properties.Resources.PadraoOn;
-            if (DT_GPCondPgto.Count > 0) btCondPgto2.Text = DT_GPCondPgto[1].descricao.Trim(); 
+            if (DT_GPCondPgto.Count > 1) btCondPgto2.Text = DT_GPCondPgto[1].descricao.Trim(); 
         }
 
         private void btCD2_Click(object sender, EventArgs e)
@@ -538,7 +538,7 @@ namespace BelviFen
             Condicaopgto = id_CondPgtoG3;
             FPgBandeira = 3;
             btCondPgto3.BackgroundImage = MelleVio.Properties.Resources.PadraoOn;
-            if (DT_GPCondPgto.Count > 1) btCondPgto3.Text = DT_GPCondPgto[2].descricao.Trim(); 
+            if (DT_GPCondPgto.Count > 2) btCondPgto3.Text = DT_GPCondPgto[2].descricao.Trim(); 
 
         }
 
@@ -549,7 +549,7 @@ namespace BelviFen
             Condicaopgto = id_CondPgtoG4;
             FPgBandeira = 4;
             btCondPgto4.BackgroundImage = MelleVio.Properties.Resources.PadraoOn;
-            if (DT_GPCondPgto.Count > 2)
+            if (DT_GPCondPgto.Count > 3)
                 btCondPgto4.Text = DT_GPCondPgto[3].descricao.Trim(); 
         }
 
@@ -560,7 +560,7 @@ namespace BelviFen
             Condicaopgto = id_CondPgtoG5;
             FPgBandeira = 5;
             btCondPgto5.BackgroundImage = MelleVio.Properties.Resources.PadraoOn;
-            if (DT_GPCondPgto.Count > 3)
+            if (DT_GPCondPgto.Count > 4)
                 btCondPgto5.Text = DT_GPCondPgto[4].descricao.Trim();
 
         }
@@ -613,7 +613,7 @@ namespace BelviFen
                 sucesso = UpdateItensVendidos();
 
                 if (sucesso == 1)
-                    sucesso += TA_Venda.UpdateQueryPg(((D_Falta) - Convert.ToDecimal("0,05") > 0), ClasseGlobal._IdVenda);
+                    sucesso += TA_Venda.UpdateQueryPg(((D_Falta) - 0.05m > 0), ClasseGlobal._IdVenda);
 
                 if (sucesso == 2)
                     sucesso += TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
@@ -676,7 +676,7 @@ namespace BelviFen
             {                
                 sucesso = UpdateItensVendidos();
                 if (sucesso == 1)
-                    sucesso += TA_Venda.UpdateQueryPg(((D_Falta) - Convert.ToDecimal("0,05") > 0), ClasseGlobal._IdVenda);
+                    sucesso += TA_Venda.UpdateQueryPg(((D_Falta) - 0.05m > 0), ClasseGlobal._IdVenda);
 
                 if (sucesso == 2)
                     sucesso += TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
@@ -765,8 +765,8 @@ namespace BelviFen
                 if (D_Total == 0)
                     D_Total = D_Pago;
 
-                // Here a LancaVenda result of 1 aborts the update and reports failure.
-                if (LancaVenda() == 1)
+                // A sale is created only when none exists yet; failing that, the update fails.
+                if (ClasseGlobal._IdVenda <= 0 && LancaVenda() == 0)
                     return 0;
 
                 // The sign is resolved further down. Modality 4 never gives change.

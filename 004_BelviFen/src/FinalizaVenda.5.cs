@@ -16,9 +16,9 @@ public partial class FinalizaVenda : Form
 		try
 		{
 			int result = 0;
-            // An id of 1 or less is not treated as an open sale. A cash sale that already has an
-            // id reuses it without a new insert, while a credit sale always inserts.
-            if (ClasseGlobal._IdVenda > 1 && !this.Crediario)
+            // A cash sale that already has an id reuses it without a new insert, while a credit
+            // sale always inserts.
+            if (ClasseGlobal._IdVenda > 0 && !this.Crediario)
 			{
 				return ClasseGlobal._IdVenda;
 			}

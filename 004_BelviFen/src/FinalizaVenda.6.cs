@@ -8,11 +8,8 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using MatarTeclaWindowsModel;
 using Model;
 using BelviFen.Controls;
-using BelviFen.Mask;
-using static BelviFen.Mask.MaskedTextBoxControl;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
 using Label = System.Windows.Forms.Label;
@@ -221,7 +218,7 @@ namespace BelviFen
                     sd,
                     ClasseGlobal._IdVenda, ii.bomPara, Convert.ToDecimal(ii.valor),
                     count + 1 + "/" + lchq.Count,
-                    ModalidadePgto, FormaPgto, Condicaopgto, true, NCHQ.Text);
+                    ModalidadePgto, FormaPgto, Condicaopgto, true, ii.numChq);
                 // sd is the running credit balance. Each row stores the balance from before its
                 // own cheque is subtracted.
                 sd = sd - Convert.ToDecimal(ii.valor);
@@ -412,7 +409,7 @@ namespace BelviFen
         {
             SVCHQ();
             // Read-only is decided from the position before moving forward.
-            CHQVLR.ReadOnly = NChqAtual == QtddChq ? true : false;
+            CHQVLR.ReadOnly = NChqAtual == NP ? true : false;
             if (NChqAtual < NP)
             {
                 NChqAtual++;
@@ -423,7 +420,7 @@ namespace BelviFen
                 var valor = Convert.ToDecimal(LCHQ[NChqAtual - 1].valor);
                 CHQVLR.Text = valor.ToString("c2");
 
-                Textchqnum.Text = "CHQ N. " + NChqAtual + "/" + QtddChq;
+                Textchqnum.Text = "CHQ N. " + NChqAtual + "/" + NP;
             }
             else
             {
@@ -494,7 +491,7 @@ namespace BelviFen
                 var valor = Convert.ToDecimal(LCHQ[NChqAtual - 1].valor);
                 CHQVLR.Text = valor.ToString("c2");
 
-                Textchqnum.Text = "CHQ N. " + NChqAtual + "/" + QtddChq;
+                Textchqnum.Text = "CHQ N. " + NChqAtual + "/" + NP;
             }
             else
             {
@@ -528,7 +525,7 @@ namespace BelviFen
             // The customer's current credit balance is the Saldo of the last row loaded, or 0 when
             // the customer has none.
             var saldocred = DT_Cred.Count > 0 ? DT_Cred.Last().Saldo : 0;
-            if (saldocred >= saldocred - limit)
+            if (limit - saldocred >= D_Falta)
             {
                 erro = LancaCrediarioCHQ(saldocred, LCHQ);
 
@@ -539,15 +536,13 @@ namespace BelviFen
                 if (D_Falta < vtotal)
                 {
                     // The cheque total is snapped to D_Falta when it is within 0,05 either way, so
-                    // 3 × 33,33 = 99,99 against 100 counts as 100. "0,05" is parsed with the
-                    // current culture and means five hundredths only where the comma is the
-                    // decimal separator.
-                    if (vtotal - D_Falta < Convert.ToDecimal("0,05"))
+                    // 3 × 33,33 = 99,99 against 100 counts as 100.
+                    if (vtotal - D_Falta < 0.05m)
                         vtotal = D_Falta;
                 }
                 else
                 {
-                    if (D_Falta - vtotal < Convert.ToDecimal("0,05"))
+                    if (D_Falta - vtotal < 0.05m)
                         vtotal = D_Falta;
                 }
 
@@ -560,7 +555,7 @@ namespace BelviFen
                 if (erro == 2)
                     erro += LancaPagamento() ? 1 : 0;
                 if (erro == 3)
-                    erro += TA_Venda.UpdateQueryPg(D_Falta - Convert.ToDecimal("0,05") > 0 ? true : false, ClasseGlobal._IdVenda);
+                    erro += TA_Venda.UpdateQueryPg(D_Falta - 0.05m > 0 ? true : false, ClasseGlobal._IdVenda);
                 if (erro == 4)
                     erro += TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
                 if (erro < 5)

@@ -350,6 +350,7 @@ namespace BelviFen
         }
         private void pictureBox1_Click(object sender, EventArgs e)
         {
+#if CARREGA_CARTAO_FIDELIDADE // Left out until the top-up dialog CarregaCartaoFidelidade is written (issue 16).
             if (!GetInternet()) return;
             CarregaCartaoFidelidade cartFidelidade = new CarregaCartaoFidelidade();
             cartFidelidade.ShowDialog();
@@ -382,6 +383,7 @@ namespace BelviFen
                 TEF_txCod.Text = "";
                 TEF_txCod.Focus();
             }
+#endif
         }
         private void Pword_Leave(object sender, EventArgs e)
         {
@@ -734,7 +736,8 @@ namespace BelviFen
                 lbtroco.BackColor = Color.Red;
                 lbtroco.Text = (AuxDecimal_ValorFaltante - AuxDecimal_ValorRecebido).ToString("c2");
 
-                TEF_Valor.Text = lbValorFalta.Text = (AuxDecimal_ValorFaltante - AuxDecimal_ValorRecebido).ToString("c2");
+                // lbValorFalta keeps what is due before this payment: CalcTotal takes the payment off it.
+                TEF_Valor.Text = (AuxDecimal_ValorFaltante - AuxDecimal_ValorRecebido).ToString("c2");
             }
             else
             {
@@ -744,7 +747,7 @@ namespace BelviFen
                     lbtroco.BackColor = System.Drawing.Color.Black;
                     lbtroco.Text = ((AuxDecimal_ValorRecebido + AuxDecimal_ValorPago) - AuxDecimal_ValorTotal).ToString("c2");
 
-                    TEF_Valor.Text = lbValorFalta.Text = 0.ToString("c2");
+                    TEF_Valor.Text = 0.ToString("c2");
                 }
             }
         }

@@ -375,8 +375,9 @@ namespace BelviFen
             if (ClasseGlobal._IdCliente > 0)
             {
                 // A positive _IdCliente is expected to match a client row. DR_Cli.Nome is read
-                // without checking the row.
-                DR_Cli = TA_Cli.GetDataBycdcli(ClasseGlobal._IdCliente.ToString()).FirstOrDefault();
+                // without checking the row. cdcli is the client GravarEntrega writes the delivery to.
+                cdcli = ClasseGlobal._IdCliente.ToString();
+                DR_Cli = TA_Cli.GetDataBycdcli(cdcli).FirstOrDefault();
                 Model.DataSet2.PDV_TelefoneDataTable tels = TA_Tel.GetDataIdCli(ClasseGlobal._IdCliente.ToString());
                 LbCliente.Text = DR_Cli.Nome;
 
@@ -467,16 +468,16 @@ namespace BelviFen
                     else if (e.KeyChar == '1')
                     {
                         // A digit goes to a band handler only while Bandeira is positive and
-                        // FPgBandeira is still 0. Otherwise it goes to the matching btCD handler
-                        // and FPgBandeira records the digit. '6' has no btCD branch, and '7' to
-                        // '9' always go to the band handlers.
+                        // FPgBandeira is still 0. Otherwise it selects condition N, and FPgBandeira
+                        // records the digit. '6' has no condition branch, and '7' to '9' always go
+                        // to the band handlers.
                         if (Bandeira > 0 & FPgBandeira == 0)
                         {
                             band1_Click(sender, e);
                         }
                         else
                         {
-                            btCD_Click(sender, e);
+                            btCondPgto1_Click(sender, e);
                             FPgBandeira = 1;
                         }
                     }
@@ -488,7 +489,7 @@ namespace BelviFen
                         }
                         else
                         {
-                            btCD2_Click(sender, e);
+                            btCD_Click(sender, e);
                             FPgBandeira = 2;
                         }
                     }
@@ -500,7 +501,7 @@ namespace BelviFen
                         }
                         else
                         {
-                            btCD3_Click(sender, e);
+                            btCD2_Click(sender, e);
                             FPgBandeira = 3;
                         }
                     }
@@ -512,7 +513,7 @@ namespace BelviFen
                         }
                         else
                         {
-                            btCD4_Click(sender, e);
+                            btCD3_Click(sender, e);
                             FPgBandeira = 4;
                         }
                     }
@@ -524,7 +525,7 @@ namespace BelviFen
                         }
                         else
                         {
-                            btCD5_Click(sender, e);
+                            btCD4_Click(sender, e);
                             FPgBandeira = 5;
                         }
                     }
@@ -572,7 +573,7 @@ namespace BelviFen
                         //Credito
                         if (ModalidadePgto == 4 & GpCredito.Visible == true)
                         {
-                            if (e.KeyChar >= 0x31 || e.KeyChar <= '8')
+                            if (e.KeyChar >= 0x31 && e.KeyChar <= '8')
                             {
                                 // '5' and '6' map to no radio button. '7' and '8' select rb5x and
                                 // rb6x.

@@ -191,9 +191,8 @@ namespace BelviFen
                 if( ClasseGlobal._IdVenda > 0)
                 {
                     // The flag is true only while more than 0.05 is still owed, so a remainder of
-                    // 0.04 counts as paid. "0,05" is parsed with the current culture and means
-                    // five hundredths only where the comma is the decimal separator.
-                    TA_Venda.UpdateQueryPg(((D_Falta - Convert.ToDecimal("0,05")) > 0), ClasseGlobal._IdVenda);
+                    // 0.04 counts as paid.
+                    TA_Venda.UpdateQueryPg(((D_Falta - 0.05m) > 0), ClasseGlobal._IdVenda);
                     TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
                 }
                 // With an existing credit list the stored paid amount is updated; otherwise a new
@@ -438,7 +437,7 @@ namespace BelviFen
                             {
                                 // Same 0.05 tolerance as on exit: a remainder up to five
                                 // hundredths counts as paid.
-                                TA_Venda.UpdateQueryPg(((D_Falta - Convert.ToDecimal("0,05")) > 0), ClasseGlobal._IdVenda);
+                                TA_Venda.UpdateQueryPg(((D_Falta - 0.05m) > 0), ClasseGlobal._IdVenda);
                                 TA_ItensVendidos.UpdateQueryIVPago(ClasseGlobal._IdVenda);
                             }
                             // The pending credit record for this sale, table and comanda is
@@ -515,10 +514,9 @@ namespace BelviFen
                 // For example, 10 % of 200 gives a discount of 20.
                 D_Desc = (D_TotalVenda * Perc) / 100;
             }
-            // The discount is subtracted from both the total and the remaining amount. Each call
-            // subtracts again, so repeated discounts add up.
-            D_Total = D_Total - D_Desc;
-            D_Falta = D_Falta - D_Desc;
+            // The total is rebuilt from the sale total, so a corrected discount replaces the last one.
+            D_Total = D_TotalVenda + DServico - D_Desc;
+            D_Falta = D_Total - Convert.ToDecimal(lbValorPago.Text.Replace("R$", ""));
             lbValorFalta.Text = (D_Falta).ToString("c2");
             lbtroco.Text = (D_Falta).ToString("c2");
             LbDesconto.Text = (D_Desc).ToString("c2");
@@ -816,10 +814,10 @@ namespace BelviFen
             {
                 //lancamento do dinheiro
                 case 1:
-                    // Cash stores the net amount (received minus change), while GravaFPg gets the
-                    // gross amount received. For example, 50 received with 8 change stores 42 here
-                    // and passes 50 to GravaFPg.
-                    TA_Pagto.InsertQuery(ClasseGlobal._IdVenda,  1, 1, ClasseGlobal._IdCliente, DateTime.Now.Date, DateTime.Now.Date.ToString(), (D_Recebido - D_Troco), true, "", Condicaopgto, Status, ClasseGlobal._IdAberturaDoCaixa, null);
+                    // Cash stores the net amount (received minus the change, when more than the
+                    // total is paid), while GravaFPg gets the gross amount received. For example, 50
+                    // received with 8 change stores 42 here and passes 50 to GravaFPg.
+                    TA_Pagto.InsertQuery(ClasseGlobal._IdVenda,  1, 1, ClasseGlobal._IdCliente, DateTime.Now.Date, DateTime.Now.Date.ToString(), D_Pago > D_Total ? D_Recebido - (D_Pago - D_Total) : D_Recebido, true, "", Condicaopgto, Status, ClasseGlobal._IdAberturaDoCaixa, null);
                     GravaFPg(1, D_Recebido);
                     break;
                 //lancamento do cartao
@@ -833,11 +831,11 @@ namespace BelviFen
                     break;
                 //Lancamento do Consignado
                 case 4:
-                    // The remaining amount is split evenly into NP installments with monthly due
-                    // dates. For example, 300 over 3 gives 100 due on DtVencimento, then one and
-                    // two months later. NP of zero throws DivideByZeroException.
-                    VPagto = D_Falta / NP;
-                    for (int x = 0; x < NP; x++)
+                    // The remaining amount is split evenly into the NPCrediario installments chosen,
+                    // with monthly due dates. For example, 300 over 3 gives 100 due on DtVencimento,
+                    // then one and two months later. Zero throws DivideByZeroException.
+                    VPagto = D_Falta / NPCrediario;
+                    for (int x = 0; x < NPCrediario; x++)
                     {
                         TA_Pagto.InsertQuery(ClasseGlobal._IdVenda, 4, FormaPgto, ClasseGlobal._IdCliente, DateTime.Now.Date, DtVencimento.ToString(), VPagto, true, "", Condicaopgto, Status, ClasseGlobal._IdAberturaDoCaixa, null);
                         // DtVencimento is a field, so the advanced date remains after this method

@@ -37,7 +37,7 @@ namespace BelviFen
 				this.UpdateItensVendidos();
 				if (ClasseGlobal._IdVenda > 0)
 				{
-					this.TA_Venda.UpdateQueryPg(new bool?(this.D_Falta - Convert.ToDecimal("0,05") > 0m), (long)ClasseGlobal._IdVenda);
+					this.TA_Venda.UpdateQueryPg(new bool?(this.D_Falta - 0.05m > 0m), (long)ClasseGlobal._IdVenda);
 					this.TA_ItensVendidos.UpdateQueryIVPago((long)ClasseGlobal._IdVenda);
 				}
 				this.DialogResult = DialogResult.OK;
@@ -149,8 +149,15 @@ namespace BelviFen
 			{
 				this.D_Troco *= -1m;
 			}
-			// Items not yet linked to a sale carry sale id 0. Their discounts are summed here.
-			num = this.TA_ItensVendidos.GetDataByidv(0L).Sum((DataSet2.PDV_ItensVendidosRow x) => x.Desconto);
+			// The item discount of this sale's items, times quantity.
+			if (this.ListaItem != null)
+			{
+				foreach (int item in this.ListaItem)
+				{
+					DataSet2.PDV_ItensVendidosDataTable dataByid = this.TA_ItensVendidos.GetDataByid((long)item);
+					num += ((dataByid.Count > 0) ? (dataByid[0].QtdVendida * dataByid[0].Desconto) : 0m);
+				}
+			}
 			// A store-credit sale is inserted with zero totals and status "f". Other sales get
 			// their totals and status "a".
 			if (this.Crediario)
@@ -525,7 +532,7 @@ namespace BelviFen
 			int num = 0;
 			foreach (Controls.CHQVo current in lchq)
 			{
-				this.TA_Cred.InsertQuery(new int?(ClasseGlobal._IdCliente), DateTime.Now.ToString(), "Compra", new decimal?(this.D_Falta), new decimal?(sd), new int?(ClasseGlobal._IdVenda), current.bomPara, new decimal?(Convert.ToDecimal(current.valor)), (num + 1).ToString() + "/" + lchq.Count.ToString(), new int?(this.ModalidadePgto), new int?(this.FormaPgto), new int?(this.Condicaopgto), new bool?(true), this.NCHQ.Text);
+				this.TA_Cred.InsertQuery(new int?(ClasseGlobal._IdCliente), DateTime.Now.ToString(), "Compra", new decimal?(this.D_Falta), new decimal?(sd), new int?(ClasseGlobal._IdVenda), current.bomPara, new decimal?(Convert.ToDecimal(current.valor)), (num + 1).ToString() + "/" + lchq.Count.ToString(), new int?(this.ModalidadePgto), new int?(this.FormaPgto), new int?(this.Condicaopgto), new bool?(true), current.numChq);
 				// sd is reduced after the insert, so each row stores the balance before its own
 				// cheque.
 				sd -= Convert.ToDecimal(current.valor);

@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BelviFen.Controls;
-using Model.Utils;
 namespace BelviFen
 {
     public partial class FinalizaVendaP : Form
@@ -182,7 +181,7 @@ namespace BelviFen
 
             // This is evaluated before the index advances, so it locks the value box once the
             // cheque being left is the last one.
-            CHQVLR.ReadOnly = NChqAtual == QtddChq ? true : false;
+            CHQVLR.ReadOnly = NChqAtual == NP ? true : false;
 
             if (NChqAtual < NP)
             {
@@ -194,7 +193,7 @@ namespace BelviFen
                 NOMECHQ.Text = LCHQ[NChqAtual - 1].NomeChq;
                 var v = Convert.ToDecimal(LCHQ[NChqAtual - 1].valor);
                 CHQVLR.Text = v.ToString("c2");
-                Textchqnum.Text = "CHQ N. " + NChqAtual.ToString() + "/" + QtddChq.ToString();
+                Textchqnum.Text = "CHQ N. " + NChqAtual.ToString() + "/" + NP.ToString();
             }
             else
             {
@@ -263,7 +262,7 @@ namespace BelviFen
                 NOMECHQ.Text = LCHQ[NChqAtual - 1].NomeChq;
                 var v = Convert.ToDecimal(LCHQ[NChqAtual - 1].valor);
                 CHQVLR.Text = v.ToString("c2");
-                Textchqnum.Text = "CHQ N. " + NChqAtual.ToString() + "/" + QtddChq.ToString();
+                Textchqnum.Text = "CHQ N. " + NChqAtual.ToString() + "/" + NP.ToString();
 
             }
             else
@@ -304,7 +303,7 @@ namespace BelviFen
 
             // Only this branch posts the cheques to the customer's account and records the
             // payment. The else branch shows a message and posts nothing.
-            if (Saldo >= (Saldo - LimitCHQ))
+            if (LimitCHQ - Saldo >= D_Falta)
             {
                 LancaCrediarioCHQ(Saldo, LCHQ);
 
@@ -316,12 +315,12 @@ namespace BelviFen
                     // Even-split rounding is absorbed here. If the cheque total and the amount due
                     // differ by less than 0,05, the amount due is recorded. Example: 100 as three
                     // cheques of 33,33 sums to 99,99, so 100 is recorded.
-                    if (D_Falta - TotalValorchq < Convert.ToDecimal("0,05"))
+                    if (TotalValorchq - D_Falta < 0.05m)
                         TotalValorchq = D_Falta;
                 }
                 else
                 {
-                    if (TotalValorchq - D_Falta < Convert.ToDecimal("0,05"))
+                    if (D_Falta - TotalValorchq < 0.05m)
                         TotalValorchq = D_Falta;
                 }
                 // Condition 3 is used when the date shown in BOMPARA is today, otherwise condition
@@ -339,10 +338,8 @@ namespace BelviFen
 
             if (Model.ClasseGlobal._IdVenda > 0)
             {
-                // The paid flag is true while more than 0,05 is still due after CalcTotal. "0,05"
-                // parses as five hundredths only under a culture whose decimal separator is the
-                // comma.
-                TA_Venda.UpdateQueryPg((D_Falta - Convert.ToDecimal("0,05")) > 0, (long)Model.ClasseGlobal._IdVenda);
+                // The paid flag is true while more than 0,05 is still due after CalcTotal.
+                TA_Venda.UpdateQueryPg((D_Falta - 0.05m) > 0, (long)Model.ClasseGlobal._IdVenda);
                 TA_ItensVendidos.UpdateQueryIVPago((long)Model.ClasseGlobal._IdVenda);
             }
             // DialogResult is set before the CPF prompt and the delivery record, so the caller

@@ -369,7 +369,7 @@ namespace BelviFen
       }
       // Handlers go on the form and on every control returned by GetControls, so shortcuts reach
       // these handlers whichever control has focus.
-      List<Control> controls = FinalizaVendaP.GetControls((Control) this);
+      List<Control> controls = GetControls((Control) this);
       base.KeyDown += new KeyEventHandler(tratarKeyDown);
       base.KeyPress += new KeyPressEventHandler(TratarKeyPress);
       foreach (Control c in controls)
@@ -450,7 +450,7 @@ namespace BelviFen
                 this.band1_Click(sender, e);
               else
               {
-                this.btCD_Click(sender, e);
+                this.btCondPgto1_Click(sender, e);
                 this.FPgBandeira = 1;
               }
             }
@@ -463,7 +463,7 @@ namespace BelviFen
                 this.band2_Click(sender, e);
               else
               {
-                this.btCD2_Click(sender, e);
+                this.btCD_Click(sender, e);
                 this.FPgBandeira = 2;
               }
             }
@@ -476,7 +476,7 @@ namespace BelviFen
                 this.band3_Click(sender, e);
               else
               {
-                this.btCD3_Click(sender, e);
+                this.btCD2_Click(sender, e);
                 this.FPgBandeira = 3;
               }
             }
@@ -489,7 +489,7 @@ namespace BelviFen
                 this.band4_Click(sender, e);
               else
               {
-                this.btCD4_Click(sender, e);
+                this.btCD3_Click(sender, e);
                 this.FPgBandeira = 4;
               }
             }
@@ -502,7 +502,7 @@ namespace BelviFen
                 this.band5_Click(sender, e);
               else
               {
-                this.btCD5_Click(sender, e);
+                this.btCD4_Click(sender, e);
                 this.FPgBandeira = 5;
               }
             }
@@ -550,7 +550,7 @@ namespace BelviFen
           {
             if (this.ModalidadePgto == 4 && this.GpCredito.Visible)
             {
-              if (e.KeyChar >= '1' || e.KeyChar <= '8')
+              if (e.KeyChar >= '1' && e.KeyChar <= '8')
               {
                 // Keys 1 to 4 pick rb1x to rb4x, and keys 7 and 8 pick rb5x and rb6x.
                 if (e.KeyChar == '1')

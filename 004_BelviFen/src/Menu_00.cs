@@ -8,7 +8,7 @@ using Model;
 
 namespace BelviFen
 {
-    public class Menu_00 : System.Windows.Forms.Form
+    public class Menu_00 : Menu_1280x800
     {
         #region Funçãoes
 
@@ -19,112 +19,34 @@ namespace BelviFen
 
         #region Principal
 
-        public System.ComponentModel.BackgroundWorker backgroundWorkerCarregaFormaPagamentoECF;
-        public System.Windows.Forms.Panel paneltc;
-        public System.ComponentModel.BackgroundWorker BGCuponVendeItem;
-        public System.ComponentModel.BackgroundWorker BGCuponDesconto;
-        public System.Windows.Forms.GroupBox groupBox2;
-        public System.Windows.Forms.Button bt10;
-        public System.Windows.Forms.Button bt9;
-        public System.Windows.Forms.Button bt8;
-        public System.Windows.Forms.Button bt7;
-        public System.Windows.Forms.Button bt6;
-        public System.Windows.Forms.Button bt5;
-        public System.Windows.Forms.Button bt4;
-        public System.Windows.Forms.Button bt3;
-        public System.Windows.Forms.Button bt2;
-        public System.Windows.Forms.Button bt1;
-        public System.Windows.Forms.Button BotãoGrupoSetaEsq;
-        public System.Windows.Forms.Button BotãoGrupoSetaDir;
-        public System.Windows.Forms.Button btTodos;
-        public System.Windows.Forms.Button btgp3;
-        public System.Windows.Forms.Button btgp2;
-        public System.Windows.Forms.Button btgp1;
         private BelviFen.Controls.KeyButton keyButtonD9;
         private BelviFen.Controls.KeyButton keyButtonD8;
         private BelviFen.Controls.KeyButton keyButtonD6;
         private BelviFen.Controls.KeyButton keyButtonD5;
         private BelviFen.Controls.KeyButton keyButtonD3;
-        public BelviFen.Controls.KeyButton keyButtonD7;
         private BelviFen.Controls.KeyButton keyButtonD2;
-        public BelviFen.Controls.KeyButton keyButtonD4;
         private BelviFen.Controls.KeyButton keyButtonVirgula;
-        public BelviFen.Controls.KeyButton keyButtonD1;
         private BelviFen.Controls.KeyButton keyButtonD00;
-        public BelviFen.Controls.KeyButton keyButtonD0;
         private BelviFen.Controls.KeyButton keyButtonmais;
         private BelviFen.Controls.KeyButton keyButtonPonto;
-        public System.Windows.Forms.Button BtD9;
-        public System.Windows.Forms.Button BtD8;
-        public System.Windows.Forms.Button BtD6;
-        public System.Windows.Forms.Button BtD5;
-        public System.Windows.Forms.Button BtD3;
-        public System.Windows.Forms.Button BtD7;
-        public System.Windows.Forms.Button BtD2;
-        public System.Windows.Forms.Button BtD4;
-        public System.Windows.Forms.Button BtD1;
-        public System.Windows.Forms.Button BtD00;
-        public System.Windows.Forms.Button BtObs;
-        public System.Windows.Forms.Button KeyBottonEnter;
-        public System.Windows.Forms.Button KeybotonAsterisco;
-        public System.Windows.Forms.Button KeyBottonSeta;
-        public System.Windows.Forms.Label LbDesc;
-        public System.Windows.Forms.TextBox LbQtidadeCod;
-        public System.Windows.Forms.TextBox LbMsg;
-        public System.Windows.Forms.TextBox LbTotalVenda;
-        public System.Windows.Forms.DataGridView DgVenda;
-        public System.Windows.Forms.Button BtSetaCima;
-        public System.Windows.Forms.Button BtCancelaOK;
-        public System.Windows.Forms.Button BtVoltarCancela;
-        public System.Windows.Forms.Button BtBuscarProduto;
-        public System.Windows.Forms.Timer timer1;
-        public System.Windows.Forms.Timer timerLepeso;
-        public System.Windows.Forms.Button BTMenuOp;
-        public System.ComponentModel.BackgroundWorker BKImprimirPedido;
-        public System.ComponentModel.BackgroundWorker BKInserirIV;
-        public System.Drawing.Printing.PrintDocument printDocument1;
         private System.ComponentModel.BackgroundWorker BKGFinalizaVenda;
-        public System.ComponentModel.BackgroundWorker BKGCancelaUltimaVenda;
-        public System.Drawing.Printing.PrintDocument printDocumentORC;
-        public System.ComponentModel.BackgroundWorker backgroundWorkerFinalizaVdNaoFiscal;
         private System.ComponentModel.BackgroundWorker BKExtremeService;
         private System.Windows.Forms.Timer TExtremeService;
-        public System.ComponentModel.BackgroundWorker BkBuscaImgGrupo;
-        public System.ComponentModel.BackgroundWorker BKServicoDePedido;
         private System.Windows.Forms.ToolTip toolTip1;
-        public System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Panel panel3;
-        public System.Windows.Forms.TextBox Prod;
         private System.Windows.Forms.Timer TimerMT;
-        public System.Windows.Forms.Timer TimerSATCancelamento;
         private System.ComponentModel.BackgroundWorker BKSATTime;
-        public System.Windows.Forms.Button BtVirgula;
-        public System.Windows.Forms.Button Bt0;
-        public System.Windows.Forms.Timer TempodeBuscaMsg;
-        public System.Windows.Forms.Button BTMVSetaBx;
-        public System.Windows.Forms.Button BTMVSetaCima;
         private System.ComponentModel.BackgroundWorker BKAtualiza;
         private System.ComponentModel.BackgroundWorker BKAtualizaBanco;
-        public System.Windows.Forms.Timer TempoBackUp;
         private System.ComponentModel.BackgroundWorker BKBKUP;
         private System.ComponentModel.BackgroundWorker BKAtualizaPDV;
         private System.ComponentModel.BackgroundWorker BKAtulaizaReport;
-        public System.ComponentModel.BackgroundWorker BKCarregaImagem;
         private System.Windows.Forms.Timer TimerVerificaTerminal;
-        public System.Windows.Forms.GroupBox groupBox1;
-        public System.ComponentModel.BackgroundWorker BKVerificaServicoAtivo;
-        public System.Windows.Forms.Timer timerFalha;
         private System.ComponentModel.BackgroundWorker BKBuscaMSG;
-        public System.Windows.Forms.TextBox LbMesa;
-        public System.Windows.Forms.TextBox LbComanda;
         private System.Windows.Forms.Label label10;
-        public System.Windows.Forms.Label label9;
-        public System.Windows.Forms.TextBox LbOperador;
         private System.Windows.Forms.Timer TimerRegistraMovimento;
         private System.ComponentModel.BackgroundWorker BKRegistraMovimento;
-        public System.ComponentModel.BackgroundWorker backgroundWorker1;
         public System.Windows.Forms.Button btfinaliza;
-        public System.Windows.Forms.TextBox lbrazao;
         private GroupBox groupBox4;
         public Label lbEnd;
         public Label LbTel;
@@ -132,22 +54,14 @@ namespace BelviFen
         public Label LbCliente;
         private Label label2;
         private Label label5;
-        public PictureBox CaixaLivre;
         private GroupBox groupBox3;
         private Label label12;
         private Label label4;
-        public TextBox LBEstoque;
-        public TextBox LbSubTotItem;
-        public TextBox LbQtd;
-        public TextBox LbPrecoUn;
-        public TextBox LbCod;
         private Label label6;
         private Label label1;
         private Label label3;
         private Label label8;
         private Label label11;
-        public System.Windows.Forms.TextBox LbData;
-        public System.Windows.Forms.PictureBox ImagemProduto;
         public Button btnCDEB;
         private Timer TempoAdminNuvem;
         private DataGridViewTextBoxColumn ItemVenda;
@@ -159,6 +73,7 @@ namespace BelviFen
         private DataGridViewTextBoxColumn SubTotal;
         private DataGridViewTextBoxColumn id;
         private DataGridViewTextBoxColumn pl;
+        private DataGridViewTextBoxColumn pr;
         private BackgroundWorker BKNuvemADM;
         /// <summary>
         /// One table adapter per form instance; each TimerVerificaTerminal tick queries the
@@ -176,6 +91,9 @@ namespace BelviFen
         /// </summary>
         public Menu_00()
         {
+            // The sale controller drives a Menu_1280x800: this layout takes the place of the one
+            // the base built, and the base's controls this layout lacks stay off screen.
+            Controls.Clear();
             InitializeComponent();
 
             timerFalha.Start();
@@ -253,14 +171,9 @@ namespace BelviFen
                             System.Diagnostics.Process.Start("ExtremeMTWilbor");
                         break;
                     case 3:
-                        var processMelvaza_15t = Process.GetProcessesByName("ExtremeMTMelvaZa_15T").FirstOrDefault();
-                        if (processMelvaza_15t == null)
-                            System.Diagnostics.Process.Start("ExtremeMTMelvaZa_15T");
-                        break;
                     case 4:
-                        var processMelvaza_45t = Process.GetProcessesByName("ExtremeMTMelvaZa_45T").FirstOrDefault();
-                        if (processMelvaza_45t == null)
-                            System.Diagnostics.Process.Start("ExtremeMTMelvaZa_45T");
+                        // Also sees the helper run by mono, and starts the exe beside the PDV.
+                        new MelleVio.Funcoes().StartMicroTerminal();
                         break;
 
                 }
@@ -285,7 +198,6 @@ namespace BelviFen
         #endregion
 
         #region Requisitos básicos
-        private System.Windows.Forms.Panel panel2;
         #endregion
 
         #region keydowns
@@ -418,7 +330,7 @@ namespace BelviFen
             this.LbCliente = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.lbrazao = new System.Windows.Forms.TextBox();
+            this.lbRazao = new System.Windows.Forms.TextBox();
             this.LbData = new System.Windows.Forms.TextBox();
             this.panel3 = new System.Windows.Forms.Panel();
             this.btfinaliza = new System.Windows.Forms.Button();
@@ -436,6 +348,7 @@ namespace BelviFen
             this.SubTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pr = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.LbOperador = new System.Windows.Forms.TextBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.TimerMT = new System.Windows.Forms.Timer(this.components);
@@ -1366,7 +1279,7 @@ namespace BelviFen
             this.panel1.Controls.Add(this.groupBox3);            
             this.panel1.Controls.Add(this.btnCDEB);
             this.panel1.Controls.Add(this.groupBox4);
-            this.panel1.Controls.Add(this.lbrazao);
+            this.panel1.Controls.Add(this.lbRazao);
             this.panel1.Controls.Add(this.LbData);
             this.panel1.Controls.Add(this.label10);
             this.panel1.Controls.Add(this.LbMesa);
@@ -1644,19 +1557,19 @@ namespace BelviFen
             this.label5.TabIndex = 51;
             this.label5.Text = "Cliente :";
             // 
-            // lbrazao
+            // lbRazao
             // 
-            this.lbrazao.BackColor = System.Drawing.Color.LightGray;
-            this.lbrazao.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lbrazao.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbrazao.ForeColor = System.Drawing.Color.DarkBlue;
-            this.lbrazao.Location = new System.Drawing.Point(270, 438);
-            this.lbrazao.Name = "lbrazao";
-            this.lbrazao.ReadOnly = true;            
-            this.lbrazao.Size = new System.Drawing.Size(124, 11);
-            this.lbrazao.TabIndex = 4;
-            this.lbrazao.TabStop = false;
-            this.lbrazao.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.lbRazao.BackColor = System.Drawing.Color.LightGray;
+            this.lbRazao.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lbRazao.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbRazao.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lbRazao.Location = new System.Drawing.Point(270, 438);
+            this.lbRazao.Name = "lbRazao";
+            this.lbRazao.ReadOnly = true;            
+            this.lbRazao.Size = new System.Drawing.Size(124, 11);
+            this.lbRazao.TabIndex = 4;
+            this.lbRazao.TabStop = false;
+            this.lbRazao.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // LbData
             // 
@@ -1788,7 +1701,8 @@ namespace BelviFen
             this.Desconto,
             this.SubTotal,
             this.id,
-            this.pl});
+            this.pl,
+            this.pr});
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1895,6 +1809,13 @@ namespace BelviFen
             this.pl.ReadOnly = true;
             this.pl.Visible = false;
             // 
+            // pr
+            // 
+            this.pr.HeaderText = "pr";
+            this.pr.Name = "pr";
+            this.pr.ReadOnly = true;
+            this.pr.Visible = false;
+            // 
             // LbOperador
             // 
             this.LbOperador.BackColor = System.Drawing.Color.LightGray;
@@ -1928,6 +1849,7 @@ namespace BelviFen
             // 
             // TimerVerificaTerminal
             // 
+            this.TimerVerificaTerminal.Enabled = true;
             this.TimerVerificaTerminal.Interval = 20000;
             this.TimerVerificaTerminal.Tick += new System.EventHandler(this.TimerVerificaTerminal_Tick);
             // 

@@ -130,7 +130,8 @@ namespace BelviFen
             this.SubTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pl = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lbrazao = new System.Windows.Forms.TextBox();
+            this.pr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lbRazao = new System.Windows.Forms.TextBox();
             this.LbData = new System.Windows.Forms.TextBox();
             this.LBObsCli = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -1301,7 +1302,7 @@ namespace BelviFen
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2.Controls.Add(this.CaixaLivre);
             this.panel2.Controls.Add(this.DgVenda);
-            this.panel2.Controls.Add(this.lbrazao);
+            this.panel2.Controls.Add(this.lbRazao);
             this.panel2.Location = new System.Drawing.Point(2, 44);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(585, 497);
@@ -1348,7 +1349,8 @@ namespace BelviFen
             this.Desconto,
             this.SubTotal,
             this.id,
-            this.pl});
+            this.pl,
+            this.pr});
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Arial", 11.25F);
@@ -1454,19 +1456,26 @@ namespace BelviFen
             this.pl.ReadOnly = true;
             this.pl.Visible = false;
             // 
-            // lbrazao
+            // pr
             // 
-            this.lbrazao.BackColor = System.Drawing.Color.LightGray;
-            this.lbrazao.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lbrazao.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
-            this.lbrazao.ForeColor = System.Drawing.Color.Black;
-            this.lbrazao.Location = new System.Drawing.Point(7, 449);
-            this.lbrazao.Name = "lbrazao";
-            this.lbrazao.ReadOnly = true;
-            this.lbrazao.Size = new System.Drawing.Size(401, 11);
-            this.lbrazao.TabIndex = 97;
-            this.lbrazao.TabStop = false;
-            this.lbrazao.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.pr.HeaderText = "pr";
+            this.pr.Name = "pr";
+            this.pr.ReadOnly = true;
+            this.pr.Visible = false;
+            // 
+            // lbRazao
+            // 
+            this.lbRazao.BackColor = System.Drawing.Color.LightGray;
+            this.lbRazao.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lbRazao.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
+            this.lbRazao.ForeColor = System.Drawing.Color.Black;
+            this.lbRazao.Location = new System.Drawing.Point(7, 449);
+            this.lbRazao.Name = "lbRazao";
+            this.lbRazao.ReadOnly = true;
+            this.lbRazao.Size = new System.Drawing.Size(401, 11);
+            this.lbRazao.TabIndex = 97;
+            this.lbRazao.TabStop = false;
+            this.lbRazao.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // LbData
             // 
@@ -1669,6 +1678,7 @@ namespace BelviFen
             // 
             // TimerVerificaTerminal
             // 
+            this.TimerVerificaTerminal.Enabled = true;
             this.TimerVerificaTerminal.Interval = 20000;
             this.TimerVerificaTerminal.Tick += new System.EventHandler(this.TimerVerificaTerminal_Tick);
             // 
@@ -1722,129 +1732,41 @@ namespace BelviFen
 
         #endregion
 
-        public System.Windows.Forms.GroupBox groupBox2;
-        public System.Windows.Forms.Button bt10;
-        public System.Windows.Forms.Button bt9;
-        public System.Windows.Forms.Button bt8;
-        public System.Windows.Forms.Button bt7;
-        public System.Windows.Forms.Button bt6;
-        public System.Windows.Forms.Button bt5;
-        public System.Windows.Forms.Button bt4;
-        public System.Windows.Forms.Button bt3;
-        public System.Windows.Forms.Button bt2;
-        public System.Windows.Forms.Button bt1;
-        public System.Windows.Forms.Button BotãoGrupoSetaEsq;
-        public System.Windows.Forms.Button BotãoGrupoSetaDir;
-        public System.Windows.Forms.Button btTodos;
-        public System.Windows.Forms.Button btgp3;
-        public System.Windows.Forms.Button btgp2;
-        public System.Windows.Forms.Button btgp1;
         private BelviFen.Controls.KeyButton keyButtonD9;
         private BelviFen.Controls.KeyButton keyButtonD8;
         private BelviFen.Controls.KeyButton keyButtonD6;
         private BelviFen.Controls.KeyButton keyButtonD5;
         private BelviFen.Controls.KeyButton keyButtonD3;
-        public BelviFen.Controls.KeyButton keyButtonD7;
         private BelviFen.Controls.KeyButton keyButtonD2;
-        public BelviFen.Controls.KeyButton keyButtonD4;
         private BelviFen.Controls.KeyButton keyButtonVirgula;
-        public BelviFen.Controls.KeyButton keyButtonD1;
         private BelviFen.Controls.KeyButton keyButtonD00;
-        public BelviFen.Controls.KeyButton keyButtonD0;
         private BelviFen.Controls.KeyButton keyButtonmais;
         private BelviFen.Controls.KeyButton keyButtonPonto;
-        public System.Windows.Forms.Button KeyBottonEnter;
-        public System.Windows.Forms.Button KeybotonAsterisco;
-        public System.Windows.Forms.Button KeyBottonSeta;
-        public System.Windows.Forms.Label LbDesc;
-        public System.Windows.Forms.TextBox LbQtidadeCod;
-        public System.Windows.Forms.TextBox LbMsg;
-        private System.Windows.Forms.Panel panel2;
-        public System.Windows.Forms.TextBox LbTotalVenda;
-        public System.Windows.Forms.PictureBox ImagemProduto;
-        public System.Windows.Forms.DataGridView DgVenda;
-        public System.Windows.Forms.Button BtSetaCima;
-        public System.Windows.Forms.Button BtCancelaOK;
-        public System.Windows.Forms.Button BtVoltarCancela;
-        public System.Windows.Forms.Button BtBuscarProduto;
-        public System.Windows.Forms.Timer timer1;
-        public System.Windows.Forms.Timer timerLepeso;
-        public System.ComponentModel.BackgroundWorker backgroundWorkerCarregaFormaPagamentoECF;
-        public System.Windows.Forms.Panel paneltc;
-        public System.ComponentModel.BackgroundWorker BGCuponVendeItem;
-        public System.ComponentModel.BackgroundWorker BGCuponDesconto;
-        public System.Windows.Forms.Button BtD9;
-        public System.Windows.Forms.Button BtD8;
-        public System.Windows.Forms.Button BtD6;
-        public System.Windows.Forms.Button BtD5;
-        public System.Windows.Forms.Button BtD3;
-        public System.Windows.Forms.Button BtD7;
-        public System.Windows.Forms.Button BtD2;
-        public System.Windows.Forms.Button BtD4;
-        public System.Windows.Forms.Button BtD1;
-        public System.Windows.Forms.Button BtD00;
-        public System.Windows.Forms.Button BtObs;
-        public System.Windows.Forms.Button BTMenuOp;
-        public System.ComponentModel.BackgroundWorker BKImprimirPedido;
-        public System.ComponentModel.BackgroundWorker BKInserirIV;
-        public System.Drawing.Printing.PrintDocument printDocument1;
         private System.ComponentModel.BackgroundWorker BKGFinalizaVenda;
-        public System.ComponentModel.BackgroundWorker BKGCancelaUltimaVenda;
-        public System.Drawing.Printing.PrintDocument printDocumentORC;
-        public System.ComponentModel.BackgroundWorker backgroundWorkerFinalizaVdNaoFiscal;
         private System.ComponentModel.BackgroundWorker BKExtremeService;
         private System.Windows.Forms.Timer TExtremeService;
-        public System.ComponentModel.BackgroundWorker BkBuscaImgGrupo;
-        public System.ComponentModel.BackgroundWorker BKServicoDePedido;
-        public System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Timer TimerMT;
-        public System.Windows.Forms.Timer TimerSATCancelamento;
         private System.ComponentModel.BackgroundWorker BKSATTime;
-        public System.Windows.Forms.TextBox Prod;
         public System.Windows.Forms.Panel panel3;
-        public System.Windows.Forms.Button BtVirgula;
-        public System.Windows.Forms.Button Bt0;
-        public System.Windows.Forms.Timer TempodeBuscaMsg;
-        public System.Windows.Forms.Button BTMVSetaBx;
-        public System.Windows.Forms.Button BTMVSetaCima;
         private System.ComponentModel.BackgroundWorker BKAtualiza;
         private System.ComponentModel.BackgroundWorker BKAtualizaBanco;
-        public System.Windows.Forms.Timer TempoBackUp;
         private System.ComponentModel.BackgroundWorker BKBKUP;
         private System.ComponentModel.BackgroundWorker BKAtualizaPDV;
         private System.ComponentModel.BackgroundWorker BKAtulaizaReport;
-        public System.ComponentModel.BackgroundWorker BKCarregaImagem;
         private Model.DataSet2TableAdapters.PDV_MicroTerminalTableAdapter _taMt = new Model.DataSet2TableAdapters.PDV_MicroTerminalTableAdapter();
         private System.Windows.Forms.Timer TimerVerificaTerminal;
-        public System.Windows.Forms.GroupBox groupBox1;
-        public System.ComponentModel.BackgroundWorker BKVerificaServicoAtivo;
-        public System.Windows.Forms.Timer timerFalha;
         private System.ComponentModel.BackgroundWorker BKBuscaMSG;
         private System.Windows.Forms.Timer TimerRegistraMovimento;
         private System.ComponentModel.BackgroundWorker BKRegistraMovimento;
-        public System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.Timer TempoAdminNuvem;
         private System.ComponentModel.BackgroundWorker BKNuvemADM;
         private System.ComponentModel.BackgroundWorker BKNuvemConect;
-        public System.Windows.Forms.TextBox LbMesa;
-        public System.Windows.Forms.TextBox LbComanda;
         private System.Windows.Forms.Label label10;
-        public System.Windows.Forms.Label label9;
-        public System.Windows.Forms.TextBox LbOperador;
         private System.Windows.Forms.Label label7;
-        public System.Windows.Forms.TextBox LbHora;
-        public System.Windows.Forms.TextBox LbData;
-        public System.Windows.Forms.PictureBox CaixaLivre;
         public System.Windows.Forms.Button btfinaliza;
-        public System.Windows.Forms.TextBox lbrazao;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label12;
-        public System.Windows.Forms.TextBox LBEstoque;
-        public System.Windows.Forms.TextBox LbSubTotItem;
-        public System.Windows.Forms.TextBox LbQtd;
-        public System.Windows.Forms.TextBox LbPrecoUn;
-        public System.Windows.Forms.TextBox LbCod;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label1;
@@ -1870,5 +1792,6 @@ namespace BelviFen
         private System.Windows.Forms.DataGridViewTextBoxColumn SubTotal;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
         private System.Windows.Forms.DataGridViewTextBoxColumn pl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pr;
     }
 }

@@ -6,10 +6,12 @@ using System.Windows.Forms;
 
 namespace BelviFen
 {
-    public partial class Menu_00_1024 : Form
+    public partial class Menu_00_1024 : Menu_1280x800
     {
         public Menu_00_1024()
         {
+            // As in Menu_00: this layout replaces the base's, whose extra controls stay off screen.
+            Controls.Clear();
             InitializeComponent();
             timerFalha.Start();
             LbQtidadeCod.Focus();
@@ -64,11 +66,10 @@ namespace BelviFen
                         nomeProcesso = "ExtremeMTWilbor";
                         break;
                     case 3:
-                        nomeProcesso = "ExtremeMTMelvaZa_15T";
-                        break;
                     case 4:
-                        nomeProcesso = "ExtremeMTMelvaZa_45T";
-                        break;
+                        // Also sees the helper run by mono, and starts the exe beside the PDV.
+                        new MelleVio.Funcoes().StartMicroTerminal();
+                        return;
                 }
                 if (nomeProcesso == null)
                     return;

@@ -299,7 +299,8 @@ namespace BelviFen
                     if (MT)
                     {
                         // Each case starts its helper only when no process of that name is
-                        // running, so a 20 s tick never stacks a second instance.
+                        // running, so a 20 s tick never stacks a second instance (cases 3 and 4
+                        // through Funcoes.StartMicroTerminal, which also sees them run by mono).
                         switch (Model.ClasseGlobal._Configuracoes.TipoMT)
                         {
                             case 1:
@@ -317,18 +318,8 @@ namespace BelviFen
                                 }
                                 break;
                             case 3:
-                                Process micrro = Process.GetProcessesByName("ExtremeMTMelvaZa_15T").FirstOrDefault();
-                                if (micrro == null)
-                                {
-                                    Process.Start("ExtremeMTMelvaZa_15T");
-                                }
-                                break;
                             case 4:
-                                Process micrrok = Process.GetProcessesByName("ExtremeMTMelvaZa_45T").FirstOrDefault();
-                                if (micrrok == null)
-                                {
-                                    Process.Start("ExtremeMTMelvaZa_45T");
-                                }
+                                new MelleVio.Funcoes().StartMicroTerminal();
                                 break;
                         }
                     }
@@ -2517,6 +2508,7 @@ namespace BelviFen
             // 
             // TimerVerificaTerminal
             // 
+            this.TimerVerificaTerminal.Enabled = true;
             this.TimerVerificaTerminal.Interval = 20000;
             this.TimerVerificaTerminal.Tick += new EventHandler(this.TimerVerificaTerminal_Tick);
             // 

@@ -7,7 +7,7 @@ namespace BelviFen
     {
         /// <summary>
         /// The PDV's start: the loading screen (configuration, printer, promotions, licence), then
-        /// the operator's login and the cash opening.
+        /// the operator's login, the cash opening and the sale screen.
         /// </summary>
         [STAThread]
         private static void Main()
@@ -18,8 +18,8 @@ namespace BelviFen
             if (carregando.IsDisposed || carregando.ShowDialog() != DialogResult.OK) return;
             if (new login(true).ShowDialog() != DialogResult.OK) return;
             if (new AberturaCX(false, true).ShowDialog() != DialogResult.OK) return;
-            // TODO(issue 10): the sale screen, once Controle compiles:
-            // new Controle(System.Threading.Thread.CurrentThread, null);
+            Load.Show("");
+            new Controls.Controle(System.Threading.Thread.CurrentThread, null);
         }
     }
 }

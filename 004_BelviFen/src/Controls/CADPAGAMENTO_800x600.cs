@@ -1,3 +1,5 @@
+using System;
+
 namespace BelviFen.Controls
 {
     /// <summary>
@@ -21,5 +23,17 @@ namespace BelviFen.Controls
         public string numBanco;
         public string numChq;
         public string NomeChq;
+    }
+
+    /// <summary>
+    /// One crediário instalment as the checkout writes it to PDV_Crediario.
+    /// </summary>
+    public class crediario
+    {
+        public int IdVenda, IdCliente, IdPagamento;
+        public DateTime DataVenda, DataPagamento, DataVencimento;
+        public decimal Saldo, ValorJuros, ValorCompra, ValorParcela, ValorPago;
+        public string Descricao, NP;
+        public bool Pago;
     }
 }

@@ -10,37 +10,22 @@ using ACBrFramework.ECF;
 using ExtremeCalculadora;
 using MelleVio.Properties;
 using Model;
-using BelviFen.Comandas;
-using BelviFen.Utils;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 
-using System.Text.Json;
-using System.Text.Encodings.Web;
-using System.Text.Unicode;
-using Model.DAO;
-using Model.Database;
-using Model.DTO;
-using Model.Enum;
-using Model.UI;
 using ACBrFramework;
 using static ACBrFramework.ECF.ACBrECF;
 using System.Security.Policy;
 using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
-using System.Data.Entity.Core.Metadata.Edm;
 
 using Model.Properties;
 using Image = System.Drawing.Image;
 using Application = System.Windows.Forms.Application;
 using System.Runtime.Serialization.Formatters;
 using System.Diagnostics.Eventing.Reader;
-using BelviFen.Comandas.FPrincipal;
 using System.Collections.Concurrent;
-using Microsoft.Reporting.Map.WebForms.BingMaps;
 using System.Security.AccessControl;
-using System.Data.Entity.Core.Common.CommandTrees;
-using System.Printing;
 
 namespace BelviFen.Controls
 {

@@ -3,11 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BelviFen.Model;
+using Model;
 using System.IO;
 using MelleVio.Properties;
 using MySql.Data.MySqlClient;
-using BelviFen.Model.DataSet2TableAdapters;
+using Model.DataSet2TableAdapters;
 
 namespace BelviFen.Controls
 {
@@ -24,7 +24,7 @@ namespace BelviFen.Controls
         /// discount replace the screen values. ClasseGlobal._Produto must be set, or the method
         /// returns false at once. Any failure is shown, logged and returns false.
         /// </summary>
-        private bool InserirItemVendido(bool Cancelado, bool recupera, bool inserir, DataSet2.PDV_ItensVendidosRow iv)
+        private bool InserirItemVendido(bool Cancelado, bool recupera = false, bool inserir = true, DataSet2.PDV_ItensVendidosRow iv = null)
         {
             try
             {

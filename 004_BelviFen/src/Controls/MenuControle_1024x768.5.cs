@@ -4,7 +4,6 @@ using MelleVio.Properties;
 using System;
 using System.Linq;
 using System.Net.Http;
-using System.Text.Json;
 using System.Windows.Forms;
 
 namespace BelviFen.Controls

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using System.Text.Json;
 using System.Windows.Forms;
 using Model.DataSet2TableAdapters;
 using QRCoder;

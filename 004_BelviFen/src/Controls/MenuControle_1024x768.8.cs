@@ -1,6 +1,7 @@
 using ExtremeCalculadora;
 using MelleVio;
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,24 +8,17 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Linq;
-using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
 using Model;
 using ACBrFramework;
 using ACBrFramework.ECF;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using MelleVio.Properties;
 using ExtremeCalculadora;
-using MelleVio.Download;
 using MessagingToolkit.QRCode.Codec;
 using Model.DataSet2TableAdapters;
 using Model.Properties;
-using NFCE_NET.Utilidades;
-using Keyboard = Keyboard.Keyboard;
 using MySql.Data.MySqlClient;
-using MelleVio.Classe;
 using ACBrFramework.BAL;
 using System.Runtime.InteropServices.ComTypes;
 using Properties = MelleVio.Properties;
@@ -682,7 +675,7 @@ internal partial class MenuControle_1024x768
         // number goes into the quantity field and TeclaEnter loads it. Otherwise the mode is left.
         if (!UsaDelivery) return;
         EntraModoDelivery();
-        _delivery = new MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
+        _delivery = new MelleVio.MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
         _delivery.ShowDialog();
         _menu.ClienteDelivery.Text = "";
         if (ClasseGlobal._ListaClientes != null)

@@ -1,17 +1,5 @@
-using MelleVio.NFCE;
-using MelleVio.NFCE.Services;
-using MelleVio.SAT;
-using MelleVio.SAT.Services;
 using Model;
-using Model.AD;
-using Model.BD;
-using Model.Data;
 using Model.DataSet2TableAdapters;
-using Model.Fiscal;
-using Model.Fiscal.SAT;
-using Model.Fiscal.SAT.Services;
-using Model.MD;
-using Model.Tools;
 using QRCoder;
 using System;
 using System.Collections.Generic;
@@ -141,7 +129,6 @@ namespace BelviFen.Controls
         private readonly Model.DataSet2TableAdapters.Local_ImpressorasTableAdapter _taLocalImpressora = new Model.DataSet2TableAdapters.Local_ImpressorasTableAdapter();
         private string stringToPrint;
         public ACBrFramework.ECF.ACBrECF acbrECF = new ACBrFramework.ECF.ACBrECF();
-        public static ACBrFramework.ECF.ModeloECF ECF_Modelo;
         private Model.DataSet2TableAdapters.PDV_AberturaDoCaixaTableAdapter TA_AB = new Model.DataSet2TableAdapters.PDV_AberturaDoCaixaTableAdapter();
         private int _idiv = 0;
         private bool erro = false;
@@ -172,14 +159,14 @@ namespace BelviFen.Controls
         private readonly bool UsaDelivery;
         private Model.DataSet2.PDV_ListaClientesTelRow Cli_;
         private AlertaRetornoSAT SAT;
-        private Menu _menu;
-        private MenuDelivery _delivery;
+        private Menu_1280x800 _menu;
+        private MelleVio.MenuDelivery _delivery;
         private int _itemNFiscal;
         #endregion
 
         public MenuControle_1024x768()
         {
-            _menu = new Menu();
+            _menu = new Menu_1280x800();
             // Used with the French culture so decimal input is parsed with a comma as separator.
             style = System.Globalization.NumberStyles.AllowDecimalPoint;
             _culture = CultureInfo.CreateSpecificCulture("fr-FR");

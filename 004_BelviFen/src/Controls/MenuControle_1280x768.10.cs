@@ -1,43 +1,20 @@
 #region
 
 using ACBrFramework.ECF;
-using AutoMapper;
 using Model;
 using Model.DataSet2TableAdapters;
-using NFe.Classes;
-using BelviFen.Deleviries;
-using BelviFen.Helpers;
-using BelviFen.Ques;
-using BelviFen.utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Telefonia;
-using Hangfire;
 using ExtremeCalculadora;
 using MelleVio.Properties;
-using InputPortDriverLib;
 using MySql.Data.MySqlClient;
-using BelviFen.ExtremeNet.Classes;
-using BelviFen.utils.Dll;
-using PDVMapper;
-using NfceFacil;
-using MelleVio.Controls;
-using BelviFen.User;
 using MessagingToolkit.QRCode.Codec;
-using ACBrFramework.NFCe;
 using MessagingToolkit.QRCode;
-using BelviFen.Delivery;
 using BelviFen;
-using ACBrFramework.Color;
-using MelleVio.Print;
-using BelviFen.Controls.Productions;
-using MelleVio.Classes;
-using System.Text.Json;
-using System.Data.Entity;
 using ACBrFramework;
 using System.ServiceModel.Configuration;
 #endregion
@@ -89,7 +66,7 @@ namespace BelviFen.Controls
             // The screen enters delivery mode before the modal dialog opens. Every path that ends
             // without a customer must therefore call SairModoDelivery to undo it.
             EntraModoDelivery();
-            this._delivery = new MenuDelivery(this._satCabecario, 0, 0, 0, 0, this.Lista);
+            this._delivery = new MelleVio.MenuDelivery(this._satCabecario, 0, 0, 0, 0, this.Lista);
             this._delivery.ShowDialog();
             // Cleared first so that a previous customer's name does not stay on screen.
             this._menu.ClienteDelivery.Text = "";

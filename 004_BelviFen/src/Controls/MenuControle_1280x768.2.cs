@@ -7,11 +7,9 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ACBrFramework.BAL;
 using ACBrFramework.ECF;
-using CrystalDecisions.CrystalReports.Engine;
 using ExtremeCalculadora;
 using MelleVio.Properties;
 using global::Model;
-using CrystalDecisions.Shared;
 
 
 namespace BelviFen.Controls

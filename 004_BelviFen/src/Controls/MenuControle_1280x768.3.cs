@@ -24,7 +24,7 @@ namespace BelviFen.Controls
         /// Adds one sold item to the sale. iv is null for a new item, which is then inserted
         /// through InserirIV. A non-null iv is an existing row being shown again.
         /// </summary>
-        private bool InserirItemVendido(bool Cancelado, bool recupera, bool inserir, PDV_ItensVendidosRow iv)
+        private bool InserirItemVendido(bool Cancelado, bool recupera = false, bool inserir = true, PDV_ItensVendidosRow iv = null)
         {
 
             var IV_idProd = Global._IdCliente;
@@ -91,10 +91,14 @@ namespace BelviFen.Controls
                         if (_unidade != null)
                             if (_unidade.Fracionada)
                                 q = _qtdProd.ToString("f3");
-                    // A new item only records its database id here. The grid row with prices is
-                    // added only for an item passed in as iv.
+                    // Each item gets its grid row; a new one shows the product and its database id.
                     if (iv == null)
                     {
+                        _menu.DgVenda.Rows.Add(_menu.DgVenda.RowCount + 1 - _rowObs, Global._Produto.CodProduto,
+                            CEvImp.AddDesc(q) + Global._Produto.Descricao, q, Global.Venda_.ToString("f2"),
+                            (_qtdProd*IVAtualdesc).ToString("f2"), IVAtualsubTotal.ToString("f2"), Convert.ToInt32(_idiv),
+                            (Convert.ToDecimal(_qtdProd.ToString("f2"))*Global._Preco.Venda1).ToString("f2"),
+                            (Convert.ToDecimal(_qtdProd.ToString("f2"))*Global._Preco.Venda2).ToString("f2"));
                         Lista.Add(Convert.ToInt32(_idiv));
                     }
                     else

@@ -1,5 +1,6 @@
 using MelleVio;
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,19 +10,13 @@ using System.Windows.Forms;
 using ACBrFramework.BAL;
 using System.Net.NetworkInformation;
 using System.Management;
-using TouchscreenKeyboard;
 using System.Net.Http.Headers;
 using System.Net.Http;
 using System.ServiceProcess;
-using ACBrFramework.NFe;
 using ExtremeCalculadora;
 using static MelleVio.Funcoes;
 using static Model.ClasseGlobal;
-using BelviFen.Controls.Classes;
 using MySql.Data.MySqlClient;
-using BelviFen.Controls.EvolucaoPDV.Class;
-using Rtfpessoal;
-using PDVEmissor.Nfe;
 
 namespace BelviFen.Controls
 {

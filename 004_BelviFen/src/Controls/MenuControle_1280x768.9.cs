@@ -1,4 +1,5 @@
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using ACBrFramework.ECF;
 using MelleVio;
 using MelleVio.Properties;
 using MessagingToolkit.QRCode.Codec;
-using MessagingToolkit.QRCode.Codec.Data;
 using Model;
 using Model.DataSet2TableAdapters;
 using BelviFen.Controls;
@@ -131,12 +130,11 @@ namespace BelviFen.Controls
         private bool erro = false;
         private Model.DataSet2TableAdapters.PDV_ComandaBloqueadaTableAdapter TA_ComBloq = new Model.DataSet2TableAdapters.PDV_ComandaBloqueadaTableAdapter();
         private List<Model.ClasseGlobal.Pedido> _lpedido = new List<Model.ClasseGlobal.Pedido>();
-        private Menu_1280x768 _menu;
+        private Menu_1280x800 _menu;
         private Model.DataSet2TableAdapters.PDV_MesaTableAdapter TA_Mesa = new Model.DataSet2TableAdapters.PDV_MesaTableAdapter();
         private Controle _cont = new Controle();
         public MelleVio.Funcoes FUNCOES = new MelleVio.Funcoes();
         private int _itemNFiscal;
-        public static ModeloECF ECF_Modelo;
         private MenuDelivery _delivery;
         private Model.DataSet2TableAdapters.SubProdutoTableAdapter TA_SubProd = new Model.DataSet2TableAdapters.SubProdutoTableAdapter();
         private Model.DataSet2TableAdapters.LivresTableAdapter TA_Livre = new Model.DataSet2TableAdapters.LivresTableAdapter();
@@ -153,7 +151,7 @@ namespace BelviFen.Controls
 
         public MenuControle_1280x768()
         {
-            this._menu = new Menu_1280x768(null);
+            this._menu = new Menu_1280x800(null);
             this.style = NumberStyles.AllowDecimalPoint;
             // fr-FR uses a comma as the decimal separator. Together with AllowDecimalPoint,
             // "12,50" reads as 12.5.

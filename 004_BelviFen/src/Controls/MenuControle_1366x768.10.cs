@@ -1,5 +1,6 @@
 using ACBrFramework;
 using ACBrFramework.ECF;
+using MelleVio;
 using MelleVio.Properties;
 using MessagingToolkit.QRCode.Codec;
 using Model;

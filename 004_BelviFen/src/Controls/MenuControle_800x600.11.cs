@@ -55,7 +55,7 @@ namespace BelviFen.Controls
             // The screen switches to delivery mode before the modal dialog opens, so the dialog is
             // shown over the delivery layout.
             EntraModoDelivery();
-            _delivery = new MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
+            _delivery = new MelleVio.MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
             _delivery.ShowDialog();
 
             // The name is cleared first so a cancelled pick does not leave the previous customer

@@ -1,7 +1,7 @@
 using MelleVio;
 using MelleVio.Properties;
 using Model;
-using Model.DataSet2;
+using static Model.DataSet2;
 using Model.DataSet2TableAdapters;
 using System;
 using System.Data;

@@ -307,7 +307,7 @@ namespace BelviFen.Controls
 
             // When comandas are used outside Delivery, nothing loads until a comanda is shown in
             // LbComanda.
-            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != FuncoesModulos.Delivery &&
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0 &&
                 string.IsNullOrEmpty(_menu.LbComanda.Text)) return;
 
             // The same number is passed both as the code and as its string form.
@@ -432,7 +432,7 @@ namespace BelviFen.Controls
             // returns keep the previous product.
             if (string.IsNullOrEmpty(CdProd)) return;
 
-            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != FuncoesModulos.Delivery &&
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0 &&
                 string.IsNullOrEmpty(_menu.LbComanda.Text)) return;
 
             // More than five characters after trimming is treated as a barcode and searched with

@@ -2,8 +2,8 @@ using ExtremeCalculadora;
 using MelleVio;
 using MessagingToolkit.QRCode.Codec;
 using Model;
+using DataSet2TableAdapters = Model.DataSet2TableAdapters;
 using Model.DataSet2TableAdapters;
-using BelviFen.Properties;
 using System;
 using System.Data;
 using System.IO.Ports;
@@ -14,7 +14,6 @@ using System.Net.Http.Headers;
 using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Util.Xml.Nfce;
 
 namespace BelviFen.Controls
 {

@@ -14,12 +14,8 @@ using MelleVio;
 using MelleVio.Properties;
 using Keyboard;
 using Model.DataSet2TableAdapters;
-using BelviFen.Funcoes.MelleVioServices;
 using System.IO.Ports;
-using BelviFen.Funcoes;
-using ACBrFramework.Serial;
 using Microsoft.Win32;
-using Model.ClasseDAO;
 using ExtremeCalculadora;
 
 namespace BelviFen.Controls

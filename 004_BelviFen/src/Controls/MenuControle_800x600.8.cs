@@ -136,7 +136,7 @@ namespace BelviFen.Controls
             }
 
             _fv = new FinalizaVenda(_itemNFiscal, _totalVenda.ToString(), true,
-                ClasseGlobal._Configuracoes.PermitirPgtoCred, false, _tipodeFinalizacao, ModoDelivery, Lista);
+                ClasseGlobal._Configuracoes.PermitirPgtoCred, false, _tipodeFinalizacao, ModoDelivery, Lista, 0);
 
             // On 800-wide screens a different dialog collects payment. Its results are copied into
             // _fv because everything after this point reads _fv.

@@ -1291,6 +1291,40 @@ namespace MelleVio
             }
             #endregion
 
+            // The customer's CPF and the SAT emission come first: the taxes, the header and the
+            // consumer lines below are chosen by them.
+            try
+            {
+                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL")
+                {
+                    var fCPF = new CPFCliente(modalidade);
+                    fCPF.ShowDialog();
+                    FUNCOES.GerarArquivoXml(objSAT);
+                    // A fiscal sale is authorised through the SAT dialog, which returns the key
+                    // and QR code. A non-fiscal sale prints the delivery slip instead.
+                    if (ClasseGlobal.CupomFiscal_)
+                    {
+                        SAT = new AlertaRetornoSAT(ClasseGlobal._IdVenda);
+                        SAT.ShowDialog();
+                        _satBarraCodConsulta = SAT.ChaveConsulta;
+                        _satqrCod = SAT.QrCod;
+                    }
+                    else
+                    {
+                        MontarCupomOrcamentoCupom("1");
+                    }
+                    // Without a key the sale falls back to non-fiscal. This changes the shared
+                    // flag, so later printing here is skipped.
+                    if (string.IsNullOrEmpty(_satBarraCodConsulta))
+                    {
+                        ClasseGlobal.CupomFiscal_ = false;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Falha ao gerar Arquivo e enviar ao sat", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             try
             {
                 _venda = _taVenda.GetDataById(IDV).FirstOrDefault();
@@ -1349,42 +1383,10 @@ namespace MelleVio
             {
                 MessageBox.Show("Falha ao escrever na variavel SATCodBarra", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            try
-            {
-                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL")
-                {
-                    var fCPF = new CPFCliente(modalidade);
-                    fCPF.ShowDialog();
-                    FUNCOES.GerarArquivoXml(objSAT);
-                    // A fiscal sale is authorised through the SAT dialog, which returns the key
-                    // and QR code. A non-fiscal sale prints the delivery slip instead.
-                    if (ClasseGlobal.CupomFiscal_)
-                    {
-                        SAT = new AlertaRetornoSAT(ClasseGlobal._IdVenda);
-                        SAT.ShowDialog();
-                        _satBarraCodConsulta = SAT.ChaveConsulta;
-                        _satqrCod = SAT.QrCod;
-                    }
-                    else
-                    {
-                        MontarCupomOrcamentoCupom("1");
-                    }
-                    // Without a key the sale falls back to non-fiscal. This changes the shared
-                    // flag, so later printing here is skipped.
-                    if (string.IsNullOrEmpty(_satBarraCodConsulta))
-                    {
-                        ClasseGlobal.CupomFiscal_ = false;
-                    }
-                }
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("Falha ao gerar Arquivo e enviar ao sat", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
             _satCabecario2 = _satCabecario2 + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
             _satCabDetalhe = _satCabDetalhe + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
             // The non-fiscal header is used unless the sale is fiscal on a type other than "NF"
-            // and SAT, just above, returned this sale's consultation key.
+            // and SAT returned this sale's consultation key.
             if (!(ClasseGlobal._Configuracoes.TIPO_SISTEMA != "NF" && ClasseGlobal.CupomFiscal_) || string.IsNullOrEmpty(_satBarraCodConsulta))
             {
                 _satCabecario2 = _satCabecario2 + CEvImp.GetstrCentralizada("CUPOM NAO FISCAL \n");

@@ -1,0 +1,690 @@
+using Model;
+using System.Windows.Forms;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using ACBrFramework.ECF;
+using System.Threading;
+using MelleVio;
+using Model.DataSet2TableAdapters;
+
+namespace BelviFen.Controls
+{
+  using Properties = MelleVio.Properties;
+
+  // The members this controller calls but lacks, copied from MenuControle_1366x768.9.cs.
+  internal partial class MenuControle_1024x768
+  {
+    /// <summary>
+    /// Back/cancel button. Depending on the current prompt it leaves cancel mode, cancels the whole
+    /// sale, steps back one input, or resets comanda and table state.
+    /// </summary>
+    private void BtVoltarCancela_Click(object sender, EventArgs e)
+    {
+      foreach (DataGridViewRow row in (IEnumerable) this._menu.DgVenda.Rows)
+      {
+        int? nullable = new int?();
+        if (!string.IsNullOrEmpty(this._menu.LbComanda.Text))
+          Convert.ToInt32(this._menu.LbComanda.Text);
+        int num = (int) this.TA_ItensVendidos.UpdateQueryClienteComanda(ClasseGlobal._IdCliente.ToString(), 0L, nullable, row.Cells[1].Value.ToString());
+      }
+      this._bal.Desativar();
+      // Read before any branch rewrites LbMsg. At the end it decides whether the customer is reset
+      // and the delivery dialog reopened.
+      bool flag = this._menu.LbMsg.Text.Trim() == "Insira um Produto!";
+      this._menu.groupBox1.Enabled = true;
+      this._menu.BtBuscarProduto.BackgroundImage = (Image) Properties.Resources.BotaoBusca;
+      this._menu.BtBuscarProduto.Enabled = true;
+      if (this._modAjuntamentoComanda)
+        this.SairModoAjuntamento();
+      // The delivery closing dialog opens only outside cancel mode, with no product pending and a
+      // non-zero total. Cancelling it aborts the whole back-out.
+      if (this.ModoDelivery && !this._modCanc && (string.IsNullOrEmpty(this._menu.Prod.Text) && this._menu.LbTotalVenda.Text.Replace("R$", "").Trim().TrimStart(new char[0]) != "0,00"))
+      {
+        // "R$ 25,90" becomes " 25,90". Convert.ToDecimal accepts the leading space.
+        FecharDelivery fecharDelivery = new FecharDelivery(Convert.ToDecimal(this._menu.LbTotalVenda.Text.StartsWith("R$") ? this._menu.LbTotalVenda.Text.Trim().Substring(2) : this._menu.LbTotalVenda.Text));
+        int num = (int) fecharDelivery.ShowDialog();
+        if (fecharDelivery.DialogResult == DialogResult.Cancel)
+          return;
+      }
+      // Whole-sale cancellation through this path exists only when neither tables nor comandas are
+      // in use.
+      if (!ClasseGlobal._Configuracoes.UsaMesa && !ClasseGlobal._Configuracoes.UsaComanda)
+      {
+        if (this._fv != null)
+        {
+          if (this._fv.DialogResult != DialogResult.OK)
+          {
+            // With an empty grid there is nothing to cancel, so nothing else runs.
+            if (this._menu.DgVenda.Rows.Count == 0)
+              return;
+            CxMensagemCancelaItem cxMensagem = new CxMensagemCancelaItem();
+            cxMensagem.ShowDialog();
+            if (cxMensagem.DialogResult == DialogResult.Cancel)
+              return;
+            if (!ClasseGlobal._Permissoes.CancelarItem)
+            {
+              DataSet2.PDV_PermissoesRow permissoes = ClasseGlobal._Permissoes;
+              login login = new login(false);
+              int num2 = (int) login.ShowDialog();
+              if (login.DialogResult == DialogResult.OK && login.per.CancelarItem)
+              {
+                ClasseGlobal._IdIGerenteAutorizou = login.IdUser;
+              }
+              else
+              {
+                int num3 = (int) MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                this._menu.LbQtidadeCod.Focus();
+                // Puts back the permission row captured before the login dialog, whatever the
+                // dialog left in it.
+                ClasseGlobal._Permissoes = permissoes;
+                return;
+              }
+            }
+            if (!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa && this._menu.LbMsg.Text.Trim() == "Insira um Produto!")
+            {
+              // The cancellation is recorded under the authorising manager when one logged in,
+              // otherwise under the current operator.
+              int num2 = ClasseGlobal._IdIdUsuario;
+              if (ClasseGlobal._IdIGerenteAutorizou > 0)
+              {
+                num2 = ClasseGlobal._IdIGerenteAutorizou;
+              }
+              foreach (DataGridViewRow row in (IEnumerable)this._menu.DgVenda.Rows)
+              {
+                // Struck-out rows count as already cancelled, so they are neither put back in
+                // stock nor cancelled a second time.
+                if (row.DefaultCellStyle.Font != null && row.DefaultCellStyle.Font.Style == FontStyle.Strikeout)
+                {
+                  continue;
+                }
+
+                // OBS rows hold notes, not products. Skipping them keeps Convert.ToInt32 from
+                // receiving "OBS" as a product code.
+                if(row.Cells[1].Value.ToString().Trim().ToUpper() == "OBS") continue;
+
+                // The stock adjustment gets the grid quantity with its sign flipped, e.g. 2,5
+                // becomes -2,5. It is skipped when quote mode is on.
+                if (!ClasseGlobal._Configuracoes.UsaOrcamento)
+                  this.FUNCOES.AtualizaEstoque(Convert.ToInt32(row.Cells[1].Value.ToString()), Convert.ToDecimal(row.Cells[3].Value.ToString()) * -1, 0, 2, "Excluido PDV Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario.ToString());
+                int num3 = (int) this.TA_ItensVendidos.UpdateQueryCancelabyid(new int?(num2), new DateTime?(DateTime.Now), (long) Convert.ToInt32(row.Cells[7].Value.ToString()));
+              }
+              this.limpaproduto();
+              this.AbreVenda();
+              this.ChamaDelivery();
+              return;
+            }
+          }
+        }
+        else if (this._menu.DgVenda.Rows.Count != 0 && (this._menu.LbQtd.Text == "" && !this._menu.LbMsg.Text.ToUpper().StartsWith("MODO")))
+        {
+          // The confirmation box is shown only when no product is being entered.
+          if (ClasseGlobal._Produto == null)
+          {
+            CxMensagemCancelaItem cxMensagem = new CxMensagemCancelaItem();
+            cxMensagem.ShowDialog();
+            if (cxMensagem.DialogResult == DialogResult.Cancel)
+              return;
+          }
+          if (!ClasseGlobal._Permissoes.CancelarItem)
+          {
+            DataSet2.PDV_PermissoesRow permissoes = ClasseGlobal._Permissoes;
+            login login = new login(false);
+            int num2 = (int) login.ShowDialog();
+            if (login.DialogResult == DialogResult.OK && login.per.CancelarItem)
+            {
+              ClasseGlobal._IdIGerenteAutorizou = login.IdUser;
+              // Same restore on success. Only _IdIGerenteAutorizou carries the manager's approval
+              // forward.
+              ClasseGlobal._Permissoes = permissoes;
+            }
+            else
+            {
+              int num3 = (int) MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+              this._menu.LbQtidadeCod.Focus();
+              ClasseGlobal._Permissoes = permissoes;
+              return;
+            }
+          }
+          if (!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa && this._menu.LbMsg.Text.Trim() == "Insira um Produto!")
+          {
+            int num2 = ClasseGlobal._IdIdUsuario;
+            if (ClasseGlobal._IdIGerenteAutorizou > 0)
+            {
+              num2 = ClasseGlobal._IdIGerenteAutorizou;
+            }
+
+            foreach (DataGridViewRow row in (IEnumerable)this._menu.DgVenda.Rows)
+            {
+              if (row.DefaultCellStyle.Font != null && row.DefaultCellStyle.Font.Style == FontStyle.Strikeout)
+              {
+                continue;
+              }
+              if (row.Cells[1].Value.ToString().Trim().ToUpper() == "OBS") continue;
+
+              if (!ClasseGlobal._Configuracoes.UsaOrcamento)
+                this.FUNCOES.AtualizaEstoque(Convert.ToInt32(row.Cells[1].Value.ToString()), Convert.ToDecimal(row.Cells[3].Value.ToString()) * -1, 0, 2, "Excluido PDV Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario.ToString());
+              int num3 = (int) this.TA_ItensVendidos.UpdateQueryCancelabyid(new int?(num2), new DateTime?(DateTime.Now), (long) Convert.ToInt32(row.Cells[7].Value.ToString()));
+            }
+            ClasseGlobal._NComanda = 0;
+            this._menu.LbComanda.Text = "";
+            this.AtivaBotoes();
+            this._menu.LbMesa.Text = "";
+            this._menu.Prod.Text = "";
+            this.limpaproduto();
+            this.AbreVenda();
+            if (this.ModoDelivery)
+              this.SairModoDelivery();
+            return;
+          }
+        }
+      }
+      // In cancel mode the button only leaves the mode and cancels no item.
+      if (this._modCanc)
+      {
+        this.SairDoModoCancelamento();
+      }
+      else
+      {
+        if (this._modAjuntamentoComanda)
+          this._modAjuntamentoComanda = false;
+        if ((this._menu.LbMsg.Text.Trim() == "Insira um Produto!" || this._menu.LbMsg.Text.Trim() == "" || this._menu.LbMsg.Text.Trim() == "Digite a Mesa!") && this._menu.Prod.Text != "Codigo Invalido!!!")
+        {
+          try
+          {
+            // Pending order products are written before the screen is cleared. The list is emptied
+            // afterwards so they are not inserted twice.
+            if (this._pedido.L_Produto !=null)
+              if (this._pedido.L_Produto?.Count > 0)
+              {
+                this.FUNCOES.IserirPedido(this._pedido, this.ModoDelivery);
+                this._pedido.L_Produto.Clear();
+              }
+            // An open fiscal coupon is cancelled only for EC systems while the ECF is in the sale
+            // state. Errors are swallowed so the screen reset below still runs.
+            if (this._menu.DgVenda.Rows.Count > 0 && ClasseGlobal._Configuracoes.TIPO_SISTEMA == "EC" && this.acbrECF.Estado == EstadoECF.Venda)
+            {
+              try
+              {
+                this.acbrECF.CancelaCupom();
+              }
+              catch
+              {
+              }
+            }
+            if (this._menu.LbTotalVenda.Text.Replace("R$", "").TrimStart(new char[0]) == "0,00")
+            {
+              bool todosCancelados = true;
+              foreach (DataGridViewRow row in (IEnumerable)this._menu.DgVenda.Rows)
+              {
+                  if(row.DefaultCellStyle.Font != null)
+                      if (!(row.DefaultCellStyle.Font.Style == FontStyle.Strikeout))
+                          todosCancelados = false;
+              }
+               
+              if (todosCancelados)
+                this.ExluirComanda();
+            }
+            ClasseGlobal._NComanda = 0;
+            this._menu.LbComanda.Text = "";
+            this.AtivaBotoes();
+            this._menu.LbMesa.Text = "";
+            this._menu.Prod.Text = "";
+            this.limpaproduto();
+            this.AbreVenda();
+          }
+          catch
+          {
+            this.AtivaBotoes();
+            this._menu.LbComanda.Text = "";
+            this._menu.LbMesa.Text = "";
+          }
+        }
+        else if (this._menu.LbMsg.Text.Trim().EndsWith("(DESC)"))
+        {
+          // While a discount is being typed, back keeps the typed value as the discount and moves
+          // on to the quantity prompt.
+          this._menu.LbDesc.Text = this._menu.LbQtidadeCod.Text;
+          this._vRealDesc = this._menu.LbQtidadeCod.Text;
+          this._menu.LbMsg.Text = "Digite a quantidade!";
+          this._menu.LbQtidadeCod.Text = "";
+          this._menu.LbQtidadeCod.Focus();
+        }
+        else if (this._menu.LbMsg.Text.Trim() != "Digite a Comanda!" && this._menu.LbMsg.Text.Trim() != "Digite a Mesa!")
+        {
+          // Quantity empty or at its default "01" means back discards the product. Otherwise only
+          // the quantity is reset.
+          if (this._menu.LbQtd.Text == "" || this._menu.LbQtd.Text == "01")
+          {
+            this.limpaproduto();
+            this._menu.Prod.Text = "";
+          }
+          else
+          {
+            this._menu.LbMsg.Text = "Digite a quantidade!";
+            this._menu.LbQtidadeCod.Text = "";
+            this._menu.LbQtidadeCod.Focus();
+            // ClasseGlobal._Produto must be set here, since its unit decides the default quantity.
+            DataSet2.PDV_UnidadesRow pdvUnidadesRow = ((IEnumerable<DataSet2.PDV_UnidadesRow>) this.TA_Unidades.GetDataByid(ClasseGlobal._Produto.IdUnidade)).FirstOrDefault<DataSet2.PDV_UnidadesRow>();
+            if (pdvUnidadesRow != null)
+              this._menu.LbQtd.Text = (pdvUnidadesRow.Fracionada ? "" : "01");
+            this._menu.LbSubTotItem.Text = this._menu.LbPrecoUn.Text;
+          }
+        }
+        else
+        {
+          // From the comanda prompt, back just reopens the sale.
+          if (this._menu.LbMsg.Text == "Digite a Comanda!")
+          {
+            this.AtivaBotoes();
+            this.AbreVenda();
+            return;
+          }
+          // The table prompt is used only in module 2 with tables on and comandas off. Every other
+          // setup resets fully and returns.
+          if (ClasseGlobal._Configuracoes.UsaMesa && ClasseGlobal._MODULO == 2 && !ClasseGlobal._Configuracoes.UsaComanda)
+          {
+            this._menu.LbMsg.Text = "Digite a Mesa!";
+          }
+          else
+          {
+            ClasseGlobal._NComanda = 0;
+            this._menu.LbComanda.Text = "";
+            this.AtivaBotoes();
+            this._menu.LbMesa.Text = "";
+            this._menu.Prod.Text = "";
+            this.limpaproduto();
+            this.AbreVenda();
+            return;
+          }
+          // Releases the in-use record held by this computer.
+          int num = (int) this.TA_ComUso.DeleteQueryterm(ClasseGlobal._Configuracoes.COMPUTADOR);
+          ClasseGlobal._Mesa = -1;
+          ClasseGlobal._NComanda = 0;
+          this._menu.LbComanda.Text = "";
+          this._menu.LbMesa.Text = "";
+          this._menu.Prod.Text = "";
+          this._menu.LbMesa.Text = "";
+        }
+      }
+      if (this._modoPedePreço)
+        this._modoPedePreço = false;
+      this._qtdProd = 0M;
+      if (flag)
+      {
+        ClasseGlobal._IdCliente = 0;
+        this.ChamaDelivery();
+      }
+      // In delivery mode the customer stays selected. Otherwise it is always cleared.
+      if (this.ModoDelivery)
+        return;
+      ClasseGlobal._IdCliente = 0;
+    }
+
+    /// <summary>
+    /// Restores the normal sale screen. Module 0 leaves calculator, recent sales, comanda and
+    /// credit buttons untouched, and the free-till banner shows only with an empty grid.
+    /// </summary>
+    private void SairDoModoCancelamento()
+    {
+      this.CancelaProxEnter = false;
+      this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.cancelamento;
+      if (ClasseGlobal._MODULO != 0)
+        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.ImprimiPedido;
+      this._menu.BtCancelaOK.Enabled = false;
+      this._modCanc = false;
+      this._menu.DgVenda.ClearSelection();
+      this._menu.LbMsg.Text = "Insira um Produto!";
+      this._menu.Prod.Text = "";
+      this._menu.paneltc.Enabled = true;
+      this._menu.BtObs.Enabled = true;
+      this._menu.BTMenuOp.Enabled = true;
+      this._menu.BTMenuOp.BackgroundImage = (Image)Properties.Resources.MenuOperador1;
+      this._menu.CaixaLivre.Visible = this._menu.DgVenda.Rows.Count == 0;
+      this._menu.panel2.Visible = this._menu.DgVenda.Rows.Count == 0;
+      if (ClasseGlobal._MODULO != 0)
+      {
+        this._menu.BtCalc.Enabled = true;
+        this._menu.BtCalc.BackgroundImage = (Image) Properties.Resources.calculadora1;
+        this._menu.BtUltimasVendas.Enabled = true;
+        this._menu.BtUltimasVendas.BackgroundImage = (Image) Properties.Resources.ultimasVendas2;
+        if (ClasseGlobal._Configuracoes.UsaComanda)
+        {
+          this._menu.BtCancComanda.Enabled = true;
+          this._menu.BtCancComanda.BackgroundImage = (Image) Properties.Resources.CancelaComanda1;
+          this._menu.BtComandasAbertas.Enabled = true;
+          this._menu.BtComandasAbertas.BackgroundImage = (Image) Properties.Resources.Comandas1;
+        }
+        this._menu.BtCrediario.Enabled = true;
+        this._menu.BtCrediario.BackgroundImage = (Image) Properties.Resources.Crediário1;
+      }
+      if (ClasseGlobal._MODULO == 2 && ClasseGlobal._Configuracoes.UsaMesa)
+      {
+        this._menu.BtMesas.Enabled = true;
+        this._menu.BtMesas.BackgroundImage = (Image) Properties.Resources.Mesas1;
+      }
+      this._menu.BtAbreGaveta.Enabled = true;
+      this._menu.BtAbreGaveta.BackgroundImage = (Image) Properties.Resources.AbrirGaveta1;
+      this._menu.BtBuscarProduto.Enabled = true;
+      this._menu.BtBuscarProduto.BackgroundImage = (Image) Properties.Resources.BotaoBusca;
+      this._menu.BtFinalizaVenda.Enabled = true;
+      this._menu.BtFinalizaVenda.BackgroundImage = (Image) Properties.Resources.Finaliza_Venda;
+      this.CarregaBaner();
+      this._menu.BtFalha.Visible = false;
+      this._menu.LbQtidadeCod.Focus();
+      // Clearing the manager id ends the authorisation, so the next cancellation asks again.
+      ClasseGlobal._IdIGerenteAutorizou = 0;
+    }
+
+    /// <summary>
+    /// Inserts a delivery sale with the screen total as both amount columns and every other value
+    /// zero.
+    /// </summary>
+    private int LancaVendaDelivery()
+    {
+      // Convert.ToDecimal uses the current culture. The comma in "R$ 25,90" is read as the decimal
+      // separator only under a culture that uses it.
+      decimal num = Convert.ToDecimal(this._menu.LbTotalVenda.Text.ToString().Replace("R$ ", "").Replace("R$", ""));
+      // With a sale already open no row is inserted, and the caller gets 0 instead of the existing
+      // id.
+      if (ClasseGlobal._IdVenda > 0)
+        return 0;
+      PDV_VendaTableAdapter ptaVenda = this.TA_Venda;
+      int idCliente = ClasseGlobal._IdCliente;
+      int? nullable1 = new int?(0);
+      int? nullable2 = new int?(0);
+      int? nullable3 = new int?(ClasseGlobal._IdAberturaDoCaixa);
+      DateTime now = DateTime.Now;
+      bool flag = false;
+      int? nullable4 = new int?(0);
+      int? nullable5 = new int?(0);
+      decimal? nullable6 = new decimal?(num);
+      decimal? nullable7 = new decimal?(0M);
+      decimal? nullable8 = new decimal?(0M);
+      decimal? nullable9 = new decimal?(0M);
+      decimal? nullable10 = new decimal?(0M);
+      decimal? nullable11 = new decimal?(num);
+      decimal? nullable12 = new decimal?(0M);
+      decimal? nullable13 = new decimal?(0M);
+      decimal? nullable14 = new decimal?(0M);
+      decimal? nullable15 = new decimal?(0M);
+      decimal? nullable16 = new decimal?(0M);
+      decimal? nullable17 = new decimal?(0M);
+      decimal? nullable18 = new decimal?(0M);
+      decimal? nullable19 = new decimal?(0M);
+      decimal? nullable20 = new decimal?(0M);
+      decimal? nullable21 = new decimal?(0M);
+      decimal? nullable22 = new decimal?(0M);
+      string interno = "a";
+      ptaVenda.InsertQuery(idCliente, nullable1, nullable2, nullable3, now, flag, nullable4, nullable5, nullable6, nullable7, nullable8, nullable9, nullable10, nullable11, nullable12, nullable13, nullable14, nullable15, nullable16, nullable17, nullable18, nullable19, nullable20, nullable21, nullable22, interno, "", "", new bool?(true), new int?(ClasseGlobal.Index));
+      // Keeping the new id in _IdVenda is what makes a later call return 0 instead of inserting
+      // again.
+      ClasseGlobal._IdVenda = Convert.ToInt32((object) this.TA_Venda.ScalarQuery());
+      return ClasseGlobal._IdVenda;
+    }
+
+    /// <summary>
+    /// Does nothing outside delivery mode. If the delivery dialog leaves _NComanda at 0, delivery
+    /// mode ends. Otherwise the first listed customer is loaded and the number is submitted as if
+    /// typed.
+    /// </summary>
+    private void ChamaDelivery()
+    {
+      if (!this.ModoDelivery)
+        return;
+      this._menu.LbComanda.Text = "";
+      this.AtivaBotoes();
+      PrintDocument printDocument1 = this._menu.printDocument1;
+      this._menu.LbMesa.Text = "";
+      this._menu.Prod.Text = "";
+      this.limpaproduto();
+      this.AbreVenda();
+      int num = (int) this._delivery.ShowDialog();
+      if (ClasseGlobal._MODULO == 2 && ClasseGlobal._Configuracoes.UsaMesa)
+      {
+        this._menu.BtMesas.Enabled = true;
+        this._menu.BtMesas.BackgroundImage = (Image) Properties.Resources.Mesas1;
+      }
+      if (ClasseGlobal._NComanda == 0)
+      {
+        this._menu.ClienteDelivery.Text = "";
+        this._menu.TelefoneDelivery.Text = "";
+        this._menu.ClienteDelivery.Visible = false;
+        this._menu.TelefoneDelivery.Visible = false;
+        this.SairModoDelivery();
+        this.AtivaBotoes();
+        this.AbreVenda();
+      }
+      else
+      {
+        // Needs at least one entry in _ListaClientes. A null list returns while still in delivery
+        // mode.
+        if (ClasseGlobal._ListaClientes == null)
+          return;
+        this.EntraModoDelivery();
+        ClasseGlobal._IdCliente = ClasseGlobal._ListaClientes[0].idCliente;
+        this._menu.ClienteDelivery.Text = ClasseGlobal._ListaClientes[0].Nome;
+        this._menu.TelefoneDelivery.Text = ClasseGlobal._ListaClientes[0].Telefone;
+        this._menu.LbQtidadeCod.Text = ClasseGlobal._NComanda.ToString();
+        this.TeclaEnter();
+      }
+    }
+
+    /// <summary>
+    /// Asks for manager login when the operator lacks the cancel-item right. A refusal also leaves
+    /// cancel mode.
+    /// </summary>
+    private void CancelaItem()
+    {
+      if (this._menu.DgVenda.RowCount == 0)
+        return;
+      if (!ClasseGlobal._Permissoes.CancelarItem)
+      {
+        DataSet2.PDV_PermissoesRow permissoes = ClasseGlobal._Permissoes;
+        login login = new login(false);
+        int num = (int) login.ShowDialog();
+        if (login.DialogResult != DialogResult.OK || !login.per.CancelarItem)
+        {
+          int num2 = (int) MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          this._menu.LbQtidadeCod.Focus();
+          this.SairDoModoCancelamento();
+          return;
+        }
+        ClasseGlobal._IdIGerenteAutorizou = login.IdUser;
+        ClasseGlobal._Permissoes = permissoes;
+      }
+      if (this._menu.DgVenda.CurrentRow == null)
+        this._menu.LbQtidadeCod.Focus();
+      else if (!(this._menu.DgVenda.Rows.Count > 0))
+      {
+        this._menu.LbQtidadeCod.Focus();
+      }
+      else
+      {
+        this._modCanc = true;
+        int index = this._menu.DgVenda.CurrentRow.Index;
+        this._menu.BtCancelaOK.Enabled = true;
+        this._menu.LbMsg.Text = "Modo Cancelamento";
+        this._menu.DgVenda.CurrentRow.DefaultCellStyle.SelectionBackColor = Color.LightSteelBlue;
+        // Arrow navigation reads CurrentCell.RowIndex, so the current cell is pinned to column 0
+        // of the chosen row.
+        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[index].Cells[0];
+        this._menu.paneltc.Enabled = false;
+        this._menu.BtObs.Enabled = false;
+        this._menu.BtSetaCima.Enabled = this._menu.BtSetaBx.Enabled = true;
+        this._menu.BTMenuOp.Enabled = false;
+        this._menu.BTMenuOp.BackgroundImage = (Image) Properties.Resources.MenuOperadorDesativado;
+        this._menu.CaixaLivre.Visible = false;
+        this._menu.panel2.Visible = false;
+        this._menu.BtCalc.Enabled = false;
+        this._menu.BtCalc.BackgroundImage = (Image) Properties.Resources.CalculadoraDesabilitado;
+        this._menu.BtAbreGaveta.Enabled = false;
+        this._menu.BtAbreGaveta.BackgroundImage = (Image) Properties.Resources.AbrirGaveta;
+        this._menu.BtCrediario.Enabled = false;
+        this._menu.BtCrediario.BackgroundImage = (Image) Properties.Resources.CrediárioDesativado;
+        this._menu.BtUltimasVendas.Enabled = false;
+        this._menu.BtUltimasVendas.BackgroundImage = (Image) Properties.Resources.ultimasVendasDesabilitado;
+        this._menu.BtCancComanda.Enabled = false;
+        this._menu.BtCancComanda.BackgroundImage = (Image) Properties.Resources.CancelaComandaDesabilitado;
+        this._menu.BtComandasAbertas.Enabled = false;
+        this._menu.BtComandasAbertas.BackgroundImage = (Image) Properties.Resources.ComandasDesabilitado;
+        this._menu.BtBuscarProduto.Enabled = false;
+        this._menu.BtBuscarProduto.BackgroundImage = (Image) Properties.Resources.BotaoBuscaDesativado;
+        this._menu.BtFinalizaVenda.Enabled = false;
+        this._menu.BtFinalizaVenda.BackgroundImage = (Image) Properties.Resources.Finaliza_VendaDesativado;
+        this._menu.BtMesas.BackgroundImage = (Image) Properties.Resources.MesasDesabilitado;
+        this._menu.BtF12.BackgroundImage = (Image) Properties.Resources.DeliveryDesativado;
+        this._menu.BtMesas.Enabled = false;
+        this._menu.BtF12.Enabled = false;
+        this._menu.groupBox1.Enabled = false;
+        this._menu.Baner.Image = (Image) Properties.Resources.Modulo_Cancelamento_de_Item;
+        this._menu.BtFalha.Visible = false;
+        this._menu.DgVenda.Rows[index].Selected = true;
+        this._menu.DgVenda.Focus();
+      }
+    }
+
+    private void BtSetaCima_Click(object sender, EventArgs e)
+    {
+      if (this._modCanc)
+      {
+        // Stops at the first row. The down arrow stops at the last.
+        if (this._menu.DgVenda.CurrentCell.RowIndex <= 0)
+          return;
+        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex - 1].Cells[0];
+        this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex].Selected = true;
+        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
+        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
+      }
+      else
+      {
+        if (!(this._menu.DgVenda.Rows.Count > 0))
+          return;
+        this.CancelaItem();
+        // CancelaItem may not enter cancel mode (refused login or no current row), so the arrow
+        // images change only once it has.
+        if (!this._modCanc)
+          return;
+        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
+        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
+      }
+    }
+
+    private void BtSetaBx_Click(object sender, EventArgs e)
+    {
+      if (this._modCanc)
+      {
+        if (this._menu.DgVenda.CurrentCell.RowIndex >= this._menu.DgVenda.Rows.Count - 1)
+          return;
+        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex + 1].Cells[0];
+        this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex].Selected = true;
+        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
+        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
+      }
+      else
+      {
+        // Quotes print only with ImpOrc on, a non-zero module and at least one row.
+        if(!(ClasseGlobal._Configuracoes.ImpOrc && ClasseGlobal._MODULO != 0 && this._menu.DgVenda.Rows.Count > 0))
+          return;
+        
+        bool crediario = false;
+        bool entrega = false;
+
+        if (this._fv != null)
+        {
+          crediario = _fv.Crediario;
+          entrega = !_fv.ckEntregar.Checked;
+        }
+
+        // Without ConfirmaImpOrc the button prints nothing.
+        if (!ClasseGlobal._Configuracoes.ConfirmaImpOrc)
+            return;
+
+        if(ClasseGlobal._Configuracoes.ImpCupomEntrega == true)
+        {
+                if(ClasseGlobal._Configuracoes.ImpOrcA4)
+                {
+                    // For A4 quotes the chosen customer becomes the global customer. No code
+                    // selected sets it to 0.
+                    BuscaCliente busca = new BuscaCliente();
+                    busca.ShowDialog();
+                    ClasseGlobal._IdCliente = String.IsNullOrEmpty(busca.CodCli) ? 0 : Convert.ToInt32(busca.CodCli);
+                }
+                ConfirmacaoImprimir_ComEntrega confirmacaoImprimirComEntrega = new ConfirmacaoImprimir_ComEntrega();
+                confirmacaoImprimirComEntrega.ShowDialog();
+                ClasseGlobal._MarcaImp = ClasseGlobal._Configuracoes.Reserva3.Replace("DR700", "");
+                if(ClasseGlobal._Configuracoes.ImpOrcCupom)
+                {
+                    // OK prints copy 1 and copy 2, No prints only copy 1, and Yes prints only copy
+                    // 2 with the delivery details.
+                    if (confirmacaoImprimirComEntrega.DialogResult == DialogResult.OK || confirmacaoImprimirComEntrega.DialogResult == DialogResult.No)
+                        this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, "1", this._menu.LbTotalVenda.Text, 1, false, false, "", "", "", "");
+                    // Tipo 0 sends no payment data, 1 sends "Dinheiro" and any other value
+                    // "Cartão". TrocoPara goes out with two decimals, e.g. 50 becomes "50,00"
+                    // under a comma culture.
+                    if (confirmacaoImprimirComEntrega.DialogResult == DialogResult.Yes || confirmacaoImprimirComEntrega.DialogResult == DialogResult.OK)
+                        this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, "1", this._menu.LbTotalVenda.Text, 2, true, confirmacaoImprimirComEntrega.Tipo != 0, confirmacaoImprimirComEntrega.Tipo == 0 ? "" : (confirmacaoImprimirComEntrega.Tipo == 1 ? "Dinheiro" : "Cartão"), confirmacaoImprimirComEntrega.TrocoPara.ToString("f2"), ClasseGlobal._OBS, "");
+                }
+                else
+                {
+                    // The report viewer is a Windows Forms dialog, so it gets its own STA thread.
+                    // Join blocks this handler until the viewer closes, so printing finishes
+                    // before the click returns.
+                    Thread t = new Thread(new ThreadStart(MontarCupomOrcamentoCupomA4));
+                    t.SetApartmentState(ApartmentState.STA);
+                    t.Start();
+                    t.Join();
+                }
+                
+                // The printer type and port chosen in the dialog replace the configuration after
+                // printing, so they apply from the next print on.
+                if(ClasseGlobal._Configuracoes.PortaImpOrc == "Microsoft Print to PDF")
+                {
+                    ClasseGlobal._Configuracoes.Impressora = confirmacaoImprimirComEntrega.tipo;
+                    ClasseGlobal._Configuracoes.PortaImpOrc = confirmacaoImprimirComEntrega.porta;
+                }
+        }
+        else
+        {
+            ConfirmacaoImprimir confirmacaoImprimir;
+            if (ClasseGlobal._Configuracoes.ImpOrcA4)
+            {
+                BuscaCliente busca = new BuscaCliente();
+                busca.ShowDialog();
+                ClasseGlobal._IdCliente = String.IsNullOrEmpty(busca.CodCli) ? 0 : Convert.ToInt32(busca.CodCli);
+            }
+
+            confirmacaoImprimir = new ConfirmacaoImprimir(false);
+            confirmacaoImprimir.ShowDialog();
+            // Anything other than OK prints nothing.
+            if (confirmacaoImprimir.DialogResult != DialogResult.OK)
+                return;
+
+            ClasseGlobal._MarcaImp = ClasseGlobal._Configuracoes.Reserva3.Replace("DR700", "");
+            if (ClasseGlobal._Configuracoes.ImpOrcCupom)
+            {
+                this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, confirmacaoImprimir.AuxDividirPor, this._menu.LbTotalVenda.Text, 1, false, false, "", "", "", "");
+            }
+            else
+            {
+                Thread t = new Thread(new ThreadStart(MontarCupomOrcamentoCupomA4));
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+                t.Join();
+            }
+
+        }
+      }
+    }
+
+    public void MontarCupomOrcamentoCupomA4()
+    {
+      // The report receives the current comanda number as its parameter.
+      VisualizarRelaorio visualizarRelaorio = new VisualizarRelaorio("Outros_OrcamentoA4_2.rpt", ClasseGlobal._NComanda.ToString());
+      int num = (int) visualizarRelaorio.ShowDialog();
+    }
+  }
+}
