@@ -81,7 +81,7 @@ namespace Tests
         {
             Db.Clear("Pedidos", "PDV_Produtos", "PDV_SubGrupo");
             Db.Execute("INSERT INTO [PDV_SubGrupo] ([Id], [SubGrupo], [Porta], [Porta2]) VALUES (4, 'Bebidas', '/tmp/balcao', '/tmp/cozinha')");
-            Db.Execute("INSERT INTO [PDV_Produtos] ([CodProduto], [Descricao], [Id_SubGrupo]) VALUES (101, 'Suco', 4)");
+            Db.Execute("INSERT INTO [PDV_Produtos] ([ID], [CodProduto], [Descricao], [Id_SubGrupo]) VALUES (101, 101, 'Suco', 4)");
             var orders = new PedidosTableAdapter();
 
             // The micro-terminal servers pass the waiter as a number (006) or as text (007).

@@ -163,19 +163,12 @@ namespace BelviFen
             RetornoDaVendaSat = null;
             try
             {
-                // For system type "SS" nothing is sent and the window is left as it is.
-                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS")
-                {
-                    return;
-                }
-                
                 text = System.IO.File.ReadAllText(@"C:\LanveBex\Sat\Vendas\Venda.txt",System.Text.Encoding.UTF8);
                 CA = ClasseGlobal._Configuracoes.CodAtivSAT.Trim();
                 COMBOSAT_ = CA;
 
-                // Session number built from the 12-hour clock. "s" has no leading zero, so
-                // 03:25:07 gives "03257" = 3257 and 03:25:47 gives "032547" = 32547.
-                ns = Convert.ToInt32 (DateTime.Now.ToString("hhmms"));
+                // Session number from the 24-hour clock, HHmmss: 15:25:07 gives 152507.
+                ns = Convert.ToInt32 (DateTime.Now.ToString("HHmmss"));
 
                 // The device call runs on its own thread. This loop polls the shared field every
                 // 800 ms, up to 10 times, which is about 8 seconds. If the device answers later,
@@ -223,7 +216,7 @@ namespace BelviFen
                 // consultation key and 11 the QR data.
                 var retorno = RetornoDaVendaSat.Split('|');
 
-                if (retorno.Count() > 7)
+                if (retorno.Count() > 11)
                 {
                     
                     ChaveConsulta = retorno[8];
@@ -297,7 +290,7 @@ namespace BelviFen
                                     TA_IV.UpdateQueryEnviadoSAT(NCM, CFOP, uCom,
                                         Convert.ToDecimal(Total.Replace(".", ",")),CST,
                                         String.IsNullOrEmpty(rateioDesconto) ? 0: Convert.ToDecimal(rateioDesconto.Replace(".", ",")),
-                                        NNfe, Convert.ToInt32(cProd).ToString(), ClasseGlobal._IdVenda, PDV_Prod[0].ID, Qtd);
+                                        NNfe, Convert.ToInt32(cProd).ToString(), IdUltimaVenda, PDV_Prod[0].ID, Qtd);
 
                                     int GrvItem = TA_ESATItens.InsertQuery(dia + "/" + mes + "/" + Ano + " " + hora + ":" + min + ":" + seg, ChaveConsulta, cProd, PDV_Prod[0].Descricao, NCM, CFOP,
                                         uCom, Convert.ToDecimal(qCom.Replace(".", ",")), Convert.ToDecimal(vUnCom.Replace(".", ",")),
@@ -396,9 +389,8 @@ namespace BelviFen
         /// </summary>
         private void BuscaRetSat()
         {
-            // "i7" and "i9" are removed before upper-casing, so "Elgini9" becomes "ELGIN", while
-            // "ELGINI9" keeps its suffix and matches no case.
-            string d = CA.Replace("i7", "").Replace("i9", "").ToUpper().Trim();
+            // Upper-cased first, then "I7" and "I9" removed: "Elgini9" and "ELGINI9" both give "ELGIN".
+            string d = CA.ToUpper().Replace("I7", "").Replace("I9", "").Trim();
 
             switch (d)
             {
@@ -598,11 +590,11 @@ namespace BelviFen
                 Directory.CreateDirectory(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_");
             }
 
-            // Files whose names start with the month from three months ago are deleted before the
+            // Files of the month from three months ago ("VendaSAT {month}_") are deleted before the
             // new file is written.
             string[] files = Directory.GetFiles(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\");
             foreach (string file in files)
-                if (file.StartsWith(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\" + "VendaSAT " + DateTime.Now.Date.AddMonths(-3).Month.ToString()))
+                if (file.StartsWith(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\" + "VendaSAT " + DateTime.Now.Date.AddMonths(-3).Month.ToString() + "_"))
                     File.Delete(file);
             // The name is "VendaSAT {month}_{day} Cupom -{NNfe}.xml". An existing file with that
             // name is appended to.
@@ -680,6 +672,10 @@ namespace BelviFen
             this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
+            // BKRegSat
+            // 
+            this.BKRegSat.DoWork += (s, e) => RegSat_();
+            // 
             // timer2
             // 
             this.timer2.Enabled = true;
@@ -696,6 +692,10 @@ namespace BelviFen
             this.label1.Size = new System.Drawing.Size(193, 37);
             this.label1.TabIndex = 47;
             this.label1.Text = "Aguarde . . .";
+            // 
+            // BKGravaXMLSAT
+            // 
+            this.BKGravaXMLSAT.DoWork += (s, e) => GravaXMLSAT_();
             // 
             // panel1
             // 

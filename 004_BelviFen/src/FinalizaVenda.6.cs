@@ -824,7 +824,7 @@ namespace BelviFen
         /// </summary>
         private static bool GetInternet()
         {
-            var myUri = new Uri("http://www.nordvale.example");
+            var myUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["TesteInternet"]);
             var myWebRequest = WebRequest.Create(myUri);
 
             try

@@ -2,6 +2,7 @@ using MelleVio;
 using MelleVio.Properties;
 using MySql.Data.MySqlClient;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -18,6 +19,21 @@ namespace BelviFen
     public partial class FinalizaVenda : Form
     {
         #region Cartao Fidelidada
+
+        /// <summary>
+        /// The loyalty card's payment button: its panel takes the place of the others and the card is paid as
+        /// a card (mode 2). RecebidoCT holds what is owing, as the card mode's Enter reads it.
+        /// </summary>
+        private void BtCFCredito_Click(object sender, EventArgs e)
+        {
+            ModalidadePgto = 2;
+            LBTITULOPGTO.Text = "CARTÃO FIDELIDADE";
+            BotoesOff();
+            GpRecebido.Visible = GpCredito.Visible = GPChq.Visible = GPPnCtBtGd.Visible = GPPnlCtBt.Visible = gpTV.Visible = false;
+            GPTEF.Visible = true;
+            RecebidoCT.Text = D_Falta.ToString("C2");
+            TEF_txCod.Focus();
+        }
 
         private void TEF_txCod_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -45,8 +61,10 @@ namespace BelviFen
                                 cf.ShowDialog();
                                 if (cf.Liberado)
                                     PW = Criptografar(cf.PW2.Text);
+                                // Disposed here: Mono's finalizer would lay the closed dialog out again and fail.
+                                cf.Dispose();
                             }
-                            if (Convert.ToDecimal(SaldoFinal) - Convert.ToDecimal(TEF_Valor.Text.Replace("R$", "")) <= 0)
+                            if (Convert.ToDecimal(SaldoFinal) - Convert.ToDecimal(TEF_Valor.Text.Replace("R$", "")) < 0)
                             {
                                 TEF_Saldo.Text = SaldoFinal;
                                 TEF_SaldoRestante.Text = "0";
@@ -59,9 +77,9 @@ namespace BelviFen
                                 MsgSaldoInsufuciente.Refresh();
                                 Pword.Enabled = false;
                                 LbCliente.Text = "";
-                                TEF_Saldo.Text = "";
+                                // The balance and the value stay: a top-up (pictureBox1) adds to the balance
+                                // shown, and the value is what the card then pays.
                                 TEF_SaldoRestante.Text = "";
-                                TEF_Valor.Text = "";
                                 TEF_txCod.Text = "";
                                 TEF_txCod.Focus();
                             }
@@ -140,7 +158,7 @@ namespace BelviFen
                 Credito = "";
                 SaldoFinal = "";
                 ObservacaoVenda = "";
-                conn = new MySqlConnection("server=db.example;user id=USUARIO;password=SENHA;database=BANCO_CLIENTE");
+                conn = new MySqlConnection(ConfigurationManager.ConnectionStrings["CartaoFidelidade"].ConnectionString);
                 bool Retorno = false;
                 conn.Open();
                 string sql =
@@ -184,7 +202,7 @@ namespace BelviFen
 
             try
             {
-                conn = new MySqlConnection("server=db.example;user id=USUARIO;password=SENHA;database=BANCO_CLIENTE");
+                conn = new MySqlConnection(ConfigurationManager.ConnectionStrings["CartaoFidelidade"].ConnectionString);
                 bool Retorno = false;
                 conn.Open();
                 string sql =
@@ -192,7 +210,7 @@ namespace BelviFen
                 "@NCartao,@Data,@LojaCNPJ,@SaldoInicial,@ValorCompra,@Credito,@SaldoFinal,'VENDA',@LojaRazao)";
                 cmd = new MySqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@NCartao", TEF_txCod.Text);
-                cmd.Parameters.AddWithValue("@Data", DateTime.Now.Date.ToString("yyyy/MM/dd HH:mm"));
+                cmd.Parameters.AddWithValue("@Data", DateTime.Now.ToString("yyyy/MM/dd HH:mm"));
                 cmd.Parameters.AddWithValue("@LojaCNPJ", ClasseGlobal._Empresa.CNPJ);
                 cmd.Parameters.AddWithValue("@SaldoInicial", SaldoFinal.Replace(",", "."));
                 cmd.Parameters.AddWithValue("@ValorCompra", TEF_Valor.Text.Replace("R$ ", "").Replace(",", "."));
@@ -225,7 +243,7 @@ namespace BelviFen
             try
             {
 
-                conn = new MySqlConnection("server=db.example;user id=USUARIO;password=SENHA;database=BANCO_CLIENTE");
+                conn = new MySqlConnection(ConfigurationManager.ConnectionStrings["CartaoFidelidade"].ConnectionString);
                 bool Retorno = false;
                 conn.Open();
                 string sql =
@@ -289,7 +307,7 @@ namespace BelviFen
             QrcodePix q = new QrcodePix(lbrecebido.Text);
             q.ShowDialog();
         }
-        public string Criptografar(string Message)
+        public static string Criptografar(string Message)
         {
             byte[] results;
             UTF8Encoding utf8 = new UTF8Encoding();
@@ -316,7 +334,7 @@ namespace BelviFen
             return Convert.ToBase64String(results);
         }
 
-        public string Descriptografar(string Message)
+        public static string Descriptografar(string Message)
         {
             TripleDESCryptoServiceProvider TDESAlgorithm = new TripleDESCryptoServiceProvider();
 
@@ -350,7 +368,6 @@ namespace BelviFen
         }
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-#if CARREGA_CARTAO_FIDELIDADE // Left out until the top-up dialog CarregaCartaoFidelidade is written (issue 16).
             if (!GetInternet()) return;
             CarregaCartaoFidelidade cartFidelidade = new CarregaCartaoFidelidade();
             cartFidelidade.ShowDialog();
@@ -360,6 +377,7 @@ namespace BelviFen
                 cf.ShowDialog();
                 if (cf.Liberado)
                     PW = Criptografar(cf.PW2.Text);
+                cf.Dispose();
             }
             if (cartFidelidade.OK)
             {
@@ -383,7 +401,6 @@ namespace BelviFen
                 TEF_txCod.Text = "";
                 TEF_txCod.Focus();
             }
-#endif
         }
         private void Pword_Leave(object sender, EventArgs e)
         {

@@ -212,7 +212,6 @@ namespace BelviFen
             Poe(GPTEF, label47 = new Label(), 8, 20, 120, 28, "Cartão");
             Poe(GPTEF, TEF_txCod = new TextBox(), 134, 20, 200, 28);
             Poe(GPTEF, pictureBox1 = new PictureBox(), 340, 20, 40, 28);
-            Poe(GPTEF, BtCFCredito = new PictureBox(), 386, 20, 40, 28);
             Poe(GPTEF, label40 = new Label(), 8, 54, 120, 28, "Saldo");
             Poe(GPTEF, TEF_Saldo = new TextBox(), 134, 54, 150, 28);
             Poe(GPTEF, label41 = new Label(), 8, 88, 120, 28, "Valor");
@@ -234,6 +233,7 @@ namespace BelviFen
             Poe(this, BtPgto3 = new PictureBox(), 200, 8, 90, 56);
             Poe(this, BtPgto4 = new PictureBox(), 296, 8, 90, 56);
             Poe(this, BtPgto5 = new PictureBox(), 392, 8, 90, 56);
+            Poe(this, BtCFCredito = new PictureBox(), 770, 8, 90, 56);
             Poe(this, ImgImp = new PictureBox(), 500, 8, 56, 56);
             Poe(this, cktrav = new CheckBox(), 562, 24, 130, 24);
             Poe(this, btcli = new PictureBox(), 700, 8, 56, 56);
@@ -369,6 +369,7 @@ namespace BelviFen
             Pword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Pword_KeyPress);
             Pword.Leave += new System.EventHandler(Pword_Leave);
             pictureBox1.Click += new System.EventHandler(pictureBox1_Click);
+            BtCFCredito.Click += new System.EventHandler(BtCFCredito_Click);
             NViasCrediario.Leave += new System.EventHandler(NViasCrediario_Leave);
             CKCompromissoDivida.Leave += new System.EventHandler(CKCompromissoDivida_Leave);
             ClientSize = new Size(1000, 720);

@@ -454,9 +454,9 @@ namespace BelviFen
         {
             if (descDin == false & descPorc == false)
             {
-                // Card shortcuts apply only while gpTV is hidden. Otherwise digits fall through to
-                // the cheque and credit checks.
-                if (ModalidadePgto == 2 & !gpTV.Visible)
+                // Card shortcuts apply only while gpTV and the loyalty card's panel are hidden.
+                // Otherwise digits fall through to the cheque and credit checks.
+                if (ModalidadePgto == 2 & !gpTV.Visible & !GPTEF.Visible)
                 {
                     //cartão
                     if (e.KeyChar == '0')

@@ -13,6 +13,9 @@ namespace BelviFen
     {
         private void MenuMesas_Load(object sender, EventArgs e)
         {
+            // The designer leaves "close the bill" disabled and nothing else enables it; its
+            // handler does nothing until a table with tabs is selected.
+            btfecharconta.Enabled = true;
         }
 
         private void ms01_Click(object sender, EventArgs e) { SelecionaMesa(ms01); }

@@ -137,6 +137,13 @@ namespace BelviFen
                 // With no micro-terminal rows there is nothing to host.
                 if (dt.Count <= 0) return;
 
+                // The servers of TipoMT 3 and 4 lie beside the PDV: Funcoes checks this machine's
+                // addresses and starts the server when it is not running (also when run by mono).
+                if (Model.ClasseGlobal._Configuracoes.TipoMT == 3 || Model.ClasseGlobal._Configuracoes.TipoMT == 4)
+                {
+                    new MelleVio.Funcoes().StartMicroTerminal();
+                    return;
+                }
                 string hostName = Dns.GetHostName();
                 IPAddress[] Ip = Dns.GetHostAddresses(hostName);
 
@@ -170,11 +177,6 @@ namespace BelviFen
                         if (processWilbor == null)
                             System.Diagnostics.Process.Start("ExtremeMTWilbor");
                         break;
-                    case 3:
-                    case 4:
-                        // Also sees the helper run by mono, and starts the exe beside the PDV.
-                        new MelleVio.Funcoes().StartMicroTerminal();
-                        break;
 
                 }
 
@@ -198,6 +200,7 @@ namespace BelviFen
         #endregion
 
         #region Requisitos básicos
+        private System.Windows.Forms.Panel panel2;
         #endregion
 
         #region keydowns

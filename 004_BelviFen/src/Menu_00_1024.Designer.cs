@@ -1742,6 +1742,7 @@ namespace BelviFen
         private BelviFen.Controls.KeyButton keyButtonD00;
         private BelviFen.Controls.KeyButton keyButtonmais;
         private BelviFen.Controls.KeyButton keyButtonPonto;
+        private System.Windows.Forms.Panel panel2;
         private System.ComponentModel.BackgroundWorker BKGFinalizaVenda;
         private System.ComponentModel.BackgroundWorker BKExtremeService;
         private System.Windows.Forms.Timer TExtremeService;

@@ -40,6 +40,13 @@ namespace BelviFen
                 // With no micro-terminal rows there is nothing to check.
                 if (terminais.Count <= 0)
                     return;
+                // The servers of TipoMT 3 and 4 lie beside the PDV: Funcoes checks this machine's
+                // addresses and starts the server when it is not running (also when run by mono).
+                if (Model.ClasseGlobal._Configuracoes.TipoMT == 3 || Model.ClasseGlobal._Configuracoes.TipoMT == 4)
+                {
+                    new MelleVio.Funcoes().StartMicroTerminal();
+                    return;
+                }
 
                 string nomeHost = Dns.GetHostName();
                 IPAddress[] enderecos = Dns.GetHostAddresses(nomeHost);
@@ -65,11 +72,6 @@ namespace BelviFen
                     case 2:
                         nomeProcesso = "ExtremeMTWilbor";
                         break;
-                    case 3:
-                    case 4:
-                        // Also sees the helper run by mono, and starts the exe beside the PDV.
-                        new MelleVio.Funcoes().StartMicroTerminal();
-                        return;
                 }
                 if (nomeProcesso == null)
                     return;

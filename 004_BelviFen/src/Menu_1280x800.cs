@@ -272,6 +272,14 @@ namespace BelviFen
                 // With no micro-terminal rows configured there is nothing to start, and the host
                 // name is never resolved.
                 if (!(dt.Count > 0)) return;
+                // The servers of TipoMT 3 and 4 lie beside the PDV: Funcoes checks this machine's
+                // addresses and starts the server when it is not running (under Mono it runs in
+                // mono, named mono-sgen, and is found by its command line).
+                if (ClasseGlobal._Configuracoes.TipoMT == 3 || ClasseGlobal._Configuracoes.TipoMT == 4)
+                {
+                    new MelleVio.Funcoes().StartMicroTerminal();
+                    return;
+                }
                 var ipAddress = Dns.GetHostName();
                 var strIpAddress = Dns.GetHostAddresses(ipAddress);
                 var exec = false;
@@ -298,17 +306,7 @@ namespace BelviFen
                         if (mt2 != null) return;
                         Process.Start("ExtremeMTWilbor");
                         return;
-                    case 3:
-                        var mt3 = Process.GetProcessesByName("ExtremeMTMelvaZa_15T").FirstOrDefault();
-                        if (mt3 != null) return;
-                        Process.Start("ExtremeMTMelvaZa_15T");
-                        return;
-                    case 4:
-                        var mt4 = Process.GetProcessesByName("ExtremeMTMelvaZa_45T").FirstOrDefault();
-                        if (mt4 != null) return;
-                        Process.Start("ExtremeMTMelvaZa_45T");
-                        return;
-                    // TipoMT values other than 1 to 4 start nothing.
+                    // Other TipoMT values start nothing.
                     default:
                         return;
                 }

@@ -278,6 +278,13 @@ namespace BelviFen
                 DataSet2.PDV_MicroTerminalDataTable TablePDV = _taMt.GetData();
                 if (TablePDV.Count > 0)
                 {
+                    // The servers of TipoMT 3 and 4 lie beside the PDV: Funcoes checks this machine's
+                    // addresses and starts the server when it is not running (also when run by mono).
+                    if (Model.ClasseGlobal._Configuracoes.TipoMT == 3 || Model.ClasseGlobal._Configuracoes.TipoMT == 4)
+                    {
+                        new MelleVio.Funcoes().StartMicroTerminal();
+                        return;
+                    }
                     string HostName = Dns.GetHostName();
                     IPAddress[] ip = Dns.GetHostAddresses(HostName);
                     bool MT = false;
@@ -299,8 +306,7 @@ namespace BelviFen
                     if (MT)
                     {
                         // Each case starts its helper only when no process of that name is
-                        // running, so a 20 s tick never stacks a second instance (cases 3 and 4
-                        // through Funcoes.StartMicroTerminal, which also sees them run by mono).
+                        // running, so a 20 s tick never stacks a second instance.
                         switch (Model.ClasseGlobal._Configuracoes.TipoMT)
                         {
                             case 1:
@@ -316,10 +322,6 @@ namespace BelviFen
                                 {
                                     Process.Start("ExtremeMTWilbor");
                                 }
-                                break;
-                            case 3:
-                            case 4:
-                                new MelleVio.Funcoes().StartMicroTerminal();
                                 break;
                         }
                     }

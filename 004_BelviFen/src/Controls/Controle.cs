@@ -107,16 +107,8 @@ namespace BelviFen.Controls
             User_ = TA_AB.GetDataByDT(DateTime.Now.Date.ToString("dd/MM/yyyy"));
             if (User_?.Count > 0) ClasseGlobal._Movimento = User_[0].ID_GERENTE_SUPERVISOR;
             #region Menu
-            // UsaReserva6 selects which menu form is built.
-            if (ClasseGlobal._Configuracoes.UsaReserva6)
-            {
-                // TODO(issue 17): the "00" layout's controller MenuControle_00_1366 does not exist yet.
-                MenuControle_1366x768 MC_ = new MenuControle_1366x768();
-            }
-            else
-            {
-                MenuControle_1366x768 MC_ = new MenuControle_1366x768();
-            }
+            // The measured resolution and UsaReserva6 select which menu form is built.
+            MenuControle_00_1366.Abre();
 
             #endregion
         }
@@ -294,9 +286,11 @@ namespace BelviFen.Controls
                         if (decimal.TryParse(xl.Cells[8].Value.ToString().Trim().PadLeft(8, ' '), out Desconto1))
                             if (Desconto1 > 0) Desconto_ += Convert.ToDecimal(Desconto1.ToString());
                             else Desconto_ += Convert.ToDecimal(VL_.ToString());
-                        // Cell 9 is added as parsed, and is 0 when unparsable, with no fallback to
-                        // the line value.
-                        decimal.TryParse(xl.Cells[9].Value.ToString().Trim().PadLeft(8, ' '), out Desconto2);
+                        // Cell 9 is added as parsed, and is 0 when unparsable or absent (the
+                        // 9-column grids have no second alternate price), with no fallback to the
+                        // line value.
+                        if (xl.Cells.Count > 9)
+                            decimal.TryParse(xl.Cells[9].Value.ToString().Trim().PadLeft(8, ' '), out Desconto2);
                         Desconto2_ += Convert.ToDecimal(Desconto2.ToString());
 
                         // Final cap leaves 6 characters of the line width for quantity and

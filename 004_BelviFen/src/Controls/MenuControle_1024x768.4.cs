@@ -520,7 +520,7 @@ namespace BelviFen.Controls
             }
             // The discount is checked against the price before the new quantity is applied.
             VerificaSeValorDescontoMenorQuePreco();
-            _menu.LbMsg.Text = "Insira Um Produto!";
+            _menu.LbMsg.Text = "Insira um Produto!";
             _menu.LbQtd.Text = _menu.LbQtidadeCod.Text;
             // The subtotal is quantity times unit price, rounded to cents with halves going to
             // even. For example, 0,75 × 12,99 = 9.7425, which shows as 9,74.

@@ -100,7 +100,7 @@ namespace BelviFen.Controls
                             if (!string.IsNullOrEmpty(_menu.LbQtidadeCod.Text))
                                 if (!decimal.TryParse(_menu.LbQtidadeCod.Text, out valorDeclarado)) return;
 
-                            if (!string.IsNullOrEmpty(_menu.LbQtidadeCod.Text) && Convert.ToDecimal(_menu.LbQtidadeCod.Text) > 99999 && _menu.LbMsg.Text.ToUpper().EndsWith("quantidade!"))
+                            if (!string.IsNullOrEmpty(_menu.LbQtidadeCod.Text) && Convert.ToDecimal(_menu.LbQtidadeCod.Text) > 99999 && _menu.LbMsg.Text.ToUpper().EndsWith("QUANTIDADE!"))
                             {
                                 MessageBox.Show("Valor Invalido !!! " + _menu.LbQtidadeCod.Text, "Alerta");
                                 _menu.LbQtidadeCod.Text = "";
@@ -135,7 +135,7 @@ namespace BelviFen.Controls
                                     _menu.LbSubTotItem.Text = (Math.Round(Convert.ToDecimal(_menu.LbQtidadeCod.Text) * 100) / 100).ToString("f2");
                                     decimal Qtidade = Convert.ToDecimal(_menu.LbQtidadeCod.Text) / Model.ClasseGlobal.Venda_;
                                     _menu.LbQtd.Text = decimal.Round(Qtidade, 3).ToString();
-                                    _menu.LbMsg.Text = "Insira Um Produto!";
+                                    _menu.LbMsg.Text = "Insira um Produto!";
                                     _menu.LbQtidadeCod.Focus();
                                     _menu.LbQtidadeCod.Text = "";
                                 }

@@ -588,7 +588,7 @@ namespace BelviFen.Controls
 
 				// Runs while LbQtd still holds the previous quantity.
 				VerificaSeValorDescontoMenorQuePreco();
-				_menu.LbMsg.Text = "Insira Um Produto!";
+				_menu.LbMsg.Text = "Insira um Produto!";
 				_menu.LbQtd.Text = _menu.LbQtidadeCod.Text;
 				// The subtotal is quantity times the unit price, rounded to cents. For example,
 				// 0,755 × 12,90 = 9,7395, which shows as 9,74.

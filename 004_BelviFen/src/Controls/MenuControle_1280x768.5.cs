@@ -135,7 +135,7 @@ namespace BelviFen.Controls
                                         _menu.LbSubTotItem.Text = (Math.Round(Convert.ToDecimal(_menu.LbQtidadeCod.Text) * 100) / 100).ToString("f2");
                                         decimal CalcularValorUnitarioMiniatura = Convert.ToDecimal(_menu.LbQtidadeCod.Text) / ClasseGlobal.Venda_;
                                         _menu.LbQtd.Text = decimal.Round(CalcularValorUnitarioMiniatura, 3).ToString();
-                                        _menu.LbMsg.Text = "Insira Um Produto!";
+                                        _menu.LbMsg.Text = "Insira um Produto!";
                                         _menu.LbQtidadeCod.Focus();
                                         _menu.LbQtidadeCod.Text = "";
                                     }

@@ -694,6 +694,8 @@ namespace BelviFen.Controls
                 return;
             }
             _fv = new FinalizaVenda(_itemNFiscal, _totalVenda.ToString(), true, Model.ClasseGlobal._Configuracoes.PermitirPgtoCred, false, _tipodeFinalizacao, ModoDelivery, Lista, 0);
+            // The table's credit loaded with the table (BtMesas_Click): a balance left due is written to it.
+            _fv.PagamentoCredito = _pagamentoCredito;
             if (Model.ClasseGlobal.Resolucao_.StartsWith("800"))
             {
                 _fv_ = new FinalizaVendaP(_itemNFiscal, _totalVenda.ToString(), _totalVenda.ToString(), false, _tipodeFinalizacao, ModoDelivery, Lista);

@@ -211,10 +211,10 @@ namespace BelviFen.Controls
         /// exception in the try block is only shown in a message box, and the screen is then never
         /// displayed.
         /// </summary>
-        public MenuControle_1366x768()
+        public MenuControle_1366x768(Menu_1280x800 menu = null)
         {
             _httpClient = new HttpClient();
-            _menu = new Menu_1280x800();
+            _menu = menu ?? new Menu_1280x800();
             style = NumberStyles.AllowDecimalPoint;
             // With the fr-FR culture the comma is the decimal separator. Together with
             // AllowDecimalPoint, "12,50" parses as 12.5 under this culture.

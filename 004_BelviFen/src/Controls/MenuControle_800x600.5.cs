@@ -302,7 +302,7 @@ namespace BelviFen.Controls
                 }
                 // The discount check runs before the quantity is shown and the subtotal computed.
                 VerificaSeValorDescontoMenorQuePreco();
-                _menu.LbMsg.Text = "Insira Um Produto!";
+                _menu.LbMsg.Text = "Insira um Produto!";
                 _menu.LbQtd.Text = _menu.LbQtidadeCod.Text;
                 // The subtotal is quantity times ClasseGlobal.Venda_, rounded to cents. Math.Round
                 // uses banker's rounding here: 0,335 × 12,90 = 4.3215 gives 4.32, and an exact
@@ -542,7 +542,7 @@ namespace BelviFen.Controls
                             return;
                         if (!string.IsNullOrEmpty(this._menu.LbQtidadeCod.Text)
                             && (Convert.ToDecimal(this._menu.LbQtidadeCod.Text) > 99999m
-                                && this._menu.LbMsg.Text.ToUpper().EndsWith("quantidade!")))
+                                && this._menu.LbMsg.Text.ToUpper().EndsWith("QUANTIDADE!")))
                         {
                             MessageBox.Show("Valor Invalido !!! " + this._menu.LbQtidadeCod.Text, "Alerta");
                             this._menu.LbQtidadeCod.Text = "";
@@ -583,7 +583,7 @@ namespace BelviFen.Controls
                                 decimal qtdLbQtdHd =
                                     Convert.ToDecimal(this._menu.LbQtidadeCod.Text) / ClasseGlobal.Venda_;
                                 this._menu.LbQtd.Text = (decimal.Round(qtdLbQtdHd, 3)).ToString();
-                                this._menu.LbMsg.Text = "Insira Um Produto!";
+                                this._menu.LbMsg.Text = "Insira um Produto!";
                                 this._menu.LbQtidadeCod.Focus();
                                 this._menu.LbQtidadeCod.Text = "";
                             }

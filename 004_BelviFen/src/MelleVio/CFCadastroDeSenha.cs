@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Net;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -35,16 +34,13 @@ namespace MelleVio {
                 case Keys.Escape:
                     Close();
                     break;
-                case Keys.Enter:
-                    BTPW_Click(null, null);
-                    break;
                 default:
                     break;
             }
         }
         private static bool GetInternet() {
             try {
-                string host = "http://www.servidor-pdv.example";
+                string host = ConfigurationManager.AppSettings["TesteInternet"];
                 System.Net.WebRequest myReq;
                 Uri url = new Uri(host);
                 myReq = System.Net.WebRequest.Create(url);
@@ -77,35 +73,16 @@ namespace MelleVio {
                 _ = MessageBox.Show(this, "As Senhas são diferentes !!! \n Falha ao Cadastrar a senha !!!", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
-        public string Criptografar(string Message) {
-            byte[] Results;
-            UTF8Encoding UTF8 = new UTF8Encoding();
-            MD5CryptoServiceProvider HashProvider = new MD5CryptoServiceProvider();
-            byte[] TDESKey = HashProvider.ComputeHash(UTF8.GetBytes("<CRYPTO_KEY>"));
-            TripleDESCryptoServiceProvider TDESAlgorithm = new TripleDESCryptoServiceProvider {
-                Key = TDESKey,
-                Mode = CipherMode.ECB,
-                Padding = PaddingMode.PKCS7
-            };
-            byte[] DataToEncrypt = UTF8.GetBytes(Message);
-            try {
-                ICryptoTransform Encryptor = TDESAlgorithm.CreateEncryptor();
-                Results = Encryptor.TransformFinalBlock(DataToEncrypt, 0, DataToEncrypt.Length);
-            } finally {
-                TDESAlgorithm.Clear();
-                HashProvider.Clear();
-            }
-            return Convert.ToBase64String(Results);
-        }
         private bool CadastraPWCF() {
             MySqlConnection conn = null;
             MySqlCommand p = null;
             try {
-                conn = new MySqlConnection("server=www.servidor-pdv.example;user id=<DB_USER>;password=<DB_PASSWORD>;database=<DB_NAME>");
+                conn = new MySqlConnection(ConfigurationManager.ConnectionStrings["CartaoFidelidade"].ConnectionString);
                 conn.Open();
                 string pq = "UPDATE `cartaofidelidadearmazem_cadastro` SET `PW`=@PW where `NCartao`= @NCartao";
                 p = new MySqlCommand(pq, conn);
-                p.Parameters.AddWithValue("@PW", Criptografar(PW2.Text));
+                // The card password's one key: FinalizaVenda checks it with the same helper.
+                p.Parameters.AddWithValue("@PW", BelviFen.FinalizaVenda.Criptografar(PW2.Text));
                 p.Parameters.AddWithValue("@NCartao", NCartao);
                 _ = p.ExecuteNonQuery();
                 conn.Close();

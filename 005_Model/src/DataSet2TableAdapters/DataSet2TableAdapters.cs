@@ -305,8 +305,9 @@ namespace Model.DataSet2TableAdapters
 
     public partial class PedidosTableAdapter : TableAdapterBase
     {
-        // Orders not yet printed, with the counter (Porta) and kitchen (Porta2) printers of the product's subgroup.
-        public virtual DataSet2.PedidosDataTable GetDataBy5() { return Fill(new DataSet2.PedidosDataTable(), "SELECT p.*, s.[Porta], s.[Porta2] FROM [Pedidos] p LEFT JOIN [PDV_Produtos] pr ON pr.[CodProduto] = p.[CodProd] LEFT JOIN [PDV_SubGrupo] s ON s.[Id] = pr.[Id_SubGrupo] WHERE p.[imp] = 0 ORDER BY p.[id]"); }
+        // Orders not yet printed, with the counter (Porta) and kitchen (Porta2) printers of the product's subgroup
+        // ('' for a product without one). CodProd holds the product's ID, as the PDV (CarregaPedido) and 15T write it.
+        public virtual DataSet2.PedidosDataTable GetDataBy5() { return Fill(new DataSet2.PedidosDataTable(), "SELECT p.*, COALESCE(s.[Porta], '') AS [Porta], COALESCE(s.[Porta2], '') AS [Porta2] FROM [Pedidos] p LEFT JOIN [PDV_Produtos] pr ON pr.[ID] = p.[CodProd] LEFT JOIN [PDV_SubGrupo] s ON s.[Id] = pr.[Id_SubGrupo] WHERE p.[imp] = 0 ORDER BY p.[id]"); }
         public virtual DataSet2.PedidosDataTable GetDataBynaoimpresso() { return Fill(new DataSet2.PedidosDataTable(), "SELECT * FROM [Pedidos] WHERE [imp] = 0 ORDER BY [id]"); }
         // Reached late-bound from the micro-terminal servers: 006 passes the operator as a number, 007 as text.
         public virtual int InsertQuery(string Terminal, object Operador, string Comanda, string Descricao, int CodProd, string ObsItem, DateTime Data, bool imp, string Mesa, decimal Quantidade, bool Delivery, string NPedido)
