@@ -222,6 +222,26 @@ namespace Tests
         }
 
         [Fact]
+        public void LeavingATabWithABalanceDueKeepsWhatWasPaidAsTheTabsCredit()
+        {
+            Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [UsaComanda] = 1");
+            ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetData().Single();
+            ClasseGlobal._NComanda = 12;
+            var fv = Abrir(new FinalizaVenda(0, 87.5m.ToString(), true, false, false, "", false, itens, 0));
+            fv.PagamentoCredito = new DataSet2.CreditoDePagamentoDataTable();
+            Clicar(fv, "keyButtonD2_Click");
+            Clicar(fv, "keyButtonD0_Click");
+            Clicar(fv, "KeyBottonEnter_Click");
+            long venda = Venda();
+            // "Cancel the payments of this tab?" No: they stay, as the tab's credit.
+            Responder<Form>(f => f.Controls.OfType<Button>().Last().PerformClick(), f => f.GetType().Name.Contains("MessageBox"));
+            Clicar(fv, "BtSair_Click");
+
+            Assert.Equal("1:20.00", Pagamentos(venda));
+            Assert.Equal("20,00:12", Db.Scalar("SELECT CONCAT([Valor], ':', [Comanda]) FROM [CreditoDePagamento] WHERE [IdVenda] = @p0", venda.ToString()));
+        }
+
+        [Fact]
         public void FinalizaVendaPCashStoresAPartialPaymentAndTheChangeOfTheLast()
         {
             var fvp = Abrir(new FinalizaVendaP(0, 87.5m.ToString(), 87.5m.ToString(), false, "", false, itens));

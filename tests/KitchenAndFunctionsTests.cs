@@ -122,7 +122,6 @@ namespace Tests
             Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [TipoMT] = 3");
             Db.Execute("INSERT INTO [PDV_MicroTerminal] ([IPServidor]) VALUES ('127.0.0.1')");
             Configuracao();
-            var antes = Servidores();
             var iniciados = new List<int>();
             try
             {
@@ -130,9 +129,9 @@ namespace Tests
                 {
                     // The form checks every 20 s; here every 0,3 s.
                     Campo<System.Windows.Forms.Timer>(m, "TimerVerificaTerminal").Interval = 300;
-                    Espera(() => Servidores().Except(antes).Any(), 10);
+                    Espera(() => Servidores().Any(), 10);
                     Pausa(2000);
-                    iniciados.AddRange(Servidores().Except(antes));
+                    iniciados.AddRange(Servidores());
                 });
                 Assert.Single(iniciados);
                 Mata(iniciados);
@@ -143,13 +142,12 @@ namespace Tests
                 {
                     Campo<System.Windows.Forms.Timer>(m, "TimerVerificaTerminal").Interval = 300;
                     Pausa(2000);
-                    iniciados.AddRange(Servidores().Except(antes));
                 });
-                Assert.Empty(Servidores().Except(antes));
+                Assert.Empty(Servidores());
             }
             finally
             {
-                Mata(Servidores().Except(antes));
+                Mata(Servidores());
             }
         }
 
@@ -497,15 +495,24 @@ namespace Tests
             return timer;
         }
 
-        /// <summary>The running micro-terminal servers (15T): under Mono, mono processes found by their command line.</summary>
+        /// <summary>
+        /// The micro-terminal servers (15T) this test process started: under Mono, mono processes
+        /// found by their command line, whose parent is this process.
+        /// </summary>
         private static List<int> Servidores()
         {
             var pids = new List<int>();
+            string pai = Process.GetCurrentProcess().Id.ToString();
             foreach (var d in Directory.GetDirectories("/proc"))
             {
                 int pid;
                 if (!int.TryParse(Path.GetFileName(d), out pid)) continue;
-                try { if (File.ReadAllText(Path.Combine(d, "cmdline")).Contains("ExtremeMTMelvaZa_15T.exe")) pids.Add(pid); }
+                try
+                {
+                    // stat: "pid (name) state ppid ...".
+                    string[] stat = File.ReadAllText(Path.Combine(d, "stat")).Split(')')[1].Split(' ');
+                    if (stat[2] == pai && File.ReadAllText(Path.Combine(d, "cmdline")).Contains("ExtremeMTMelvaZa_15T.exe")) pids.Add(pid);
+                }
                 catch (Exception) { }
             }
             return pids;

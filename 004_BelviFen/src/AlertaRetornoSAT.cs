@@ -330,7 +330,6 @@ namespace BelviFen
 
                         ThreadState tstsat =  TSAT.ThreadState;
 
-                        this.Dispose();
                         this.Close();
                     }
                     catch (Exception ex)

@@ -584,10 +584,10 @@ namespace BelviFen
             int ret_Pagto = 1, ret_Cred = 1, del_venda = 1, up_itensvendidos = 1, deleteF = 1, delVendaF = 1,
                 UpgPg = 1, UpIVPago = 1, uppagcred = 1, inspagcred = 1;
 
-            if(D_Pago> 0 && !Crediario)
-            {
-                if (MessageBox.Show("Deseja Cancelar os Pagamentos desta comanda ?", "Confirmação",
+            // Answering No keeps the payments: the else below keeps them as the tab's credit.
+            if(D_Pago> 0 && !Crediario && MessageBox.Show("Deseja Cancelar os Pagamentos desta comanda ?", "Confirmação",
                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
                 {
                     // Each delete runs in its own try, so a failure is reported and the later
                     // steps still run. Steps that already succeeded are not rolled back.

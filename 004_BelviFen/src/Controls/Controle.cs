@@ -286,11 +286,9 @@ namespace BelviFen.Controls
                         if (decimal.TryParse(xl.Cells[8].Value.ToString().Trim().PadLeft(8, ' '), out Desconto1))
                             if (Desconto1 > 0) Desconto_ += Convert.ToDecimal(Desconto1.ToString());
                             else Desconto_ += Convert.ToDecimal(VL_.ToString());
-                        // Cell 9 is added as parsed, and is 0 when unparsable or absent (the
-                        // 9-column grids have no second alternate price), with no fallback to the
-                        // line value.
-                        if (xl.Cells.Count > 9)
-                            decimal.TryParse(xl.Cells[9].Value.ToString().Trim().PadLeft(8, ' '), out Desconto2);
+                        // Cell 9 is added as parsed, and is 0 when unparsable, with no fallback to
+                        // the line value.
+                        decimal.TryParse(xl.Cells[9].Value.ToString().Trim().PadLeft(8, ' '), out Desconto2);
                         Desconto2_ += Convert.ToDecimal(Desconto2.ToString());
 
                         // Final cap leaves 6 characters of the line width for quantity and

@@ -26,8 +26,6 @@ namespace BelviFen.Controls
       foreach (DataGridViewRow row in (IEnumerable) this._menu.DgVenda.Rows)
       {
         int? nullable = new int?();
-        if (!string.IsNullOrEmpty(this._menu.LbComanda.Text))
-          Convert.ToInt32(this._menu.LbComanda.Text);
         int num = (int) this.TA_ItensVendidos.UpdateQueryClienteComanda(ClasseGlobal._IdCliente.ToString(), 0L, nullable, row.Cells[1].Value.ToString());
       }
       this._bal.Desativar();
