@@ -24,15 +24,23 @@ dotnet build PDV.sln -nologo -v q -clp:ErrorsOnly
 
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# Each test class runs in its own process: the forms a class leaves behind (their timers keep
+# ticking under Mono) can't reach the next class, and a process that lingers after its summary
+# is ended by the timeout.
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/tests.dll -noshadow -parallel none > /tmp/xunit.log 2>&1
-code=$?
-set -e
-cat /tmp/xunit.log
-total=$(grep -oE "Total: [0-9]+" /tmp/xunit.log | tail -1 | grep -oE "[0-9]+")
-failed=$(grep -oE "Failed: [0-9]+" /tmp/xunit.log | tail -1 | grep -oE "[0-9]+")
-errors=$(grep -oE "Errors: [0-9]+" /tmp/xunit.log | tail -1 | grep -oE "[0-9]+")
-skipped=$(grep -oE "Skipped: [0-9]+" /tmp/xunit.log | tail -1 | grep -oE "[0-9]+")
-total=${total:-0}; failed=$(( ${failed:-0} + ${errors:-0} )); skipped=${skipped:-0}
-echo "$(( total - failed - skipped )) passed, $failed failed"
-[ "$code" -eq 0 ] && [ "$total" -gt 0 ]
+passed=0; failed=0
+for class in $(grep -ho "^    public class [A-Za-z0-9]*Tests\b" tests/*.cs | awk '{print $3}' | sort -u); do
+    timeout 600 xvfb-run -a mono "$runner" tests/bin/Debug/tests.dll -noshadow -parallel none -class "Tests.$class" > "/tmp/xunit-$class.log" 2>&1
+    grep -v "^ *at " "/tmp/xunit-$class.log" | grep -vE "^\s*(Discover|Starting|Finished|=== |xUnit.net)" || true
+    summary=$(grep -E "tests  Total: [0-9]+" "/tmp/xunit-$class.log" | tail -1)
+    if [ -z "$summary" ]; then
+        echo "$class: no result"; failed=$((failed + 1)); continue
+    fi
+    total=$(echo "$summary" | grep -oE "Total: [0-9]+" | grep -oE "[0-9]+")
+    bad=$(( $(echo "$summary" | grep -oE "Failed: [0-9]+" | grep -oE "[0-9]+") + $(echo "$summary" | grep -oE "Errors: [0-9]+" | grep -oE "[0-9]+") ))
+    skipped=$(echo "$summary" | grep -oE "Skipped: [0-9]+" | grep -oE "[0-9]+")
+    echo "$class: $summary"
+    passed=$((passed + total - bad - skipped)); failed=$((failed + bad))
+done
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$passed" -gt 0 ]

@@ -83,6 +83,8 @@ namespace BelviFen
         {
             InitializeComponent();
             IdUltimaVenda = Id;
+            // The folder of the SAT log (LogSat.cev, the PDV's own folder) is made when missing.
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath("C:\\LanveBex\\MELLEVIO\\LogSat.cev")));
             // Every nested control gets the Enter/Esc handler because key events go to the focused
             // control, not the form.
             List<Control> todosControles = GetControls(this);
@@ -207,7 +209,6 @@ namespace BelviFen
                 // Refresh is called first because the six-second sleep blocks painting on this
                 // thread.
                 System.Threading.Thread.Sleep(6000);
-                this.Dispose();
                 this.Close();
             }
             else
@@ -591,13 +592,13 @@ namespace BelviFen
 
             // Files of the month from three months ago ("VendaSAT {month}_") are deleted before the
             // new file is written.
-            string[] files = Directory.GetFiles(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\");
+            string[] files = Directory.GetFiles(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + Path.DirectorySeparatorChar);
             foreach (string file in files)
-                if (file.StartsWith(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\" + "VendaSAT " + DateTime.Now.Date.AddMonths(-3).Month.ToString() + "_"))
+                if (file.StartsWith(ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + Path.DirectorySeparatorChar + "VendaSAT " + DateTime.Now.Date.AddMonths(-3).Month.ToString() + "_"))
                     File.Delete(file);
             // The name is "VendaSAT {month}_{day} Cupom -{NNfe}.xml". An existing file with that
             // name is appended to.
-            string Enderecobac = ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + @"\" + "VendaSAT " + DateTime.Now.Date.Month.ToString() + "_" + DateTime.Now.Date.Day.ToString() + " Cupom -" + NNfe + ".xml";
+            string Enderecobac = ClasseGlobal._Configuracoes.LocalNotaFiscal + "_" + Path.DirectorySeparatorChar + "VendaSAT " + DateTime.Now.Date.Month.ToString() + "_" + DateTime.Now.Date.Day.ToString() + " Cupom -" + NNfe + ".xml";
             System.IO.StreamWriter requestWriter = new System.IO.StreamWriter(Enderecobac, true, System.Text.Encoding.GetEncoding(28591));
 
             if (!String.IsNullOrEmpty(Base64_))

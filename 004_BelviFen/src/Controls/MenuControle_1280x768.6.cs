@@ -190,10 +190,9 @@ namespace BelviFen.Controls
                     _satCabDetalhe = _satCabDetalhe + "-".PadLeft(ClasseGlobal.Colunas_ + 19, '-') + "\n";
                else
                     _satCabDetalhe = _satCabDetalhe + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
-                // The fiscal extract header is used only when TIPO_SISTEMA is "NF", the sale is
-                // still fiscal and a consultation key exists. In every other case the receipt is
-                // marked as having no fiscal value.
-                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA != "NF" || !ClasseGlobal.CupomFiscal_ || String.IsNullOrEmpty(_satBarraCodConsulta))
+                // A fiscal sale (TIPO_SISTEMA other than "NF") with a consultation key gets the
+                // fiscal extract header; every other receipt is marked as having no fiscal value.
+                if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "NF" || !ClasseGlobal.CupomFiscal_ || String.IsNullOrEmpty(_satBarraCodConsulta))
                 {
                     _satCabecario2 = _satCabecario2 + CEvImp.GetstrCentralizada(_Negrito + "CUPOM DE VENDA (sem valor fiscal)" + _NegritoF + " \n");
 

@@ -174,9 +174,9 @@ namespace BelviFen.Controls
                 _satCabecario2 = _satCabecario2 + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
                 _satCabDetalhe = _satCabDetalhe + "-".PadLeft(ClasseGlobal.Colunas_, '-') + "\n";
 
-                // The "sem valor fiscal" header, the coupon number and the ticket/table line are
-                // built only on this branch.
-                if ((ClasseGlobal._Configuracoes.TIPO_SISTEMA != "NF" && ClasseGlobal.CupomFiscal_) || string.IsNullOrEmpty(_satBarraCodConsulta))
+                // A sale that is not fiscal, or has no access key, gets the "sem valor fiscal" header,
+                // the coupon number and the ticket/table line.
+                if (!(ClasseGlobal._Configuracoes.TIPO_SISTEMA != "NF" && ClasseGlobal.CupomFiscal_) || string.IsNullOrEmpty(_satBarraCodConsulta))
                 {
                     _satCabecario2 = _satCabecario2 + CEvImp.GetstrCentralizada(_Negrito + "CUPOM DE VENDA (sem valor fiscal)" + _NegritoF + " \n");
                     if (ClasseGlobal._Configuracoes.UsaSenha)
@@ -248,8 +248,7 @@ namespace BelviFen.Controls
                 }
                 else
                 {
-                    // This branch runs only when an access key exists and either TIPO_SISTEMA is
-                    // "NF" or the sale is not fiscal. It reads the extract number from SAT.
+                    // A fiscal sale with its access key: the extract number comes from SAT.
                     _satCabecario2 = _satCabecario2 + CEvImp.GetstrCentralizada("Extrato (N. CFe):" + SAT.CNfe_ + "\n");
 
                     if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL")
