@@ -124,6 +124,23 @@ namespace Tests
             Assert.Contains("COCA COLA 350ML", System.IO.File.ReadAllText(impressora));
         }
 
+        [Theory]
+        [InlineData("800x600")]
+        [InlineData("1024x768")]
+        [InlineData("1280x768")]
+        public void AnUnfinishedSaleIsResumedWhenTheScreenOpensAgain(string resolucao)
+        {
+            Tela(resolucao, m => { Digita(m, "1"); Digita(m, ""); });
+            string produto = null, total = null;
+            Tela(resolucao, m =>
+            {
+                produto = Convert.ToString(Campo<DataGridView>(m, "DgVenda").Rows[0].Cells[2].Value);
+                total = Campo<TextBox>(m, "LbTotalVenda").Text;
+            });
+            Assert.Equal("COCA COLA 350ML", produto);
+            Assert.Equal("R$ 5,50", total);
+        }
+
         [Fact]
         public void ThePaymentsOfAPeriodIncludeItsBounds()
         {

@@ -198,6 +198,8 @@ namespace Tests
             Assert.Equal("R$ 0,00", menu.LbTotalVenda.Text);
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [PDV_ItensVendidos] WHERE [Cancelado] = 1")));
             Assert.Equal(100m, Convert.ToDecimal(Db.Scalar("SELECT [Atual] FROM [PDV_Estoque] WHERE [CodProduto] = 1")));
+            // The cancelled sale does not come back when the screen opens again.
+            Assert.Equal(0, Tela(m => { }).DgVenda.Rows.Count);
         }
 
         [Fact]
@@ -257,11 +259,13 @@ namespace Tests
         [Fact]
         public void AnUnfinishedSaleIsResumedWhenTheScreenOpensAgain()
         {
-            Tela(m => { Digita(m, "1"); m.LbQtidadeCod.Text = "2"; Caractere(m, '*'); Digita(m, ""); });
+            Tela(m => { Digita(m, "1"); m.LbQtidadeCod.Text = "2"; Caractere(m, '*'); Digita(m, ""); Digita(m, "1"); Caractere(m, '$'); Digita(m, "1,50"); Digita(m, ""); });
             var menu = Tela(m => { });
             Assert.Contains("COCA COLA 350ML", Linha(menu, 0, 2)[0]);
             Assert.Equal("11,00", Linha(menu, 0, 6)[0]);
-            Assert.Equal("R$ 11,00", menu.LbTotalVenda.Text);
+            // The item's own discount comes back with it.
+            Assert.Equal(new[] { "1,50", "4,00" }, Linha(menu, 1, 5, 6));
+            Assert.Equal("R$ 15,00", menu.LbTotalVenda.Text);
         }
 
         [Fact]

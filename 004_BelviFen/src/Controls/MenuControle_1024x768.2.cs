@@ -515,6 +515,10 @@ ii != 989) return;
                     e.Handled = true;
                     AjuntaComandas();
                 }
+                else if (e.KeyChar == ' ' && DigitandoObs)
+                {
+                    e.KeyChar = '\u0003';
+                }
                 else if (e.KeyChar == ' ')
                 {
                     // Space opens the customer lookup. An empty code sets the customer id to 0, an
@@ -602,7 +606,8 @@ ii != 989) return;
 
                 else if (e.KeyCode == Keys.Down)
                 {
-                    BtSetaBx_Click(null, null);
+                    if (_modCanc) { if (!_menu.DgVenda.Focus()) BtSetaBx_Click(sender, e); }
+                    else BtSetaBx_Click(null, null);
                 }
 
                 else if (e.KeyCode == Keys.Left)
@@ -702,7 +707,9 @@ ii != 989) return;
                     if (string.IsNullOrEmpty(_menu.LbQtidadeCod.Text) && ClasseGlobal._Produto != null)
                     {
                         TCV obs = new TCV("Digite a Observação", ClasseGlobal._Produto.Add.Trim());
+                        DigitandoObs = true;
                         obs.ShowDialog();
+                        DigitandoObs = false;
                         _obsItem = obs.Retorno;
 
                         // Cuts off an earlier " obs:" suffix so that the label shows only the

@@ -55,8 +55,8 @@ namespace BelviFen.Controls
                 else
                     ClasseGlobal._Preco.Venda = ClasseGlobal.Venda_;
 
-                // A discount typed in the label wins over the recovered item's own discount.
-                if ((!String.IsNullOrEmpty(_menu.LbDesc.Text.Trim())))
+                // A new item takes the discount typed in the label; a stored item keeps its own.
+                if (iv == null && (!String.IsNullOrEmpty(_menu.LbDesc.Text.Trim())))
                 {
                     IVAtualdesc = Convert.ToDecimal(_menu.LbDesc.Text);
                 }
@@ -310,9 +310,7 @@ namespace BelviFen.Controls
             {
                 _menu.LbMsg.Clear();
                 _modoPedePreço = false;
-                // This throws if the grid has no current row. The method then returns false,
-                // although the item and the total are already in place.
-                _menu.DgVenda.CurrentRow.Selected = false;
+                if (_menu.DgVenda.CurrentRow != null) _menu.DgVenda.CurrentRow.Selected = false;
                 return true;
             }
             catch (Exception ex)

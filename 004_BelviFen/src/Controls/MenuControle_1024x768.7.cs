@@ -380,9 +380,8 @@ namespace BelviFen.Controls
                     {
                         if (item.Cancelado && ClasseGlobal._NComanda == -999) continue;
 
+                        ClasseGlobal._Produto = TA_P.GetDataByidprod(item.IdProduto).FirstOrDefault();
                         _qtdProd = item.QtdVendida;
-                        // Unlike CarregaComanda, a refused item stops the whole recovery, skipping
-                        // the grid and total refresh.
                         if (!InserirItemVendido(item.Cancelado, true, false, item)) return;
                         if (item.Cancelado) _menu.DgVenda.Rows[_menu.DgVenda.Rows.Count - 1].DefaultCellStyle.Font = new Font(_menu.Font, FontStyle.Strikeout);
 

@@ -126,6 +126,8 @@ namespace BelviFen.Controls
         private decimal IVAtualdesc;
         private decimal IVAtualsubTotal;
         private bool BuscaP;
+        // While the item note is open: the Space that opened it is not the customer search's.
+        private bool DigitandoObs;
         private readonly Model.DataSet2TableAdapters.Local_ImpressorasTableAdapter _taLocalImpressora = new Model.DataSet2TableAdapters.Local_ImpressorasTableAdapter();
         private string stringToPrint;
         public ACBrFramework.ECF.ACBrECF acbrECF = new ACBrFramework.ECF.ACBrECF();

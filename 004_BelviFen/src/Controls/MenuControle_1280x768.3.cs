@@ -60,9 +60,8 @@ namespace BelviFen.Controls
                         Global._Preco.Venda = Global.Venda_;
                     }
 
-                    // A value typed in the discount label overrides the discount stored on a
-                    // recovered item.
-                    if (!string.IsNullOrEmpty(_menu.LbDesc.Text.Trim()))
+                    // A new item takes the discount typed in the label; a stored item keeps its own.
+                    if (iv == null && !string.IsNullOrEmpty(_menu.LbDesc.Text.Trim()))
                         IVAtualdesc = Convert.ToDecimal(_menu.LbDesc.Text);
                     // The subtotal uses the quantity at three decimals times the unit price less
                     // the unit discount. For example, 1.5 × (10.00 − 0.50) = 14.25.
@@ -310,9 +309,7 @@ namespace BelviFen.Controls
             {
                 _menu.LbMsg.Clear();
                 _modoPedePreço = false;
-                // This throws when the grid has no current row. The method then returns false even
-                // though the item has already been inserted and totaled.
-                _menu.DgVenda.CurrentRow.Selected = false;
+                if (_menu.DgVenda.CurrentRow != null) _menu.DgVenda.CurrentRow.Selected = false;
                 return true;
             }
             catch (Exception erro)

@@ -432,8 +432,7 @@ namespace BelviFen.Controls
 
         /// <summary>
         /// Recovers the unfinished sale recorded for this computer, with recupera always true.
-        /// Unlike CarregaComanda, a row that InserirItemVendido refuses stops the whole recovery
-        /// and skips the steps below. Every error here is discarded without a message.
+        /// Every error here is discarded without a message.
         /// </summary>
         private void CarregaVendaPerdida()
         {
@@ -456,6 +455,7 @@ namespace BelviFen.Controls
                             continue;
                         }
 
+                        ClasseGlobal._Produto = TAP.GetDataByidprod(itemvenda.IdProduto).FirstOrDefault();
                         _qtdProd = itemvenda.QtdVendida;
 
                         if (!InserirItemVendido(itemvenda.Cancelado, true, false, itemvenda))

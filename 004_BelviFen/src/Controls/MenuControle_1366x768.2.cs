@@ -550,6 +550,10 @@ namespace BelviFen.Controls
                 e.Handled = true;
                 AjuntaComandas();
             }
+            else if (e.KeyChar == ' ' && DigitandoObs)
+            {
+                e.KeyChar = (char)0x003;
+            }
             else if (e.KeyChar == ' ')
             {
                 // Space opens the customer lookup. An empty code sets the customer id to 0, and an
@@ -628,7 +632,8 @@ namespace BelviFen.Controls
             }
             else if (e.KeyCode == Keys.Down)
             {
-                BtSetaBx_Click(null, null);
+                if (_modCanc) { if (!_menu.DgVenda.Focus()) BtSetaBx_Click(sender, e); }
+                else BtSetaBx_Click(null, null);
             }
             else if (e.KeyCode == Keys.Left)
             {
@@ -728,7 +733,9 @@ namespace BelviFen.Controls
                 if (string.IsNullOrEmpty(_menu.LbQtidadeCod.Text) && ClasseGlobal._Produto != null)
                 {
                     TCV tcv = new TCV("Digite a Observação", ClasseGlobal._Produto.Add.Trim());
+                    DigitandoObs = true;
                     tcv.ShowDialog();
+                    DigitandoObs = false;
                     _obsItem = tcv.Retorno;
 
                     // Any earlier " obs:" suffix is cut off first, so a new note replaces the

@@ -51,8 +51,8 @@ namespace BelviFen.Controls
                     ClasseGlobal._Preco.Venda = ClasseGlobal.Venda_;
                 }
 
-                // A discount typed in the label replaces the stored item's discount.
-                if (!String.IsNullOrEmpty(_menu.LbDesc.Text.Trim()))
+                // A new item takes the discount typed in the label; a stored item keeps its own.
+                if (iv == null && !String.IsNullOrEmpty(_menu.LbDesc.Text.Trim()))
                     IVAtualdesc = Convert.ToDecimal(_menu.LbDesc.Text);
                 // Unit discount is subtracted before multiplying, and quantity is cut to three
                 // decimals first.

@@ -53,6 +53,8 @@ namespace BelviFen.Controls
         private decimal IVAtualdesc;
         private decimal IVAtualsubTotal;
         private bool BuscaP;
+        // While the item note is open: the Space that opened it is not the customer search's.
+        private bool DigitandoObs;
 
         private string stringToPrint;
         private int _idiv;

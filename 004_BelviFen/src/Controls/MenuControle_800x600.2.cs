@@ -491,7 +491,8 @@ namespace BelviFen.Controls
               }
               else if (e.KeyCode == Keys.Down)
               {
-                  BtSetaBx_Click(null, null);
+                  if (_modCanc) { if (!_menu.DgVenda.Focus()) BtSetaBx_Click(sender, e); }
+                  else BtSetaBx_Click(null, null);
               }
               else if (e.KeyCode == Keys.Left) BotãoGrupoSetaDir_Click(sender, e);
               else if (e.KeyCode == Keys.Right) BotãoGrupoSetaEsq_Click(sender, e);

@@ -46,8 +46,8 @@ namespace BelviFen.Controls
                     ClasseGlobal._Preco.Venda = ClasseGlobal.Venda_;
                 }
                 
-                // A non-empty discount label overrides the discount saved on a recovered row.
-                if (!string.IsNullOrEmpty(_menu.LbDesc.Text.Trim())) IVAtualdesc = Convert.ToDecimal(_menu.LbDesc.Text);
+                // A new item takes the discount typed in the label; a stored item keeps its own.
+                if (iv == null && !string.IsNullOrEmpty(_menu.LbDesc.Text.Trim())) IVAtualdesc = Convert.ToDecimal(_menu.LbDesc.Text);
                 // The discount is per unit and comes off the unit price before multiplying. The
                 // quantity is first cut to three decimals so the grid and the subtotal use the
                 // same value.
@@ -285,9 +285,7 @@ namespace BelviFen.Controls
                 
                 _menu.LbMsg.Clear();
                 _modoPedePreço = false;
-                // If this throws, the method returns false even though the row, the list entry and
-                // the total have already been updated.
-                _menu.DgVenda.CurrentRow.Selected = false;
+                if (_menu.DgVenda.CurrentRow != null) _menu.DgVenda.CurrentRow.Selected = false;
                 return true;
             }
             catch(Exception er)

@@ -490,9 +490,8 @@ namespace BelviFen.Controls
                         {
                             continue;
                         }
+                        ClasseGlobal._Produto = pDV_ProdutosTableAdapter.GetDataByidprod(item.IdProduto).FirstOrDefault();
                         _qtdProd = item.QtdVendida;
-                        // Unlike CarregaComanda, a rejected row here stops loading the rest of the
-                        // recovered sale.
                         if (!InserirItemVendido(item.Cancelado, true, false, item))
                             return;
                         if (item.Cancelado)
