@@ -152,10 +152,15 @@ namespace Tests
             ClasseGlobal._Configuracoes.UsaMesa = true;
             Db.Execute("INSERT INTO [PDV_Mesa] ([Mesa], [Data], [Comanda], [Juntada]) VALUES (5, '01/01/2024', '12', 0), (5, '01/01/2024', '15', 0)");
             Tela(m => { Lanca(m, "12", "2"); Tecla(m, Keys.Escape); Lanca(m, "15", "1"); Tecla(m, Keys.Escape); });
+            MenuMesas mapa = null;
             var menu = Tela(m =>
             {
-                Responder<MenuMesas>(f => { Campo<Button>(f, "ms05").PerformClick(); Campo<Button>(f, "btfecharconta").PerformClick(); });
+                Responder<MenuMesas>(f => { mapa = f; Campo<Button>(f, "ms05").PerformClick(); Campo<Button>(f, "btfecharconta").PerformClick(); });
                 Tecla(m, Keys.F11);
+                // The closed map is disposed: left to Mono's finalizer, its disposal ends the process.
+                Assert.True(mapa.IsDisposed);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 Assert.Equal("12 / 15", m.LbComanda.Text);
                 Assert.Equal("5", m.LbMesa.Text);
                 Assert.Equal(new[] { "PIZZA", "COCA COLA 350ML" }, Enumerable.Range(0, 2).Select(i => Linha(m, i, 2)[0]));

@@ -202,7 +202,7 @@ internal partial class MenuControle_1024x768
             return;
         }
 
-        var mesa = new MenuMesas(acbrECF);
+        using var mesa = new MenuMesas(acbrECF);
         mesa.ShowDialog();
         // The screen is cleared before the dialog result is checked, so a cancelled pick still
         // leaves an empty sale.
@@ -675,6 +675,8 @@ internal partial class MenuControle_1024x768
         // number goes into the quantity field and TeclaEnter loads it. Otherwise the mode is left.
         if (!UsaDelivery) return;
         EntraModoDelivery();
+        // The screen is shown again by ChamaDelivery; the one it replaces is disposed here.
+        _delivery?.Dispose();
         _delivery = new MelleVio.MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
         _delivery.ShowDialog();
         _menu.ClienteDelivery.Text = "";

@@ -66,6 +66,8 @@ namespace BelviFen.Controls
             // The screen enters delivery mode before the modal dialog opens. Every path that ends
             // without a customer must therefore call SairModoDelivery to undo it.
             EntraModoDelivery();
+            // The screen is shown again by ChamaDelivery; the one it replaces is disposed here.
+            this._delivery?.Dispose();
             this._delivery = new MelleVio.MenuDelivery(this._satCabecario, 0, 0, 0, 0, this.Lista);
             this._delivery.ShowDialog();
             // Cleared first so that a previous customer's name does not stay on screen.

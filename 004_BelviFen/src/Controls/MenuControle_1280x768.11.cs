@@ -164,7 +164,7 @@ namespace BelviFen.Controls
 
         private void ComandasAbertas(object sender, EventArgs e)
         {
-            ComandasAbertas frc = new ComandasAbertas(false);
+            using ComandasAbertas frc = new ComandasAbertas(false);
             frc.ShowDialog();
             if (!string.IsNullOrEmpty(frc.Ncmda.ToString()))
             {

@@ -427,7 +427,7 @@ namespace BelviFen.Controls
                 return;
             }
 
-            var mesas = new MenuMesas(acbrECF);
+            using var mesas = new MenuMesas(acbrECF);
             mesas.ShowDialog();
             // The screen is cleared before the dialog result is checked, so cancelling the dialog
             // still leaves an empty sale.

@@ -223,7 +223,7 @@ namespace BelviFen.Controls
                 _menu.LbQtidadeCod.Focus();
                 return;
             }
-            MenuMesas menuMesas = new MenuMesas(acbrECF);
+            using MenuMesas menuMesas = new MenuMesas(acbrECF);
             menuMesas.ShowDialog();
 
             // The screen is cleared before the dialog result is checked, so a cancelled dialog
@@ -762,6 +762,8 @@ namespace BelviFen.Controls
 
             EntraModoDelivery();
 
+            // The screen is shown again by ChamaDelivery; the one it replaces is disposed here.
+            _delivery?.Dispose();
             _delivery = new MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
             _delivery.ShowDialog();
 

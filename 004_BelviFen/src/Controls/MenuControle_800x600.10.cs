@@ -374,7 +374,7 @@ namespace BelviFen.Controls
                 _menu.LbQtidadeCod.Focus();
                 return;
             }
-            var mesas = new MenuMesas(acbrECF);
+            using var mesas = new MenuMesas(acbrECF);
             mesas.ShowDialog();
             // The screen is cleared before the dialog result is checked, so cancelling the table
             // dialog also leaves an empty sale.

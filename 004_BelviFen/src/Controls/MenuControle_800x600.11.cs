@@ -55,6 +55,8 @@ namespace BelviFen.Controls
             // The screen switches to delivery mode before the modal dialog opens, so the dialog is
             // shown over the delivery layout.
             EntraModoDelivery();
+            // The screen is shown again by ChamaDelivery; the one it replaces is disposed here.
+            _delivery?.Dispose();
             _delivery = new MelleVio.MenuDelivery(_satCabecario, 0, 0, 0, 0, Lista);
             _delivery.ShowDialog();
 

@@ -166,7 +166,7 @@ namespace BelviFen.Controls
 
 		private void ComandasAbertas(object sender, EventArgs e)
 		{
-			ComandasAbertas comandasAbertas = new ComandasAbertas(false);
+			using ComandasAbertas comandasAbertas = new ComandasAbertas(false);
 			comandasAbertas.ShowDialog();
 			if (!string.IsNullOrEmpty(comandasAbertas.Ncmda.ToString()))
 			{
