@@ -24,25 +24,26 @@ namespace Tests
         private readonly System.Windows.Forms.Timer guarda = new System.Windows.Forms.Timer { Interval = 20000 };
         private readonly List<int> itens = new List<int>();
         private readonly List<System.Windows.Forms.Timer> respostas = new List<System.Windows.Forms.Timer>();
-        private readonly int visa, tresVezes;
+        private readonly int master, tresVezes;
+        private readonly string pasta = Environment.CurrentDirectory;
 
         public CheckoutTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_Liberacoes", "PDV_ModalidadesPgto",
+            Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_Liberacoes",
                 "PDV_FormaPagamento", "PDV_CondicaoPagto", "PDV_Clientes", "PDV_Telefone", "PDV_Enderecos", "PDV_Venda", "PDV_Pagamentos",
                 "PDV_ItensVendidos", "PDV_Crediario", "PDV_CHQ", "PagamentosCrediarios", "Entregas", "Entregas_Items", "CreditoDePagamento");
             Db.Execute("INSERT INTO [PDV_CONFIGURACAO] ([COMPUTADOR], [TIPO_SISTEMA], [ServicoValor], [ServicoAlias], [ServicoTP], [ImpressoraTravada], [ImprimeCupom], " +
                 "[ImpCompDivida], [NViasCrediario], [UsaReserva7], [DUALGav], [PortaImpressora], [UsaComanda], [PermitirPgtoCred], [UsaMT], [UsaReserva1], [UsaToutch], [UsaMesa]) " +
                 "VALUES ('CAIXA01', 'NF', '0', '', 'P', 0, 1, 0, 1, 0, 0, '', 0, 0, 0, 0, 0, 0)");
             Db.Execute("INSERT INTO [PDV_Empresa] ([NomeFantasia], [CNPJ], [cidade]) VALUES ('Pizzaria Sol', '12.345.678/0001-99', 'Campinas')");
-            string[] modalidades = { "Dinheiro", "Cartao", "Cheque", "Crediario", "PIX" };
-            for (int m = 1; m <= 5; m++)
-                Db.Execute("INSERT INTO [PDV_ModalidadesPgto] ([ID], [NomeModalidade], [Desconto], [PagamentoMinimo], [PagamentoMaximo], [TrocoMaximo]) VALUES (@p0, @p1, 0, 0, 10000, 500)", m, modalidades[m - 1]);
-            Db.Execute("INSERT INTO [PDV_FormaPagamento] ([Descricao], [Bandeira]) VALUES ('Visa', 1), ('Cheque', 0)");
-            visa = Convert.ToInt32(Db.Scalar("SELECT [ID] FROM [PDV_FormaPagamento] WHERE [Descricao] = 'Visa'"));
-            Db.Execute("INSERT INTO [PDV_CondicaoPagto] ([IdFormaPgto], [descricao], [Vto1], [Vto2], [Vto3]) VALUES (@p0, '1x', 30, 60, 90), (@p0, '3x', 30, 60, 90)", visa);
-            tresVezes = Convert.ToInt32(Db.Scalar("SELECT [id] FROM [PDV_CondicaoPagto] WHERE [descricao] = '3x'"));
+            Db.Execute("INSERT INTO [PDV_FormaPagamento] ([Descricao], [Bandeira]) VALUES ('Visa', 1), ('Mastercard', 1), ('Cheque', 0)");
+            int visa = Convert.ToInt32(Db.Scalar("SELECT [ID] FROM [PDV_FormaPagamento] WHERE [Descricao] = 'Visa'"));
+            master = Convert.ToInt32(Db.Scalar("SELECT [ID] FROM [PDV_FormaPagamento] WHERE [Descricao] = 'Mastercard'"));
+            Db.Execute("INSERT INTO [PDV_CondicaoPagto] ([IdFormaPgto], [descricao], [Vto1], [Vto2], [Vto3]) VALUES (@p0, '1x', 30, 60, 90), (@p0, '3x', 30, 60, 90), (@p1, '1x', 30, 60, 90), (@p1, '3x', 30, 60, 90)", visa, master);
+            tresVezes = Convert.ToInt32(Db.Scalar("SELECT [id] FROM [PDV_CondicaoPagto] WHERE [descricao] = '3x' AND [IdFormaPgto] = @p0", master));
+            // The PDV runs from its folder, where the brand images are (.\Bandeiras).
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Db.Execute("INSERT INTO [PDV_Clientes] ([idCliente], [CodigoCliente], [Nome], [CPF_CNPJ], [LimitCompra]) VALUES (501, '501', 'JOAO', '52998224725', 1000), (502, '502', 'ANA', '', 50)");
 
             ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetData().Single();
@@ -79,6 +80,7 @@ namespace Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             Thread.CurrentThread.CurrentCulture = cultura;
+            Environment.CurrentDirectory = pasta;
         }
 
         [Fact]
@@ -103,7 +105,8 @@ namespace Tests
         {
             var fv = Abrir(new FinalizaVenda(0, 87.5m.ToString(), true, false, false, "", false, itens, 0));
             Tecla(fv, Keys.Insert);
-            // 0 takes the first condition of the brand, then 2 the second ("3x").
+            // 2 chooses the second brand; 0 takes its first condition, then 2 the second ("3x").
+            Digitar(fv, '2');
             Digitar(fv, '0');
             Digitar(fv, '2');
             Tecla(fv, Keys.Return);
@@ -111,8 +114,30 @@ namespace Tests
             Assert.Equal(DialogResult.OK, fv.DialogResult);
             long venda = Venda();
             Assert.Equal("2:87.50", Pagamentos(venda));
-            Assert.Equal(string.Format("{0}:{1}", visa, tresVezes), Db.Scalar("SELECT CONCAT([IdFormaPgto], ':', [IdCondicaoPgto]) FROM [PDV_Pagamentos] WHERE [IdVenda] = @p0", venda));
-            Assert.Equal("1/3:29.17,2/3:29.17,3/3:29.16", Db.Scalar("SELECT GROUP_CONCAT(CONCAT([Parcela], ':', [ValorParcela]) ORDER BY [id]) FROM [PDV_Crediario] WHERE [IdVenda] = @p0 AND [IdFormaPgto] = @p1", venda, visa));
+            Assert.Equal(string.Format("{0}:{1}", master, tresVezes), Db.Scalar("SELECT CONCAT([IdFormaPgto], ':', [IdCondicaoPgto]) FROM [PDV_Pagamentos] WHERE [IdVenda] = @p0", venda));
+            Assert.Equal("1/3:29.17,2/3:29.17,3/3:29.16", Db.Scalar("SELECT GROUP_CONCAT(CONCAT([Parcela], ':', [ValorParcela]) ORDER BY [id]) FROM [PDV_Crediario] WHERE [IdVenda] = @p0 AND [IdFormaPgto] = @p1", venda, master));
+        }
+
+        [Fact]
+        public void ARefusedSupervisorLeavesTheOperatorWithHisOwnRights()
+        {
+            ClasseGlobal._Permissoes = Permissoes(Operador("JOSE", "2", "[AbrirCaixa]"));
+            Operador("PEDRO", "3", "[Desconto]");
+            var fv = Abrir(new FinalizaVenda(0, 87.5m.ToString(), true, false, false, "", false, itens, 0));
+            // PEDRO may give a discount but not release the crediário: refused.
+            Cliente("JOAO");
+            Responder<login>(l => { Campo(l, "txUsuario").Text = "pedro"; Campo(l, "txSenha").Text = "3"; Chamar(l, "btEntrar_Click", l, EventArgs.Empty); });
+            Responder<Form>(f => f.Close(), f => f.GetType().Name.Contains("MessageBox"));
+            Tecla(fv, Keys.End);
+            Esperar(fv);
+
+            // JOSE's discount asks for a supervisor again.
+            bool pedida = false;
+            Responder<login>(l => { pedida = true; l.Close(); });
+            Responder<Form>(f => f.Close(), f => f.GetType().Name.Contains("MessageBox"));
+            Clicar(fv, "KeybottonPorcent_Click");
+            Assert.True(pedida);
+            Assert.False(fv.descPorc);
         }
 
         [Fact]

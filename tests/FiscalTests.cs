@@ -34,7 +34,7 @@ namespace Tests
             Directory.CreateDirectory(pasta);
             porta = Path.Combine(pasta, "impressora.txt");
             Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_Produtos", "PDV_Precos", "PDV_Estoque", "PDV_Unidades",
-                "PDV_ItensVendidos", "PDV_Venda", "PDV_Pagamentos", "Tributos", "PDV_ModalidadesPgto", "PDV_IMPRESSORA", "EnvioSAT", "EnvioSatItens");
+                "PDV_ItensVendidos", "PDV_Venda", "PDV_Pagamentos", "Tributos", "PDV_IMPRESSORA", "EnvioSAT", "EnvioSatItens");
             Db.Execute("INSERT INTO [PDV_CONFIGURACAO] ([COMPUTADOR], [TIPO_SISTEMA], [CodAtivSAT], [Impressora], [PortaImpressora], [ID_IMPRESSORA], [ImpostoLegal], " +
                 "[TextoCupomVenda], [NoCaixa], [NSerieSAT], [ECFBald], [LocalNotaFiscal]) VALUES (@p0, 'SS', 'GERSAT', '-', @p1, 48, '0,08', 'Volte sempre', 1, '900004019', '9600', @p2)",
                 SystemInformation.ComputerName, porta, Path.Combine(pasta, "nf"));
@@ -47,8 +47,6 @@ namespace Tests
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100)");
             Db.Execute("INSERT INTO [Tributos] ([CodProduto], [CFOP], [ICMS_Orig], [ICMS_CST], [Pis_CST], [COFINS_CST]) VALUES (1, '5102', '0', '500', '49', '49')");
             Db.Execute("INSERT INTO [PDV_IMPRESSORA] ([ID], [MARCA]) VALUES (1, 'BEMATECH')");
-            for (int m = 1; m <= 5; m++)
-                Db.Execute("INSERT INTO [PDV_ModalidadesPgto] ([ID], [NomeModalidade], [PagamentoMaximo], [TrocoMaximo]) VALUES (@p0, 'M', 10000, 500)", m);
             foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Completa(tabela);
 
             ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetDataByComp(SystemInformation.ComputerName, "")[0];

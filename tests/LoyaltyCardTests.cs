@@ -36,14 +36,11 @@ namespace Tests
         public LoyaltyCardTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_ModalidadesPgto", "PDV_Venda", "PDV_Pagamentos", "PDV_ItensVendidos");
+            Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_Venda", "PDV_Pagamentos", "PDV_ItensVendidos");
             Db.Execute("INSERT INTO [PDV_CONFIGURACAO] ([COMPUTADOR], [TIPO_SISTEMA], [ServicoValor], [ServicoAlias], [ServicoTP], [ImpressoraTravada], [ImprimeCupom], " +
                 "[ImpCompDivida], [NViasCrediario], [UsaReserva7], [DUALGav], [PortaImpressora], [UsaComanda], [PermitirPgtoCred], [UsaMT], [UsaReserva1], [UsaToutch], [UsaMesa]) " +
                 "VALUES ('CAIXA01', 'NF', '0', '', 'P', 0, 1, 0, 1, 1, 0, '', 0, 0, 0, 0, 0, 0)");
             Db.Execute("INSERT INTO [PDV_Empresa] ([NomeFantasia], [CNPJ]) VALUES ('Armazem Sol', @p0)", Loja);
-            string[] modalidades = { "Dinheiro", "Cartao", "Cheque", "Crediario", "PIX" };
-            for (int m = 1; m <= 5; m++)
-                Db.Execute("INSERT INTO [PDV_ModalidadesPgto] ([ID], [NomeModalidade], [Desconto], [PagamentoMinimo], [PagamentoMaximo], [TrocoMaximo]) VALUES (@p0, @p1, 0, 0, 10000, 500)", m, modalidades[m - 1]);
             Db.Execute("INSERT INTO [PDV_Funcionarios] ([Nome], [Login], [Senha]) VALUES ('MARIA', 'maria', '1')");
             Db.Execute("INSERT INTO [PDV_Permissoes] ([IdFuncionario]) SELECT [ID] FROM [PDV_Funcionarios]");
             foreach (var (descricao, preco, qtd) in new[] { ("ARROZ", 50m, 1m), ("OLEO", 12.5m, 3m) })

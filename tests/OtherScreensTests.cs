@@ -27,7 +27,7 @@ namespace Tests
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             Db.Clear("PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Funcionarios", "PDV_Permissoes", "PDV_Produtos", "PDV_Precos", "PDV_Estoque",
-                "PDV_Unidades", "PDV_GrupoProdutoMais", "PDV_ItensVendidos", "PDV_Venda", "PDV_Pagamentos", "PDV_ModalidadesPgto", "Tributos", "PDV_AberturaDoCaixa", "Livres");
+                "PDV_Unidades", "PDV_GrupoProdutoMais", "PDV_ItensVendidos", "PDV_Venda", "PDV_Pagamentos", "Tributos", "PDV_AberturaDoCaixa", "Livres");
             Db.Execute("INSERT INTO [PDV_CONFIGURACAO] ([COMPUTADOR], [TIPO_SISTEMA], [ImpostoLegal], [ID_IMPRESSORA], [ServicoValor], [ECFBald]) " +
                 "VALUES (@p0, 'NF', '0', 48, '0', '9600')", SystemInformation.ComputerName);
             Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [PortaImpressora] = @p0, [ImprimeCupom] = 1, [ServicoTP] = 'P'", impressora);
@@ -40,7 +40,6 @@ namespace Tests
                 "(1, 1, '7891234567895', 'COCA COLA 350ML', 1, 1, 'UN', 0, 'FF', '')");
             Db.Execute("INSERT INTO [PDV_Precos] ([CodProduto], [Venda]) VALUES (1, 5.50)");
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100)");
-            Db.Execute("INSERT INTO [PDV_ModalidadesPgto] ([ID], [NomeModalidade], [Desconto], [PagamentoMinimo], [PagamentoMaximo], [TrocoMaximo]) VALUES (1, 'Dinheiro', 0, 0, 10000, 500)");
             Db.Execute("INSERT INTO [Tributos] ([CodProduto], [CFOP], [ICMS_Orig], [ICMS_CST]) VALUES (1, '5102', '0', '00')");
             foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Completa(tabela);
 

@@ -28,7 +28,7 @@ namespace BelviFen
         /// </summary>
         private void CarregaBotoesGrupoFormaPgtoOff()
         {
-            // Every slot falls back to this placeholder. Without it Image.FromFile would throw, so
+            // Every slot falls back to this placeholder. Without it the image load would throw, so
             // the method returns without touching the buttons.
             if (!File.Exists(".\\Bandeiras\\BandeiraVazia.png"))
                 return;
@@ -37,7 +37,7 @@ namespace BelviFen
                 return;
             if (DT_GPFpgto.Count > 0)
             {
-                band1.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band1.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label31.Visible = true;
                 band1.Visible = true;
             }
@@ -48,7 +48,7 @@ namespace BelviFen
             }
             if (DT_GPFpgto.Count > 1)
             {
-                band2.Image= File.Exists(".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band2.Image= File.Exists(".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label32.Visible = true;
                 band2.Visible = true;
             }
@@ -59,7 +59,7 @@ namespace BelviFen
             }
             if (DT_GPFpgto.Count > 2)
             {
-                band3.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band3.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label33.Visible = true; band3.Visible = true;
             }
             else
@@ -69,19 +69,19 @@ namespace BelviFen
             }
             if (DT_GPFpgto.Count > 3)
             {
-                band4.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band4.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label34.Visible = true; band4.Visible = true;
             }
             else { band4.Image = null; label34.Visible = false; band4.Visible = false; }
             if (DT_GPFpgto.Count > 4)
             {
-                band5.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band5.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label35.Visible = true; band5.Visible = true;
             }
             else { band5.Image = null; label35.Visible = false; band5.Visible = false; }
             if (DT_GPFpgto.Count > 5)
             {
-                band6.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png") ? Image.FromFile(".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png") : Image.FromFile(".\\Bandeiras\\BandeiraVazia.png");
+                band6.Image = File.Exists(".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png") ? MelleVio.Funcoes.Imagem(".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(".\\Bandeiras\\BandeiraVazia.png");
                 label36.Visible = true; band6.Visible = true;
             }
             else { band6.Image = null; label36.Visible = false; band6.Visible = false; }

@@ -466,7 +466,7 @@ namespace BelviFen
                 // The lit image is looked up by the brand description under .\Bandeiras, with
                 // BandeiraVazia.png as the fallback. Only this brand ignores a failed load; the
                 // other brand handlers let it throw.
-                band1.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                band1.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             }
             catch
             {
@@ -492,7 +492,7 @@ namespace BelviFen
         {
             Bandeira = 2;
             CarregaBotoesGrupoFormaPgtoOff();
-            band2.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+            band2.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG2);
             FormaPgto = id_FormaPgtoG2;
             FPgBandeira = 0;
@@ -502,7 +502,7 @@ namespace BelviFen
         {
             Bandeira = 3;
             CarregaBotoesGrupoFormaPgtoOff();
-            band3.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+            band3.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG3);
             FormaPgto = id_FormaPgtoG3;
             FPgBandeira = 0;
@@ -512,7 +512,7 @@ namespace BelviFen
         {
             Bandeira = 4;
             CarregaBotoesGrupoFormaPgtoOff();
-            band4.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+            band4.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG4);
             FormaPgto = id_FormaPgtoG4;
             FPgBandeira = 0;

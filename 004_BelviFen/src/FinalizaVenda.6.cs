@@ -311,8 +311,8 @@ namespace BelviFen
             // Brand button n reads row n - 1 of DT_GPFpgto. BandeiraVazia.png is shown when the
             // brand has no "On" image.
             band5.Image = !File.Exists(".\\\\Bandeiras\\\\" + DT_GPFpgto[4].Descricao + "On.png")
-                ? Image.FromFile(".\\\\Bandeiras\\\\BandeiraVazia.png")
-                : Image.FromFile(".\\\\Bandeiras\\\\" + DT_GPFpgto[4].Descricao + "On.png");
+                ? MelleVio.Funcoes.Imagem(".\\\\Bandeiras\\\\BandeiraVazia.png")
+                : MelleVio.Funcoes.Imagem(".\\\\Bandeiras\\\\" + DT_GPFpgto[4].Descricao + "On.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG5);
             FormaPgto = id_FormaPgtoG5;
             FPgBandeira = 0;
@@ -603,8 +603,8 @@ namespace BelviFen
             CarregaBotoesGrupoFormaPgtoOff();
             var a = File.Exists(".\\\\Bandeiras\\\\" + DT_GPFpgto[5].Descricao + "Off.png");
             band6.Image = !File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png")
-                ? Image.FromFile(".\\\\Bandeiras\\\\BandeiraVazia.png")
-                : Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png");
+                ? MelleVio.Funcoes.Imagem(".\\\\Bandeiras\\\\BandeiraVazia.png")
+                : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG6);
             FormaPgto = id_FormaPgtoG6;
             FPgBandeira = 0;

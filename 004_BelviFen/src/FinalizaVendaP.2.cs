@@ -615,8 +615,8 @@ namespace BelviFen
                 // relative to the working directory. The placeholder is used when that file is
                 // missing.
                 band1.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png")
-                    ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png")
-                    : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                    ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[0].Descricao + "Off.png")
+                    : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label31.Visible = true;
                 band1.Visible = true;
             }
@@ -628,8 +628,8 @@ namespace BelviFen
             if (DT_GPFpgto.Count > 1)
             {
                 band2.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png")
-                    ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png")
-                    : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                    ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[1].Descricao + "Off.png")
+                    : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label32.Visible = true;
                 band2.Visible = true;
             }
@@ -641,8 +641,8 @@ namespace BelviFen
             if (DT_GPFpgto.Count > 2)
             {
                 band3.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png")
-                    ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png")
-                    : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                    ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[2].Descricao + "Off.png")
+                    : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label33.Visible = true;
                 band3.Visible = true;
             }
@@ -657,8 +657,8 @@ namespace BelviFen
             if (DT_GPFpgto.Count > 3)
             {
                 band4.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png")
-                    ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png")
-                    : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                    ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[3].Descricao + "Off.png")
+                    : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label34.Visible = true;
                 band4.Visible = true;
             }
@@ -670,7 +670,7 @@ namespace BelviFen
             }
             if (DT_GPFpgto.Count > 4)
             {
-                band5.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") ?Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                band5.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") ?MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "Off.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label35.Visible = true;
                 band5.Visible = true;
             }
@@ -683,8 +683,8 @@ namespace BelviFen
             if (DT_GPFpgto.Count > 5)
             {
                 band6.Image = File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png")
-                    ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png")
-                    : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+                    ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png")
+                    : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
                 label36.Visible = true;
                 band6.Visible = true;
             }

@@ -871,8 +871,8 @@ namespace BelviFen
                 // BandeiraVazia.png is used. Any error here is ignored, and the button keeps its
                 // current image.
                 band1.Image = System.IO.File.Exists(@".\Bandeiras\" + DT_GPFpgto[0].Descricao + @"On.png") ?
-                         Image.FromFile(@".\Bandeiras\" + DT_GPFpgto[0].Descricao + @"On.png") :
-                         Image.FromFile(@".\Bandeiras\BandeiraVazia.png");
+                         MelleVio.Funcoes.Imagem(@".\Bandeiras\" + DT_GPFpgto[0].Descricao + @"On.png") :
+                         MelleVio.Funcoes.Imagem(@".\Bandeiras\BandeiraVazia.png");
             }
             catch{ }
 
@@ -902,8 +902,8 @@ namespace BelviFen
 
             // Same image lookup as band1, using the second brand row.
             band2.Image = System.IO.File.Exists(@".\Bandeiras\" + DT_GPFpgto[1].Descricao + @"On.png") ?
-                        Image.FromFile(@".\Bandeiras\" + DT_GPFpgto[1].Descricao + @"On.png") :
-                        Image.FromFile(@".\Bandeiras\BandeiraVazia.png");
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\" + DT_GPFpgto[1].Descricao + @"On.png") :
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\BandeiraVazia.png");
 
             // The condition buttons are reloaded for this brand's payment form.
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG2);
@@ -917,8 +917,8 @@ namespace BelviFen
             CarregaBotoesGrupoFormaPgtoOff();
 
             band3.Image = System.IO.File.Exists(@".\Bandeiras\" + DT_GPFpgto[2].Descricao + @"On.png") ?
-                        Image.FromFile(@".\Bandeiras\" + DT_GPFpgto[2].Descricao + @"On.png") :
-                        Image.FromFile(@".\Bandeiras\BandeiraVazia.png");
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\" + DT_GPFpgto[2].Descricao + @"On.png") :
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\BandeiraVazia.png");
 
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG3);
             FormaPgto = id_FormaPgtoG3;
@@ -931,8 +931,8 @@ namespace BelviFen
             CarregaBotoesGrupoFormaPgtoOff();
 
             band4.Image = System.IO.File.Exists(@".\Bandeiras\" + DT_GPFpgto[3].Descricao + @"On.png") ?
-                        Image.FromFile(@".\Bandeiras\" + DT_GPFpgto[3].Descricao + @"On.png") :
-                        Image.FromFile(@".\Bandeiras\BandeiraVazia.png");
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\" + DT_GPFpgto[3].Descricao + @"On.png") :
+                        MelleVio.Funcoes.Imagem(@".\Bandeiras\BandeiraVazia.png");
 
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG4);
             FormaPgto = id_FormaPgtoG4;

@@ -79,7 +79,7 @@ namespace BelviFen
             CarregaBotoesGrupoFormaPgtoOff();
             // Row 4 holds the fifth group, so the index is one below the button number. If the
             // brand's "On" image is missing, the empty-brand image is shown instead.
-            band5.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+            band5.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[4].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG5);
             FormaPgto = id_FormaPgtoG5;
             FPgBandeira = 0;
@@ -400,7 +400,7 @@ namespace BelviFen
             CarregaBotoesGrupoFormaPgtoOff();
             var i1 = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "Off.png");
             // Row 5 holds the sixth group. Same image fallback as band5.
-            band6.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png") ? Image.FromFile(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png") : Image.FromFile(@".\\Bandeiras\\BandeiraVazia.png");
+            band6.Image = System.IO.File.Exists(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png") ? MelleVio.Funcoes.Imagem(@".\\Bandeiras\\" + DT_GPFpgto[5].Descricao + "On.png") : MelleVio.Funcoes.Imagem(@".\\Bandeiras\\BandeiraVazia.png");
             CarregaBotoesGrupoCondicaoPgto(id_FormaPgtoG6);
             FormaPgto = id_FormaPgtoG6;
             FPgBandeira = 0;

@@ -9,9 +9,9 @@ namespace BelviFen
 {
     /// <summary>
     /// Operator login: name and password from PDV_Funcionarios, permissions from PDV_Permissoes.
-    /// On OK, per and IdUser hold the operator's and ClasseGlobal._Permissoes takes per (callers that
-    /// ask a supervisor put their own back). With sessao the operator also becomes the session's
-    /// (IdUsuario, login_).
+    /// On OK, per and IdUser hold the operator's. With sessao the operator also becomes the session's
+    /// (_Permissoes, IdUsuario, login_); a supervisor asked for by a caller is read from per, and the
+    /// operator's own rights stay in force.
     /// </summary>
     public class login : Form
     {
@@ -67,9 +67,9 @@ namespace BelviFen
                 return;
             }
             IdUser = func.ID;
-            ClasseGlobal._Permissoes = per;
             if (sessao)
             {
+                ClasseGlobal._Permissoes = per;
                 ClasseGlobal._IdIdUsuario = IdUser;
                 ClasseGlobal.login_ = func.Nome;
             }

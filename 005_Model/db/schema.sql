@@ -579,6 +579,12 @@ CREATE TABLE [PDV_ModalidadesPgto] (
   [TrocoMaximo] DECIMAL(18,2) NULL DEFAULT 0
 );
 
+-- The payment modes the checkout records (1 cash, 2 card, 3 cheque, 4 crediário, 5 PIX): no preset
+-- discount, no minimum, limits an ordinary payment and its change stay under.
+INSERT INTO [PDV_ModalidadesPgto] ([ID], [NomeModalidade], [Desconto], [PagamentoMinimo], [PagamentoMaximo], [TrocoMaximo]) VALUES
+  (1, 'Dinheiro', 0, 0, 100000, 1000), (2, 'Cartão', 0, 0, 100000, 1000), (3, 'Cheque', 0, 0, 100000, 1000),
+  (4, 'Crediário', 0, 0, 100000, 1000), (5, 'PIX', 0, 0, 100000, 1000);
+
 CREATE TABLE [PDV_FormaPagamento] (
   [ID] INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   [Descricao] VARCHAR(100) NULL,

@@ -391,15 +391,14 @@ internal partial class MenuControle_1024x768
         Model.DataSet2.PDV_PermissoesRow _per = ClasseGlobal._Permissoes;
         login login = new login(false);
         login.ShowDialog();
-        // The drawer always asks for a login, even for an operator who already has the right. The
-        // later AbrirGaveta test reads the session rights, not the login's.
+        // The drawer always asks for a login, even for an operator who already has the right.
         if (login.DialogResult != DialogResult.OK || !login.per.AbrirCaixa)
         {
             MessageBox.Show(@"Operador sem permissão para esta função", @"AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
-        if (!ClasseGlobal._Permissoes.AbrirGaveta) return;
+        if (!login.per.AbrirGaveta) return;
 
         // EC systems open the drawer through the ACBr fiscal printer. Others open it only when
         // DUALGav is set, through the printer port.

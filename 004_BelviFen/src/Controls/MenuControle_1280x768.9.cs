@@ -632,15 +632,14 @@ namespace BelviFen.Controls
 
             login l = new login(false);
             l.ShowDialog();
-            // Both the logged-in user's AbrirCaixa right and the global AbrirGaveta right are
-            // needed.
+            // Both the logged-in user's AbrirCaixa and AbrirGaveta rights are needed.
             if (l.DialogResult != DialogResult.OK || !l.per.AbrirCaixa)
             {
                 MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            if (!Model.ClasseGlobal._Permissoes.AbrirGaveta) return;
+            if (!l.per.AbrirGaveta) return;
 
 
             // "EC" systems open the drawer through the ACBr fiscal printer. Other systems open it

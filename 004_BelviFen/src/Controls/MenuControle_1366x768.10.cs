@@ -438,15 +438,14 @@ namespace BelviFen.Controls
             Model.DataSet2.PDV_PermissoesRow p = ClasseGlobal._Permissoes;
             login alert = new login(false);
             alert.ShowDialog();
-            // Opening requires AbrirCaixa for the user who logged in and AbrirGaveta in the
-            // current permissions.
+            // Opening requires AbrirCaixa and AbrirGaveta for the user who logged in.
             if (alert.DialogResult != DialogResult.OK || !alert.per.AbrirCaixa)
             {
                 MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
-                if (!ClasseGlobal._Permissoes.AbrirGaveta)
+                if (!alert.per.AbrirGaveta)
                     return;
 
                 // "EC" systems open the drawer through the ECF. Other systems open it only when

@@ -564,9 +564,8 @@ namespace BelviFen.Controls
                     MessageBoxIcon.Exclamation);
             else
             {
-                // The drawer also needs AbrirGaveta on the current permissions, in addition to
-                // AbrirCaixa from the login.
-                if (!ClasseGlobal._Permissoes.AbrirGaveta) return;
+                // The drawer also needs AbrirGaveta from the login, in addition to AbrirCaixa.
+                if (!frm.per.AbrirGaveta) return;
                 if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == @"EC")
                 {
                     try

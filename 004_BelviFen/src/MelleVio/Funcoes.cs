@@ -32,6 +32,12 @@ namespace MelleVio
         /// <summary>Set by CarregaExtratoCrediarioCliente: what is owed on the overdue instalments.</summary>
         public static decimal Extrato_ValorAtrazado;
 
+        /// <summary>
+        /// An image file (the brand buttons' .\Bandeiras\...) read through System.IO, where MONO_IOMAP
+        /// takes the backslashes; Image.FromFile hands the path to GDI+ as it is.
+        /// </summary>
+        public static Image Imagem(string arquivo) => Image.FromStream(new MemoryStream(File.ReadAllBytes(arquivo)));
+
         /// <summary>The font of the quote pages (PrintDocument).</summary>
         public Font printFont = new Font("Courier New", 8);
 
