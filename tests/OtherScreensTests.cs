@@ -140,6 +140,23 @@ namespace Tests
             Assert.Equal("R$ 5,50", total);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TheFirstDiscountOnThe800x600ScreenIsGiven(bool usaReserva6)
+        {
+            ClasseGlobal._Configuracoes.UsaReserva6 = usaReserva6;
+            Tela("800x600", m =>
+            {
+                Digita(m, "1");
+                var e = new KeyPressEventArgs('$');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { e });
+                Digita(m, "1,50");
+                Digita(m, "");
+            });
+            Assert.Equal(1.50m, Convert.ToDecimal(Db.Scalar("SELECT [Desconto] FROM [PDV_ItensVendidos] WHERE [IdProduto] = 1")));
+        }
+
         [Fact]
         public void ThePaymentsOfAPeriodIncludeItsBounds()
         {

@@ -751,7 +751,7 @@ namespace BelviFen
             this.LbDesc.Name = "LbDesc";
             this.LbDesc.Size = new System.Drawing.Size(11, 16);
             this.LbDesc.TabIndex = 1;
-            this.LbDesc.Text = " ";
+            this.LbDesc.Text = "0";
             this.LbDesc.Visible = false;
             // 
             // LbQtidadeCod

@@ -726,7 +726,7 @@ namespace BelviFen.Controls
             {
                 Btf12(null, null);
             }
-            else if ((e.KeyCode == Keys.Space && (ClasseGlobal._Configuracoes.UsaComanda || ClasseGlobal._Configuracoes.UsaMesa) && _menu.LbMsg.Text.Trim().StartsWith("Digite")) || ((!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa) && _menu.LbMsg.Text.Trim().StartsWith("Insira")))
+            else if ((e.KeyCode == Keys.Space && (ClasseGlobal._Configuracoes.UsaComanda || ClasseGlobal._Configuracoes.UsaMesa) && _menu.LbMsg.Text.Trim().StartsWith("Digite")) || (e.KeyCode == Keys.Space && (!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa) && _menu.LbMsg.Text.Trim().StartsWith("Insira")))
             {
                 // A note is attached only when the code field is empty and a product is selected.
                 // The dialog starts with the product's Add text.
