@@ -27,6 +27,15 @@ namespace Tests
                 Execute("DELETE FROM [" + table + "]");
         }
 
+        /// <summary>Sets every empty column of the table's rows to 0 or '' (a row saved through the program's forms has them).</summary>
+        public static void Completa(string tabela)
+        {
+            Execute(System.Convert.ToString(Scalar("SET SESSION group_concat_max_len = 100000; " +
+                "SELECT CONCAT('UPDATE [', @p0, '] SET ', GROUP_CONCAT(CONCAT('[', COLUMN_NAME, '] = COALESCE([', COLUMN_NAME, '], ', " +
+                "IF(DATA_TYPE IN ('varchar', 'text', 'char'), '''''', IF(DATA_TYPE = 'datetime', 'NOW()', '0')), ')'))) " +
+                "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", tabela)));
+        }
+
         private static MySqlCommand Command(string sql, object[] values)
         {
             var connection = new MySqlConnection(ConnectionString);

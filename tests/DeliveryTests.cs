@@ -12,6 +12,7 @@ using MelleVio.View;
 using Model;
 using Model.DataSet2TableAdapters;
 using Xunit;
+using static Tests.Telas;
 
 namespace Tests
 {
@@ -479,11 +480,6 @@ namespace Tests
         private static DataGridViewRow[] Linhas(DataGridView dg)
         {
             return dg.Rows.Cast<DataGridViewRow>().ToArray();
-        }
-
-        private static T Campo<T>(object form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         private static string Texto(Form form, string campo, string texto = null)

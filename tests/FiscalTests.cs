@@ -13,6 +13,7 @@ using MelleVio;
 using Model;
 using Model.DataSet2TableAdapters;
 using Xunit;
+using static Tests.Telas;
 
 namespace Tests
 {
@@ -47,7 +48,7 @@ namespace Tests
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100)");
             Db.Execute("INSERT INTO [Tributos] ([CodProduto], [CFOP], [ICMS_Orig], [ICMS_CST], [Pis_CST], [COFINS_CST]) VALUES (1, '5102', '0', '500', '49', '49')");
             Db.Execute("INSERT INTO [PDV_IMPRESSORA] ([ID], [MARCA]) VALUES (1, 'BEMATECH')");
-            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Completa(tabela);
+            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Db.Completa(tabela);
 
             ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetDataByComp(SystemInformation.ComputerName, "")[0];
             ClasseGlobal._Empresa = new PDV_EmpresaTableAdapter().GetData()[0];
@@ -271,30 +272,6 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(100);
             }
-        }
-
-        /// <summary>Answers the next dialog of type T that opens (inside a modal loop of this thread).</summary>
-        private static void Responder<T>(Action<T> resposta, Func<T, bool> qual = null) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is Menu_1280x800) && (qual == null || qual(f)));
-                if (form == null) return;
-                timer.Stop();
-                timer.Dispose();
-                resposta(form);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Sets every empty column of the table's rows to 0 or '' (as the program's own forms save them).</summary>
-        private static void Completa(string tabela)
-        {
-            Db.Execute(Convert.ToString(Db.Scalar("SET SESSION group_concat_max_len = 100000; " +
-                "SELECT CONCAT('UPDATE [', @p0, '] SET ', GROUP_CONCAT(CONCAT('[', COLUMN_NAME, '] = COALESCE([', COLUMN_NAME, '], ', " +
-                "IF(DATA_TYPE IN ('varchar', 'text', 'char'), '''''', IF(DATA_TYPE = 'datetime', 'NOW()', '0')), ')'))) " +
-                "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", tabela)));
         }
     }
 }

@@ -13,6 +13,7 @@ using MelleVio;
 using Model;
 using Model.DataSet2TableAdapters;
 using Xunit;
+using static Tests.Telas;
 
 namespace Tests
 {
@@ -47,7 +48,7 @@ namespace Tests
             Db.Execute("INSERT INTO [PDV_Precos] ([CodProduto], [Venda]) VALUES (1, 5.50)");
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100)");
             Db.Execute("INSERT INTO [Tributos] ([CodProduto], [CFOP], [ICMS_Orig], [ICMS_CST]) VALUES (1, '5102', '0', '00')");
-            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Completa(tabela);
+            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Db.Completa(tabela);
 
             Configuracao();
             ClasseGlobal._Empresa = new PDV_EmpresaTableAdapter().GetData()[0];
@@ -158,7 +159,7 @@ namespace Tests
             Db.Execute("INSERT INTO [PDV_ItensVendidos] ([IdVenda], [IdProduto], [Descricao], [PrecoVenda], [QtdVendida], [TotalBruto], [NComanda], [Cancelado], [Pago], [Desconto]) " +
                 "VALUES (501, 1, 'COCA COLA 350ML', 5.50, 2, 11, 21, 0, 1, 0)");
             Db.Execute("INSERT INTO [PDV_Pagamentos] ([IdVenda], [Valor]) VALUES (501, 11)");
-            Completa("PDV_ItensVendidos");
+            Db.Completa("PDV_ItensVendidos");
 
             var menu = Tela(m =>
             {
@@ -469,11 +470,6 @@ namespace Tests
             }
         }
 
-        private static T Campo<T>(object form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         private static void Handler(Form form, string nome, EventArgs e)
         {
             form.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e });
@@ -530,16 +526,6 @@ namespace Tests
                 }
                 catch (Exception) { }
             }
-        }
-
-        /// <summary>Sets every empty column of the table's rows to 0 or '' (a row saved through the program's forms has them).</summary>
-        private static void Completa(string tabela)
-        {
-            string sql = Convert.ToString(Db.Scalar("SET SESSION group_concat_max_len = 100000; " +
-                "SELECT CONCAT('UPDATE [', @p0, '] SET ', GROUP_CONCAT(CONCAT('[', COLUMN_NAME, '] = COALESCE([', COLUMN_NAME, '], ', " +
-                "IF(DATA_TYPE IN ('varchar', 'text', 'char'), '''''', IF(DATA_TYPE = 'datetime', 'NOW()', '0')), ')'))) " +
-                "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", tabela));
-            Db.Execute(sql);
         }
     }
 }

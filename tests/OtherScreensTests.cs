@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BelviFen;
 using Model;
 using Xunit;
+using static Tests.Telas;
 
 namespace Tests
 {
@@ -41,7 +42,7 @@ namespace Tests
             Db.Execute("INSERT INTO [PDV_Precos] ([CodProduto], [Venda]) VALUES (1, 5.50)");
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100)");
             Db.Execute("INSERT INTO [Tributos] ([CodProduto], [CFOP], [ICMS_Orig], [ICMS_CST]) VALUES (1, '5102', '0', '00')");
-            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Completa(tabela);
+            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos", "Tributos" }) Db.Completa(tabela);
 
             // What the start leaves behind: configuration and company loaded by Carregando
             // (licence passed, module 2, receipt printer started) and MARIA logged in.
@@ -221,36 +222,6 @@ namespace Tests
         private static void Tecla(Form m, Keys tecla)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { new KeyEventArgs(tecla) });
-        }
-
-        private static T Campo<T>(Form form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        /// <summary>Answers the next dialog of type T that opens (inside a modal loop of this thread).</summary>
-        private static void Responder<T>(Action<T> resposta, Func<T, bool> qual = null) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.GetType().Name.StartsWith("Menu_") && (qual == null || qual(f)));
-                if (form == null) return;
-                timer.Stop();
-                timer.Dispose();
-                resposta(form);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Sets every empty column of the table's rows to 0 or '' (a row saved through the program's forms has them).</summary>
-        private static void Completa(string tabela)
-        {
-            string sql = Convert.ToString(Db.Scalar("SET SESSION group_concat_max_len = 100000; " +
-                "SELECT CONCAT('UPDATE [', @p0, '] SET ', GROUP_CONCAT(CONCAT('[', COLUMN_NAME, '] = COALESCE([', COLUMN_NAME, '], ', " +
-                "IF(DATA_TYPE IN ('varchar', 'text', 'char'), '''''', IF(DATA_TYPE = 'datetime', 'NOW()', '0')), ')'))) " +
-                "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", tabela));
-            Db.Execute(sql);
         }
     }
 }

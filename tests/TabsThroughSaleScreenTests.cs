@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BelviFen;
 using Model;
 using Xunit;
+using static Tests.Telas;
 
 namespace Tests
 {
@@ -36,7 +37,7 @@ namespace Tests
                 "(1, 1, '7891234567895', 'COCA COLA 350ML', 1, 'UN', 'FF', ''), (2, 2, '7891234567896', 'PIZZA', 1, 'UN', 'FF', '')");
             Db.Execute("INSERT INTO [PDV_Precos] ([CodProduto], [Venda]) VALUES (1, 5.50), (2, 30.00)");
             Db.Execute("INSERT INTO [PDV_Estoque] ([CodProduto], [Atual]) VALUES (1, 100), (2, 50)");
-            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos" }) Completa(tabela);
+            foreach (var tabela in new[] { "PDV_CONFIGURACAO", "PDV_Empresa", "PDV_Produtos", "PDV_Precos" }) Db.Completa(tabela);
 
             // What the start leaves behind: the configuration of Carregando (licence passed,
             // module 2, the receipt width of the printer start) and MARIA logged in, without the permission to cancel a tab.
@@ -271,11 +272,6 @@ namespace Tests
             return colunas.Select(c => Convert.ToString(m.DgVenda.Rows[linha].Cells[c].Value)).ToArray();
         }
 
-        private static T Campo<T>(Form form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         /// <summary>Runs a form's handler as its click would.</summary>
         private static void Clicar(Form form, string handler)
         {
@@ -296,16 +292,6 @@ namespace Tests
                 resposta(form);
             };
             timer.Start();
-        }
-
-        /// <summary>Sets every empty column of the table's rows to 0 or '' (a row saved through the program's forms has them).</summary>
-        private static void Completa(string tabela)
-        {
-            string sql = Convert.ToString(Db.Scalar("SET SESSION group_concat_max_len = 100000; " +
-                "SELECT CONCAT('UPDATE [', @p0, '] SET ', GROUP_CONCAT(CONCAT('[', COLUMN_NAME, '] = COALESCE([', COLUMN_NAME, '], ', " +
-                "IF(DATA_TYPE IN ('varchar', 'text', 'char'), '''''', IF(DATA_TYPE = 'datetime', 'NOW()', '0')), ')'))) " +
-                "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", tabela));
-            Db.Execute(sql);
         }
     }
 }

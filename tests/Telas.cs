@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>What the screen tests share to reach into a form and to answer its dialogs.</summary>
+    public static class Telas
+    {
+        public static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Answers the next dialog of type T that opens (inside a modal loop of this thread).</summary>
+        public static void Responder<T>(Action<T> resposta, Func<T, bool> qual = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.GetType().Name.StartsWith("Menu_") && (qual == null || qual(f)));
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                resposta(form);
+            };
+            timer.Start();
+        }
+    }
+}
