@@ -158,6 +158,29 @@ namespace Tests
             Assert.Equal(1.50m, Convert.ToDecimal(Db.Scalar("SELECT [Desconto] FROM [PDV_ItensVendidos] WHERE [IdProduto] = 1")));
         }
 
+        [Theory]
+        [InlineData("1024x768")]
+        [InlineData("1366x768")]
+        public void WithoutTabsOrTablesOnlySpaceOpensTheItemNote(string resolucao)
+        {
+            string antes = null, depois = null;
+            Tela(resolucao, m =>
+            {
+                // COCA, then 2*: the quantity is set and COCA is the current product.
+                Digita(m, "1");
+                Campo<TextBox>(m, "LbQtidadeCod").Text = "2";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { new KeyPressEventArgs('*') });
+                // A digit goes to the code field; Space, with the field empty, takes a note.
+                Responder<TCV>(f => { Campo<TextBox>(f, "tx").Text = "sem gelo"; ((IButtonControl)f.AcceptButton).PerformClick(); });
+                Tecla(m, Keys.D5);
+                antes = Campo<TextBox>(m, "Prod").Text;
+                Tecla(m, Keys.Space);
+                depois = Campo<TextBox>(m, "Prod").Text;
+            });
+            Assert.Equal("COCA COLA 350ML", antes);
+            Assert.Equal("COCA COLA 350ML  obs: sem gelo", depois);
+        }
+
         [Fact]
         public void ThePaymentsOfAPeriodIncludeItsBounds()
         {

@@ -698,7 +698,7 @@ ii != 989) return;
                          _menu.LbMsg.Text.Trim().StartsWith("Digite"))) ||
 
                     // Pode Digitar a observação para uma venda normal
-                    ((!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa)
+                    (e.KeyCode == Keys.Space && (!ClasseGlobal._Configuracoes.UsaComanda && !ClasseGlobal._Configuracoes.UsaMesa)
                     && _menu.LbMsg.Text.Trim().StartsWith("Insira")
                  ))
                 {
