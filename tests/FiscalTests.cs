@@ -248,11 +248,6 @@ namespace Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(tecla) });
         }
 
-        private static void Caractere(Menu_1280x800 m, char c)
-        {
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m.LbQtidadeCod, new object[] { new KeyPressEventArgs(c) });
-        }
-
         private static void Chamar(object alvo, string metodo, params object[] argumentos)
         {
             alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, argumentos);

@@ -150,8 +150,7 @@ namespace Tests
             Tela("800x600", m =>
             {
                 Digita(m, "1");
-                var e = new KeyPressEventArgs('$');
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { e });
+                Caractere(m, '$');
                 Digita(m, "1,50");
                 Digita(m, "");
             });
@@ -169,7 +168,7 @@ namespace Tests
                 // COCA, then 2*: the quantity is set and COCA is the current product.
                 Digita(m, "1");
                 Campo<TextBox>(m, "LbQtidadeCod").Text = "2";
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { new KeyPressEventArgs('*') });
+                Caractere(m, '*');
                 // A digit goes to the code field; Space, with the field empty, takes a note.
                 Responder<TCV>(f => { Campo<TextBox>(f, "tx").Text = "sem gelo"; ((IButtonControl)f.AcceptButton).PerformClick(); });
                 Tecla(m, Keys.D5);

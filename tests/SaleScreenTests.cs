@@ -362,14 +362,6 @@ namespace Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(tecla) });
         }
 
-        /// <summary>Sends a typed character to the field; returns what is left of it for the field.</summary>
-        private static char Caractere(Menu_1280x800 m, char c)
-        {
-            var e = new KeyPressEventArgs(c);
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m.LbQtidadeCod, new object[] { e });
-            return e.KeyChar;
-        }
-
         private static void Entra(login f, string usuario, string senha)
         {
             Campo<TextBox>(f, "txUsuario").Text = usuario;

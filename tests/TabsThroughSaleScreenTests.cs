@@ -255,11 +255,6 @@ namespace Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m.LbQtidadeCod, new object[] { new KeyEventArgs(tecla) });
         }
 
-        private static void Caractere(Menu_1280x800 m, char c)
-        {
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m.LbQtidadeCod, new object[] { new KeyPressEventArgs(c) });
-        }
-
         private static void Entra(login f, string usuario, string senha)
         {
             Campo<TextBox>(f, "txUsuario").Text = usuario;

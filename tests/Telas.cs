@@ -13,6 +13,14 @@ namespace Tests
             return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
+        /// <summary>Sends a typed character to the sale screen's code field; returns what is left of it for the field.</summary>
+        public static char Caractere(Form m, char c)
+        {
+            var e = new KeyPressEventArgs(c);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<TextBox>(m, "LbQtidadeCod"), new object[] { e });
+            return e.KeyChar;
+        }
+
         /// <summary>Answers the next dialog of type T that opens (inside a modal loop of this thread).</summary>
         public static void Responder<T>(Action<T> resposta, Func<T, bool> qual = null) where T : Form
         {
