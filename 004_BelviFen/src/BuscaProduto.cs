@@ -204,6 +204,7 @@ namespace BelviFen
             {
                 if (e.KeyChar == 27)
                 {
+                    CodPro = 0;
                     Close();
                 }
             }
@@ -287,11 +288,12 @@ namespace BelviFen
             {
                 indexof_ = TextProduto.Text.IndexOf(',');
 
-                if ((indexof_ > 0) && !TextProduto.Text.StartsWith("="))
+                decimal preco;
+                if ((indexof_ > 0) && !TextProduto.Text.StartsWith("=") && decimal.TryParse(TextProduto.Text, out preco))
                 {
-                    // The text must parse as a decimal in the current culture, or
-                    // Convert.ToDecimal throws. Example: "12,50".
-                    TA_ListaProduto.FillByPreco(DT_ListaProduto, Convert.ToDecimal(TextProduto.Text));
+                    // The text must parse as a decimal in the current culture, or the
+                    // searches below run instead. Example: "12,50".
+                    TA_ListaProduto.FillByPreco(DT_ListaProduto, preco);
                     DgProd.DataSource = DT_ListaProduto;
                     return;
                 }
@@ -332,6 +334,7 @@ namespace BelviFen
 
         private void button1_Click(object sender, EventArgs e)
         {
+            CodPro = 0;
             Close();
         }
 
@@ -392,6 +395,7 @@ namespace BelviFen
         {
             if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Return)
             {
+                CodPro = 0;
                 Close();
             }
         }
