@@ -156,6 +156,7 @@ namespace BelviFen
             {
                 string val = (lbcpf.Text.Length > 11 ? "CNPJ Invalido !!!" : " CPF Invalido !!!");
                 MessageBox.Show(val, "ALERTA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Model.ClasseGlobal.CliCPF_ = "";
                 // The box is cleared before focus returns, so the next try starts empty.
                 lbcpf.Text = "";
                 SendKeys.Send("{BACKSPACE}");
