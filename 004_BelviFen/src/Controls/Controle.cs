@@ -286,10 +286,10 @@ namespace BelviFen.Controls
                         if (decimal.TryParse(xl.Cells[8].Value.ToString().Trim().PadLeft(8, ' '), out Desconto1))
                             if (Desconto1 > 0) Desconto_ += Convert.ToDecimal(Desconto1.ToString());
                             else Desconto_ += Convert.ToDecimal(VL_.ToString());
-                        // Cell 9 is added as parsed, and is 0 when unparsable, with no fallback to
-                        // the line value.
+                        // A positive cell 9 is added to the total; otherwise the line value is
+                        // added, as on the printed line.
                         decimal.TryParse(xl.Cells[9].Value.ToString().Trim().PadLeft(8, ' '), out Desconto2);
-                        Desconto2_ += Convert.ToDecimal(Desconto2.ToString());
+                        Desconto2_ += Desconto2 > 0 ? Convert.ToDecimal(Desconto2.ToString()) : Convert.ToDecimal(VL_.ToString());
 
                         // Final cap leaves 6 characters of the line width for quantity and
                         // separator.
@@ -353,7 +353,7 @@ namespace BelviFen.Controls
             if (DivPor != "1" && !string.IsNullOrEmpty(DivPor))
             {
                 decimal dividir = Convert.ToDecimal(DivPor);
-                decimal valor = Convert.ToDecimal(LbTotalVenda.Replace("R$", "").Replace("R$ ", "").Trim()) + Servico_;
+                decimal valor = Convert.ToDecimal(LbTotalVenda.Replace("R$", "").Replace("R$ ", "").Trim());
                 Orcamento += "Dividir por:" + dividir.ToString() + "       Valor por Cliente: " + (valor / dividir).ToString("c2") + "\n\n";
             }
             Orcamento += " " + ClasseGlobal._Configuracoes.TextoCupomOrcamento + "\n";
