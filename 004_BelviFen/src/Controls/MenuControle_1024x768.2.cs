@@ -342,7 +342,13 @@ ii != 404 &&
 ii != 419 &&
 ii != 434 &&
 ii != 449 &&
-ii != 454 &&
+ii != 464 &&
+ii != 479 &&
+ii != 494 &&
+ii != 509 &&
+ii != 524 &&
+ii != 539 &&
+ii != 554 &&
 ii != 569 &&
 ii != 584 &&
 ii != 599 &&
@@ -478,7 +484,7 @@ ii != 989) return;
                     // Impede de digitar a "," caso esteja selecionada uma comanda ou mesa
                     if ((_menu.LbMsg.Text.Trim() == "Digite a Comanda!" ||
                         _menu.LbMsg.Text.Trim() == "Digite a Mesa!") &&
-                        (e.KeyChar == '.' || e.KeyChar == ',' || e.KeyChar != ' ')
+                        (e.KeyChar == '.' || e.KeyChar == ',')
                         )
                     {
                         e.KeyChar = '\u0003';
@@ -486,7 +492,8 @@ ii != 989) return;
                     }
                 }
 
-                if (e.KeyChar == '\b' & e.KeyChar == '.')
+                // Backspace has already removed a character in tratarKeyDown (KeyBottonSeta_Click).
+                if (e.KeyChar == '\b' || e.KeyChar == '.')
                     e.KeyChar = '\u0003';
 
                 if (e.KeyChar == '*')
