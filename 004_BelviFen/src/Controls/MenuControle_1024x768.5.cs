@@ -335,13 +335,13 @@ namespace BelviFen.Controls
                     if (!pdv_item.Cancelado)
                     {
                         Model.DataSet2.PDV_ProdutosDataTable produtos = TA_Produtos.GetDataByidprod(pdv_item.IdProduto);
-                        if (produtos == null) continue;
+                        if (produtos == null || produtos.Count == 0) continue;
 
                         // Stock is read before AtualizaEstoque runs. The history row therefore
                         // stores the quantity before the return as Atual and the quantity after it
                         // as Atual + QtdVendida.
                         Model.DataSet2.PDV_EstoqueDataTable estoque = _taEstq.GetDataByidp(produtos[0].CodProduto);
-                        if (estoque == null) continue;
+                        if (estoque == null || estoque.Count == 0) continue;
 
                         if (pdv_item.Cancelado) continue;
 
@@ -368,7 +368,7 @@ namespace BelviFen.Controls
                 Ta_Pagamento.DeleteQuery(IDV);
 
                 //Limpa TA_pedidos
-                Ta_Pedido.DeleteQueryNped(Model.ClasseGlobal._IdVenda.ToString());
+                Ta_Pedido.DeleteQueryNped(IDV.ToString());
             }
             // Leave join mode so the next sale starts with normal comanda entry.
             if (_modAjuntamentoComanda) _modAjuntamentoComanda = false;
