@@ -38,9 +38,9 @@ namespace BelviFen.Controls
 						foreach (var vAprox in valorAproximadoTributos)
 						{
 							if (!string.IsNullOrEmpty(vAprox.VAproxTributo))
-								vauxestadual = vauxestadual + Convert.ToDecimal(vAprox.VAproxTributo);
+								vauxfederal = vauxfederal + Convert.ToDecimal(vAprox.VAproxTributo);
 							if (!string.IsNullOrEmpty(vAprox.VAproxTributoEst))
-								vauxfederal = vauxfederal + Convert.ToDecimal(vAprox.VAproxTributoEst);
+								vauxestadual = vauxestadual + Convert.ToDecimal(vAprox.VAproxTributoEst);
 						}
 						_satObsContribuinte = _satObsContribuinte + "OBSERVACOES DO CONTRIBUINTE \n";
 						// ImpostoLegal is used as a plain multiplier, not a percentage. A final
@@ -598,7 +598,7 @@ namespace BelviFen.Controls
 				if (ClasseGlobal._MODULO == 0)
 					return;
 				// A comanda cannot be merged into itself.
-				if (ClasseGlobal._NComanda.ToString() == this._menu.LbQtidadeCod.Text.Trim())
+				if (string.IsNullOrWhiteSpace(this._menu.LbQtidadeCod.Text) || (int.TryParse(this._menu.LbQtidadeCod.Text.Trim(), out int comandaDigitada) && comandaDigitada == ClasseGlobal._NComanda))
 				{
 					MessageBox.Show("O Numero da Comanda a ser Juntada tem que ser diferente\n Digite outra comanda!");
 					this._menu.LbQtidadeCod.Text = "";
