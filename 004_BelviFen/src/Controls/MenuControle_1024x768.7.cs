@@ -334,9 +334,9 @@ namespace BelviFen.Controls
                 {
                     // The label is filled from the loaded items only when it is empty and no
                     // comanda merge is in progress.
-                    if (!_modAjuntamentoComanda && itens.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text)) _menu.LbComanda.Text = itens[0].NComanda.ToString();
+                    if (!_modAjuntamentoComanda && itens?.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text)) _menu.LbComanda.Text = itens[0].NComanda.ToString();
                     DesativaBotoes();
-                    if (itens.Count > 0) ClasseGlobal._NComanda = itens[0].NComanda;
+                    if (itens?.Count > 0) ClasseGlobal._NComanda = itens[0].NComanda;
                     _menu.LbTotalVenda.Text = _totalVenda.ToString("c2");
 
                     _menu.DgVenda.FirstDisplayedScrollingRowIndex = _menu.DgVenda.RowCount - 1;
@@ -345,7 +345,7 @@ namespace BelviFen.Controls
             }
             catch (Exception er)
             {
-                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + itens[0].NComanda.ToString() + " itens.Coun = " + itens.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + er.ToString());
+                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + (itens?.Count > 0 ? itens[0].NComanda.ToString() : "") + " itens.Coun = " + itens?.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + er.ToString());
             }
 
             try
@@ -507,11 +507,17 @@ namespace BelviFen.Controls
                 TA_ItensVendidos.UpdateQueryCancelabyid(codigogerente, DateTime.Now, Convert.ToInt32(_menu.DgVenda.CurrentRow.Cells[7].Value));
             }
 
+            if (ProdutoRow == null)
+            {
+                _menu.LbTotalVenda.Text = _totalVenda.ToString("c2");
+                return;
+            }
+
             DataSet2.TributosDataTable a = TA_Tributos.GetDataBycdp(ProdutoRow.CodProduto);
 
             // Items that pass this CST/CFOP/origin test leave _itemNFiscal unchanged. Every other
             // item lowers it, and at zero the sale stops being marked as a fiscal coupon.
-            if (a[0].ICMS_CST.Trim() != "" && a[0].ICMS_CST != null && a[0].CFOP.Trim() != "" && a[0].CFOP != null && a[0].CFOP.Length == 4 && a[0].ICMS_Orig == "0")
+            if (a.Count > 0 && a[0].ICMS_CST != null && a[0].ICMS_CST.Trim() != "" && a[0].CFOP != null && a[0].CFOP.Trim() != "" && a[0].CFOP.Length == 4 && a[0].ICMS_Orig == "0")
             {
             }
             else
