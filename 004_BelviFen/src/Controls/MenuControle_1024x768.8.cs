@@ -210,9 +210,8 @@ namespace BelviFen.Controls
         }
         this._totVd = this._totalVenda.ToString();
         this.objSAT.total.vDesc = this._fv.D_Desc.ToString();
-        // First throws when the sale row is absent. The outer empty catch then drops the whole
-        // totals and payment section without a message.
-        this._venda = ((IEnumerable<DataSet2.PDV_VendaRow>) this.TA_Venda.GetDataById((long) ClasseGlobal._IdVenda)).First<DataSet2.PDV_VendaRow>();
+        // A missing sale row leaves _venda null, and the subtotal then counts no item discounts.
+        this._venda = ((IEnumerable<DataSet2.PDV_VendaRow>) this.TA_Venda.GetDataById((long) ClasseGlobal._IdVenda)).FirstOrDefault<DataSet2.PDV_VendaRow>();
         try
         {
           // From here totvda is item discounts plus the sale discount, and only this sum is
@@ -223,7 +222,7 @@ namespace BelviFen.Controls
             this._satPgtos += "-".PadLeft(17, '-').PadLeft(ClasseGlobal.Colunas_, ' ') + "\n";
             // Labels are right-aligned in Colunas_ - 7 characters and values in 7, so amounts up
             // to 9999.99 stay in the column.
-            this._satPgtos = this._satPgtos + "SUB TOTAL: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (this._totalVenda + this._venda.DESCONTO_ITENS).ToString("F2").PadLeft(7, ' ') + "\n";
+            this._satPgtos = this._satPgtos + "SUB TOTAL: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (this._totalVenda + (this._venda != null ? this._venda.DESCONTO_ITENS : 0.0m)).ToString("F2").PadLeft(7, ' ') + "\n";
           }
           if (this._fv.DServico > 0.0m)
             this._satPgtos = this._satPgtos + "  SERVICO: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + this._fv.DServico.ToString("F2").PadLeft(7, ' ') + "\n";
@@ -261,8 +260,9 @@ namespace BelviFen.Controls
           ClasseGlobal.CupomFiscal_ = false;
         }
       }
-      catch
+      catch (Exception ex)
       {
+        CEvImp.EscreveLog(ClasseGlobal._Empresa.NomeFantasia + " | " + DateTime.Now.ToString() + " |\n Falha ao gerar o cupom - erro :" + ex.Message, "Falha ao gerar cupom");
       }
     }
 
@@ -303,14 +303,14 @@ namespace BelviFen.Controls
                   num1 = 1M;
                 // Only the first three characters of ICMS_CST are compared: 300 gives "II", 400
                 // gives "NN", 500 gives "FF". Any other CST sends the ICMS_pICMS rate text as the
-                // totalizer. A CST shorter than three characters throws and cancels the coupon.
-                if (!string.IsNullOrEmpty(tributosRow.ICMS_CST.Trim()) && tributosRow.ICMS_CST != "0")
-                  cst = !(tributosRow.ICMS_CST.Substring(0, 3) == "300") ? (!(tributosRow.ICMS_CST.Substring(0, 3) == "400") ? (!(tributosRow.ICMS_CST.Substring(0, 3) == "500") ? tributosRow.ICMS_pICMS : "FF") : "NN") : "II";
+                // totalizer. A CST shorter than three characters matches none of them.
+                if (tributosRow != null && !string.IsNullOrEmpty(tributosRow.ICMS_CST.Trim()) && tributosRow.ICMS_CST != "0")
+                  cst = !tributosRow.ICMS_CST.StartsWith("300") ? (!tributosRow.ICMS_CST.StartsWith("400") ? (!tributosRow.ICMS_CST.StartsWith("500") ? tributosRow.ICMS_pICMS : "FF") : "NN") : "II";
                 // ISSQN items get an "S" suffix, e.g. "II" becomes "IIS".
-                if (tributosRow.ISSQNCHK)
+                if (tributosRow != null && tributosRow.ISSQNCHK)
                   cst += "S";
                 decimal num3 = 0.0m;
-                if (!string.IsNullOrEmpty(desconto))
+                if (!string.IsNullOrEmpty(desconto) && num2 * num1 != 0)
                   num3 = Convert.ToDecimal(desconto) * 100M / (num2 * num1);
                 if (row.DefaultCellStyle.Font != null)
                 {
@@ -338,15 +338,15 @@ namespace BelviFen.Controls
                   else
                     this.FUNCOES.AtualizaEstoque(pdvProdutosRow.CodProduto, num1, (int) vendidosRow.IdVenda, 2, "PDV Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario.ToString());
                 }
-                if (!string.IsNullOrEmpty(tributosRow.VAproxTributo.Trim()))
+                if (tributosRow != null && !string.IsNullOrEmpty(tributosRow.VAproxTributo.Trim()))
                   this._valorLegal += Convert.ToDecimal(tributosRow.VAproxTributo);
-                if (!string.IsNullOrEmpty(tributosRow.VAproxTributoEst.Trim()))
+                if (tributosRow != null && !string.IsNullOrEmpty(tributosRow.VAproxTributoEst.Trim()))
                   this._valorLegal += Convert.ToDecimal(tributosRow.VAproxTributoEst);
+                // cc counts rows sent to the ECF so that CancelaItemVendido targets the right item.
+                // Struck-out rows `continue` above, rows without a product and rows that throw
+                // skip this, so none is counted.
+                ++cc;
               }
-              // cc counts rows sent to the ECF so that CancelaItemVendido targets the right item.
-              // Struck-out rows `continue` above and rows that throw skip this, so neither is
-              // counted.
-              ++cc;
             }
             catch (Exception ex)
             {
@@ -653,10 +653,10 @@ namespace BelviFen.Controls
       else
       {
         // After an empty pick, a new sale starts only if the grid holds no items.
-        if (comandasAbertas.Ncmda == "")
-          this._menu.DgVenda.Rows.Clear();
         if (this._menu.DgVenda.Rows.Count > 0)
           return;
+        if (comandasAbertas.Ncmda == "")
+          this._menu.DgVenda.Rows.Clear();
         ClasseGlobal._NComanda = 0;
         this.AbreVenda();
       }
