@@ -329,13 +329,13 @@ namespace BelviFen.Controls
                 }
                 catch (Exception)
                 {
-                    Application.Exit();
+                    throw;
                 }
             }
             catch (Exception ex)
             {
                 // The message text is matched to tell a disconnected printer from a misconfigured
-                // one. Other messages show nothing.
+                // one. Other messages show nothing. The application is closed afterwards.
                 if (ex.Message.EndsWith("em linha"))
                 {
                     MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA NÂO CONECTADA");
@@ -347,6 +347,7 @@ namespace BelviFen.Controls
                         MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA Desconfigurada");
                     }
                 }
+                Application.Exit();
             }
         }
 
@@ -469,8 +470,11 @@ namespace BelviFen.Controls
                     Model.DataSet2.PDV_EstoqueRow aEstoque = _taEstq.GetDataByidp(PD.CodProduto).FirstOrDefault();
                     // Stock after the sale is the current stock minus the quantity. With Atual 10
                     // and _qtdProd 2, qtde is 10 and atual is 8.
-                    atual = aEstoque.Atual - _qtdProd;
-                    qtde = aEstoque.Atual;
+                    if (aEstoque != null)
+                    {
+                        atual = aEstoque.Atual - _qtdProd;
+                        qtde = aEstoque.Atual;
+                    }
                 }
                 // With no product, only a positive service fee is written: product id 0, code "0",
                 // quantity 1, fee as price and subtotal. With no product and no fee nothing is
@@ -489,8 +493,10 @@ namespace BelviFen.Controls
             catch (Exception erro)
             {
                 MessageBox.Show("FAlha ao inserir itens na tabela \n" + erro.Message);
+                _valProdEtqBal = "";
+                return 0;
             }
-            // Runs even when the insert above failed. Its result is the stock-movement reference
+            // Runs only after the insert above succeeded. Its result is the stock-movement reference
             // and the return value.
             var retorno = TA_ItensVendidos.ScalarQuery();
             // Stock is moved only for real products and never in budget mode (UsaOrcamento).
@@ -536,12 +542,12 @@ namespace BelviFen.Controls
 
                 // Only the character count matters here. It marks where the next page begins,
                 // while DrawString below is clipped to the margins.
-                e.Graphics.MeasureString(stringToPrint, null,
+                e.Graphics.MeasureString(stringToPrint, FUNCOES.printFont,
                     e.MarginBounds.Size, System.Drawing.StringFormat.GenericTypographic,
                     out charactersOnPage, out linesPerPage);
 
                 // Print my code
-                e.Graphics.DrawString(stringToPrint, null, Brushes.Black,
+                e.Graphics.DrawString(stringToPrint, FUNCOES.printFont, Brushes.Black,
                     e.MarginBounds, StringFormat.GenericTypographic);
 
                 // Remove the portion of the string that has been printed.
@@ -570,7 +576,7 @@ namespace BelviFen.Controls
 
                     login tela = new login(false);
                     tela.ShowDialog();
-                    if (tela.DialogResult == DialogResult.OK && tela.per.CancelarItem)
+                    if (tela.DialogResult == DialogResult.OK && tela.per.CancelarVenda)
                     {
                         // Records who authorized the cancellation.
                         Model.ClasseGlobal._IdIGerenteAutorizou = tela.IdUser;
@@ -611,8 +617,9 @@ namespace BelviFen.Controls
                 }
                 CancelaVenda(_idUltimaVenda);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Falha ao cancelar a venda \n" + ex.Message);
             }
         }
     }
