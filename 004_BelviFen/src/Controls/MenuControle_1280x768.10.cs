@@ -40,10 +40,13 @@ namespace BelviFen.Controls
                 // The file name is the product code plus "GD.png" inside the IMGProd folder. For
                 // example, code 123 gives "<IMGProd>\123GD.png".
                 if (gp != null)
-                    _menu.ImagemProduto.Image =
+                {
+                    var img =
                         File.Exists($"{ClasseGlobal._Configuracoes.IMGProd}\\{ClasseGlobal._Produto.CodProduto.ToString()}GD.png") ? Image.FromFile($"{ClasseGlobal._Configuracoes.IMGProd}\\{ClasseGlobal._Produto.CodProduto.ToString()}GD.png") : null;
+                    _menu.ImagemProduto.Invoke((MethodInvoker)(() => _menu.ImagemProduto.Image = img));
+                }
                 else
-                    _menu.ImagemProduto.Image = null;
+                    _menu.ImagemProduto.Invoke((MethodInvoker)(() => _menu.ImagemProduto.Image = null));
             }
             catch
             {
