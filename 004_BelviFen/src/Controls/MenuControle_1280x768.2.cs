@@ -304,7 +304,8 @@ namespace BelviFen.Controls
             if (!((ii != 14) && (ii != 29) && (ii != 44) && (ii != 59) && (ii != 74) && (ii != 89) && (ii != 104) && (ii != 119) &&
                 (ii != 134) && (ii != 149) && (ii != 164) && (ii != 179) && (ii != 194) && (ii != 209) && (ii != 224) && (ii != 239) &&
                 (ii != 254) && (ii != 269) && (ii != 284) && (ii != 299) && (ii != 314) && (ii != 329) && (ii != 344) && (ii != 359) &&
-                (ii != 374) && (ii != 389) && (ii != 404) && (ii != 419) && (ii != 434) && (ii != 449) && (ii != 454) && (ii != 569) &&
+                (ii != 374) && (ii != 389) && (ii != 404) && (ii != 419) && (ii != 434) && (ii != 449) && (ii != 464) && (ii != 479) &&
+                (ii != 494) && (ii != 509) && (ii != 524) && (ii != 539) && (ii != 554) && (ii != 569) &&
                 (ii != 584) && (ii != 599) && (ii != 614) && (ii != 629) && (ii != 644) && (ii != 659) && (ii != 674) && (ii != 689) &&
                 (ii != 704) && (ii != 719) && (ii != 734) && (ii != 749) && (ii != 764) && (ii != 779) && (ii != 794) && (ii != 809) &&
                 (ii != 824) && (ii != 839) && (ii != 854) && (ii != 869) && (ii != 884) && (ii != 899) && (ii != 914) && (ii != 929) &&
@@ -411,10 +412,9 @@ namespace BelviFen.Controls
                     return;
                 }
 
-                // At the comanda and mesa prompts, any key other than space passes this test, so
-                // only digits get past.
+                // At the comanda and mesa prompts, '.' and ',' are refused.
                 if ((_menu.LbMsg.Text.Trim() == "Digite a Comanda!" || _menu.LbMsg.Text.Trim() == "Digite a Mesa!") &&
-                    (e.KeyChar == 46 || e.KeyChar == 44 || e.KeyChar != 32))
+                    (e.KeyChar == 46 || e.KeyChar == 44))
                 {
                     e.KeyChar = (char) 3;
                     return;
@@ -422,7 +422,7 @@ namespace BelviFen.Controls
             }
 
 
-            if (e.KeyChar == 8 & e.KeyChar == 46) e.KeyChar = (char) 3;
+            if (e.KeyChar == 8 || e.KeyChar == 46) e.KeyChar = (char) 3;
             // The asterisk triggers its action and is then replaced so it never lands in the text.
             if (e.KeyChar == 42)
             {
