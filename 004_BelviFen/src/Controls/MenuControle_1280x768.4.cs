@@ -74,7 +74,7 @@ namespace BelviFen.Controls
 					var cc = TA_Unidades.GetDataByid(ClasseGlobal._Produto.IdUnidade).FirstOrDefault();
 					// The scale is read only when no label value is pending from a scanned scale
 					// label.
-					if (ClasseGlobal._Produto.ProdBalanca && cc.Fracionada && ClasseGlobal._Configuracoes.UsaBal &&
+					if (ClasseGlobal._Produto.ProdBalanca && cc != null && cc.Fracionada && ClasseGlobal._Configuracoes.UsaBal &&
 					    string.IsNullOrEmpty(_valProdEtqBal))
 					{
 						_menu.Prod.Refresh();
@@ -550,6 +550,7 @@ namespace BelviFen.Controls
 			}
 			else
 			{
+				if (ClasseGlobal._Produto == null) return;
 				// A product with no unit falls back to the first unit found and warns the
 				// operator.
 				if (ClasseGlobal._Produto.IdUnidade == 0)
