@@ -337,13 +337,13 @@ namespace BelviFen.Controls
                     if (!ItemCancelar.Cancelado)
                     {
                         DataSet2.PDV_ProdutosDataTable Prod = TA_Produtos.GetDataByidprod(ItemCancelar.IdProduto);
-                        if (Prod == null)
+                        if (Prod == null || Prod.Count == 0)
                         {
                             continue;
                         }
 
                         DataSet2.PDV_EstoqueDataTable Estq = _taEstq.GetDataByidp(Prod[0].CodProduto);
-                        if (Estq == null)
+                        if (Estq == null || Estq.Count == 0)
                         {
                             continue;
                         }
@@ -368,7 +368,7 @@ namespace BelviFen.Controls
                 // The logged value sums TotalBruto over every item row loaded for the sale.
                 TA_Venda.UpdateQueryDelete("Venda Cancelada dia " + DateTime.Now.ToString() + " por " + ClasseGlobal.IdUsuario.ToString() + " Valor " + TB_ITENSVENDIDOS.Sum(x => x.TotalBruto) + " COMP:" + ClasseGlobal._Configuracoes.COMPUTADOR, IDV);
                 Ta_Pagamento.DeleteQuery(IDV);
-                Ta_Pedido.DeleteQueryNped(ClasseGlobal._IdVenda.ToString());
+                Ta_Pedido.DeleteQueryNped(IDV.ToString());
 
             }
 
