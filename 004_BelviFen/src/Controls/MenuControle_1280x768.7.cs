@@ -35,7 +35,7 @@ namespace BelviFen.Controls
                 // With _MODULO 0 the join is silently ignored.
                 if (_MODULO == 0) return;
 
-                if (_NComanda.ToString() == _menu.LbQtidadeCod.Text.Trim())
+                if (string.IsNullOrWhiteSpace(_menu.LbQtidadeCod.Text) || (int.TryParse(_menu.LbQtidadeCod.Text.Trim(), out int comandaDigitada) && comandaDigitada == _NComanda))
                 {
                     MessageBox.Show("O Numero da Comanda a ser Juntada tem que ser diferente\n Digite outra comanda!");
                     _menu.LbQtidadeCod.Text = "";
@@ -54,8 +54,7 @@ namespace BelviFen.Controls
                 // is kept here and put back afterwards.
                 int ComandaOriginal = _NComanda;
 
-                // When the field is blank, _NComanda stays on the current ticket. A non-numeric
-                // entry throws and is reported by the catch below.
+                // A non-numeric entry throws and is reported by the catch below.
                 if (!string.IsNullOrWhiteSpace(_menu.LbQtidadeCod.Text))
                     _NComanda = Convert.ToInt32(_menu.LbQtidadeCod.Text);
 
@@ -404,12 +403,12 @@ namespace BelviFen.Controls
             {
                 if (_menu.DgVenda.RowCount > 0)
                 {
-                    if (!_modAjuntamentoComanda && itens.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
+                    if (!_modAjuntamentoComanda && itens?.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
                         _menu.LbComanda.Text = itens[0].NComanda.ToString();
                     DesativaBotoes();
                     // Makes the ticket of the first loaded row the current ticket, which is why
                     // joining restores _NComanda afterwards.
-                    if (itens.Count > 0)
+                    if (itens?.Count > 0)
                         _NComanda = itens[0].NComanda;
                     _menu.LbTotalVenda.Text = _totalVenda.ToString("c2");
                     _menu.DgVenda.FirstDisplayedScrollingRowIndex = _menu.DgVenda.RowCount - 1;
@@ -417,7 +416,7 @@ namespace BelviFen.Controls
             }
             catch (Exception error)
             {
-                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + itens[0].NComanda.ToString() + " itens.Coun = " + itens.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + error.ToString());
+                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + (itens?.Count > 0 ? itens[0].NComanda.ToString() : "") + " itens.Coun = " + itens?.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + error.ToString());
             }
             try
             {
@@ -593,10 +592,10 @@ namespace BelviFen.Controls
                 TA_ItensVendidos.UpdateQueryCancelabyid(idusuariocancelou, DateTime.Now, Convert.ToInt32(_menu.DgVenda.CurrentRow.Cells[7].Value));
             }
 
-            DataSet2.TributosDataTable tribut = TA_Tributos.GetDataBycdp(PR.CodProduto);
+            DataSet2.TributosDataTable tribut = PR != null ? TA_Tributos.GetDataBycdp(PR.CodProduto) : null;
             // Items without a CST, without a 4-digit CFOP, or with an origin other than "0" count
             // as non-fiscal. Cancelling the last of them clears CupomFiscal_.
-            if (!(tribut[0].ICMS_CST.Trim() != "" && tribut[0].ICMS_CST != null && tribut[0].CFOP.Trim() != "" && tribut[0].CFOP != null && tribut[0].CFOP.Length == 4) || tribut[0].ICMS_Orig != "0")
+            if (tribut != null && (tribut.Count == 0 || !(tribut[0].ICMS_CST != null && tribut[0].ICMS_CST.Trim() != "" && tribut[0].CFOP != null && tribut[0].CFOP.Trim() != "" && tribut[0].CFOP.Length == 4) || tribut[0].ICMS_Orig != "0"))
             {
                 _itemNFiscal--;
                 if (_itemNFiscal == 0)
@@ -604,7 +603,7 @@ namespace BelviFen.Controls
             }
 
 
-            if (!_Configuracoes.UsaOrcamento)
+            if (!_Configuracoes.UsaOrcamento && PR != null)
             {
                 try
                 {
