@@ -87,20 +87,22 @@ namespace BelviFen.Controls
                         // Only when no product matches are they split as a scale label: the
                         // product code is FormaETQ1 digits after the leading "2", and the value
                         // follows it. With FormaETQ1 = 4 and FormaETQ3 = 6, "2123400150..." gives
-                        // code "1234" and value "00150". A code shorter than those lengths makes
-                        // Substring throw.
+                        // code "1234" and value "00150". A code shorter than those lengths is
+                        // looked up as it is.
                         if (_menu.LbQtidadeCod.Text.ToString().StartsWith("2"))
                         {
                             var itemConsultaEan = TA_Produtos.GetDataBycodprod(0, _menu.LbQtidadeCod.Text).FirstOrDefault();
 
                             if (itemConsultaEan != null)
                                 CarregaProdutoEAN13(_menu.LbQtidadeCod.Text);
-                            else
+                            else if (cod.Length >= ClasseGlobal._Configuracoes.FormaETQ1 + ClasseGlobal._Configuracoes.FormaETQ3)
                             {
                                 cod = _menu.LbQtidadeCod.Text.ToString().Substring(1, ClasseGlobal._Configuracoes.FormaETQ1);
                                 _valProdEtqBal = _menu.LbQtidadeCod.Text.ToString().Substring(ClasseGlobal._Configuracoes.FormaETQ1 + 1, ClasseGlobal._Configuracoes.FormaETQ3 - 1);
                                 CarregaProdutoEAN13(cod);
                             }
+                            else
+                                CarregaProdutoEAN13(cod);
                         }
                         else
                         {
@@ -262,11 +264,13 @@ namespace BelviFen.Controls
                         // Item discounts are summed so they can be added to the sale discount at
                         // the end.
                         vlItensnanaoFiscal += Convert.ToDecimal(desccc);
-                        // _tributos is only reassigned when a product is found, so a row without a
-                        // product keeps the previous row's tax data.
+                        // _tributos is cleared when no product is found, so a row without a
+                        // product carries no tax data.
                         _prod = TA_Produtos.GetDataBycodprod(Convert.ToInt32(w.Cells[1].Value.ToString()), w.Cells[1].Value.ToString()).FirstOrDefault();
                         if (_prod != null)
                             _tributos = TA_Tributos.GetDataBycdp(_prod.CodProduto).FirstOrDefault();
+                        else
+                            _tributos = null;
 
 
                         try
@@ -399,9 +403,8 @@ namespace BelviFen.Controls
                 objSAT.total.vDesc = _fv.D_Desc.ToString();
 
 
-                // First() needs the sale row to exist. Otherwise the exception reaches the outer
-                // empty catch and no payment block or receipt is printed.
-                _venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).First();
+                // A missing sale row leaves _venda null, and the subtotal then counts no item discounts.
+                _venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).FirstOrDefault();
 
                 try
                 {
@@ -415,7 +418,7 @@ namespace BelviFen.Controls
                         _satPgtos += ("-".PadLeft(17, '-')).PadLeft(ClasseGlobal.Colunas_, ' ') + "\n";
                         // The label is right-aligned in Colunas_ - 7 characters and the value in
                         // 7. Values wider than 7 characters push the line past the paper width.
-                        _satPgtos += ("SUB TOTAL: ").PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (_totalVenda + _venda.DESCONTO_ITENS).ToString("F2").PadLeft(7, ' ') + "\n";
+                        _satPgtos += ("SUB TOTAL: ").PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (_totalVenda + (_venda != null ? _venda.DESCONTO_ITENS : 0.0m)).ToString("F2").PadLeft(7, ' ') + "\n";
                     }
                     if (_fv.DServico > 0)
                         _satPgtos += ("  SERVICO: ").PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + _fv.DServico.ToString("F2").PadLeft(7, ' ') + "\n";
@@ -461,7 +464,10 @@ namespace BelviFen.Controls
                     ClasseGlobal.CupomFiscal_ = false;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                CEvImp.EscreveLog(ClasseGlobal._Empresa.NomeFantasia + " | " + DateTime.Now.ToString() + " |\n Falha ao gerar o cupom - erro :" + ex.Message, "Falha ao gerar cupom");
+            }
         }
 
         /// <summary>
@@ -512,23 +518,22 @@ namespace BelviFen.Controls
                             vl = Convert.ToDecimal(w.Cells[4].Value.ToString());
                             produttoo = w.Cells[5].Value.ToString();
                             if (qty == 0) qty = 1;
-                            if (!string.IsNullOrEmpty(tc.ICMS_CST.Trim()) && tc.ICMS_CST != "0")
+                            if (tc != null && !string.IsNullOrEmpty(tc.ICMS_CST.Trim()) && tc.ICMS_CST != "0")
                             {
                                 // The CST prefix picks the ECF tax code: 300 gives "II", 400 gives
                                 // "NN", 500 gives "FF", and anything else uses the ICMS rate text
                                 // as the code. An empty CST or "0" keeps "II". A CST shorter than
-                                // 3 characters throws.
-                                tipoTC = tc.ICMS_CST.Substring(0, 3) == "300" ? "II" : tc.ICMS_CST.Substring(0, 3) == "400" ? "NN" : tc.ICMS_CST.Substring(0, 3) == "500" ? "FF" : tc.ICMS_pICMS;
+                                // 3 characters uses the ICMS rate text.
+                                tipoTC = tc.ICMS_CST.StartsWith("300") ? "II" : tc.ICMS_CST.StartsWith("400") ? "NN" : tc.ICMS_CST.StartsWith("500") ? "FF" : tc.ICMS_pICMS;
                             }
                             // "S" is appended for items under ISSQN.
-                            if (tc.ISSQNCHK) tipoTC += "S";
+                            if (tc != null && tc.ISSQNCHK) tipoTC += "S";
                             decimal perdesc99 = 0;
-                            if (!string.IsNullOrEmpty(produttoo))
+                            if (!string.IsNullOrEmpty(produttoo) && vl * qty != 0)
                             {
                                 // The item discount is turned into a percentage of the line total.
-                                // For example, 2.00 off 4 x 2.50 = 10.00 gives 20%. A zero price
-                                // or quantity makes this divide by zero, which goes to the row
-                                // catch and cancels the cupom.
+                                // For example, 2.00 off 4 x 2.50 = 10.00 gives 20%. A zero line
+                                // total leaves the percentage at zero.
                                 perdesc99 = Convert.ToDecimal(produttoo) * 100 / (vl * qty);
 
                             }
@@ -559,11 +564,13 @@ namespace BelviFen.Controls
 
                             // Federal and state approximate taxes are summed per item for the
                             // receipt footer.
-                            if (!string.IsNullOrEmpty(tc.VAproxTributo.Trim())) _valorLegal += Convert.ToDecimal(tc.VAproxTributo);
-                            if (!string.IsNullOrEmpty(tc.VAproxTributoEst.Trim())) _valorLegal += Convert.ToDecimal(tc.VAproxTributoEst);
+                            if (tc != null && !string.IsNullOrEmpty(tc.VAproxTributo.Trim())) _valorLegal += Convert.ToDecimal(tc.VAproxTributo);
+                            if (tc != null && !string.IsNullOrEmpty(tc.VAproxTributoEst.Trim())) _valorLegal += Convert.ToDecimal(tc.VAproxTributoEst);
+                            // cc counts rows sent to the ECF so that CancelaItemVendido targets the right item.
+                            // Struck-out rows `continue` above, rows without a product and rows that throw
+                            // skip this, so none is counted.
+                            cc++;
                         }
-
-                        cc++;
 
 
                     }
