@@ -316,7 +316,7 @@ namespace BelviFen.Controls
                 }
                 catch (Exception)
                 {
-                    System.Windows.Forms.Application.Exit();
+                    throw;
                 }
             }
             catch (Exception ex)
@@ -327,10 +327,10 @@ namespace BelviFen.Controls
                 }
                 else
                 {
-                    if (!ex.Message.StartsWith("Communication error 5"))
-                        return;
-                    MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA Desconfigurada");
+                    if (ex.Message.StartsWith("Communication error 5"))
+                        MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA Desconfigurada");
                 }
+                System.Windows.Forms.Application.Exit();
             }
         }
 
@@ -468,11 +468,14 @@ namespace BelviFen.Controls
                 if (PD != null)
                 {
                     // Stock before and after the sale is stored with the item. For example, Atual
-                    // 10 and quantity 2 give 10 and 8. A product without a stock row throws here,
-                    // and the catch below shows the error.
+                    // 10 and quantity 2 give 10 and 8. A product without a stock row stores zero for
+                    // both.
                     Model.DataSet2.PDV_EstoqueRow pdvEstoqueRow = this._taEstq.GetDataByidp(PD.CodProduto).FirstOrDefault<Model.DataSet2.PDV_EstoqueRow>();
-                    estoqueFinal = pdvEstoqueRow.Atual - this._qtdProd;
-                    estoqueAtual = pdvEstoqueRow.Atual;
+                    if (pdvEstoqueRow != null)
+                    {
+                        estoqueFinal = pdvEstoqueRow.Atual - this._qtdProd;
+                        estoqueAtual = pdvEstoqueRow.Atual;
+                    }
                 }
                 // When PD is null and the fee is zero, nothing is inserted.
                 if (PD == null && taxaServico > 0M)
@@ -488,6 +491,8 @@ namespace BelviFen.Controls
             catch (Exception ex)
             {
                 MessageBox.Show("FAlha ao inserir itens na tabela \n" + ex.Message);
+                this._valProdEtqBal = "";
+                return 0;
             }
             obj = this.TA_ItensVendidos.ScalarQuery();
             // In quotation mode (UsaOrcamento) stock is left untouched.
@@ -544,8 +549,8 @@ namespace BelviFen.Controls
             {
                 int charactersFitted;
                 int linesFilled;
-                e.Graphics.MeasureString(this.stringToPrint, null, e.MarginBounds.Size, StringFormat.GenericTypographic, out charactersFitted, out linesFilled);
-                e.Graphics.DrawString(this.stringToPrint, null, Brushes.Black, (RectangleF)e.MarginBounds, StringFormat.GenericTypographic);
+                e.Graphics.MeasureString(this.stringToPrint, this.FUNCOES.printFont, e.MarginBounds.Size, StringFormat.GenericTypographic, out charactersFitted, out linesFilled);
+                e.Graphics.DrawString(this.stringToPrint, this.FUNCOES.printFont, Brushes.Black, (RectangleF)e.MarginBounds, StringFormat.GenericTypographic);
                 this.stringToPrint = this.stringToPrint.Substring(charactersFitted);
                 e.HasMorePages = this.stringToPrint.Length > 0;
             }
@@ -569,7 +574,7 @@ namespace BelviFen.Controls
                     Model.DataSet2.PDV_PermissoesRow permissoes = Model.ClasseGlobal._Permissoes;
                     login login = new login(false);
                     login.ShowDialog();
-                    if (login.DialogResult != DialogResult.OK || !login.per.CancelarItem)
+                    if (login.DialogResult != DialogResult.OK || !login.per.CancelarVenda)
                     {
                         MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Model.ClasseGlobal._Permissoes = permissoes;
@@ -603,8 +608,9 @@ namespace BelviFen.Controls
                 }
                 this.CancelaVenda(this._idUltimaVenda);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
