@@ -77,7 +77,7 @@ namespace BelviFen.Controls
                     unidade = TA_Unidades.GetDataByid(ClasseGlobal._Produto.IdUnidade).FirstOrDefault();
                     // The scale is read only for a scale product with a fractional unit, with the
                     // scale enabled, and when no label value is pending.
-                    if (ClasseGlobal._Produto.ProdBalanca && unidade.Fracionada &&
+                    if (ClasseGlobal._Produto.ProdBalanca && unidade != null && unidade.Fracionada &&
                         ClasseGlobal._Configuracoes.UsaBal &&
                         string.IsNullOrEmpty(_valProdEtqBal))
                     {
@@ -539,9 +539,9 @@ namespace BelviFen.Controls
 
         private void TeclaAsterisco()
         {
-            // Nothing happens while a comanda is asked for, or unless the prompt is for typing or
-            // reading the scale.
-            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!")) return;
+            // Nothing happens while a comanda or a table is asked for, or unless the prompt is for
+            // typing or reading the scale.
+            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!") || _menu.LbMsg.Text.ToUpper().EndsWith("MESA!")) return;
             if (!_menu.LbMsg.Text.StartsWith("Digite") && !_menu.LbMsg.Text.StartsWith("Lendo")) return;
             // Empty or "0" input is discarded without changing the item.
             if (string.IsNullOrEmpty(_menu.LbQtidadeCod.Text.Trim()) || _menu.LbQtidadeCod.Text.Trim() == "0")
