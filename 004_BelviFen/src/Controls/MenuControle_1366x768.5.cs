@@ -378,10 +378,10 @@ namespace BelviFen.Controls
                 {
                     if (!r.Cancelado)
                     {
-                        var _produtos = TA_Produtos.GetDataByidprod(r.IdProduto); if (_produtos == null) continue;
+                        var _produtos = TA_Produtos.GetDataByidprod(r.IdProduto); if (_produtos == null || _produtos.Rows.Count == 0) continue;
                         // Stock is read before AtualizaEstoque, so EST[0].Atual holds the level
                         // from before the return.
-                        var EST = _taEstq.GetDataByidp(_produtos[0].CodProduto); if (EST == null) continue;
+                        var EST = _taEstq.GetDataByidp(_produtos[0].CodProduto); if (EST == null || EST.Rows.Count == 0) continue;
                         if (r.Cancelado) continue;
                         FUNCOES.AtualizaEstoque(_produtos[0].CodProduto, r.QtdVendida * (-1), IDV, 2, "Excluido PDV Comp:" + Model.ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + Model.ClasseGlobal._IdIdUsuario);
                         // The log records old and new stock. For example, Atual 10 and QtdVendida
@@ -401,7 +401,7 @@ namespace BelviFen.Controls
                 TA_Venda.UpdateQueryDelete("Venda Cancelada dia " + DateTime.Now + " por " + Model.ClasseGlobal.IdUsuario.ToString() + " Valor " + dt.Sum(x => x.TotalBruto) + " COMP:" + Model.ClasseGlobal._Configuracoes.COMPUTADOR, IDV);
 
                 Ta_Pagamento.DeleteQuery(IDV);
-                Ta_Pedido.DeleteQueryNped(Model.ClasseGlobal._IdVenda.ToString());
+                Ta_Pedido.DeleteQueryNped(IDV.ToString());
             }
             if (_modAjuntamentoComanda)
                 _modAjuntamentoComanda = false;
