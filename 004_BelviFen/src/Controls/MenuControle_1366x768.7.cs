@@ -343,10 +343,10 @@ namespace BelviFen.Controls
                 {
                     // In comanda-joining mode, or when the label already has a value, the comanda
                     // label is left as it is.
-                    if (!_modAjuntamentoComanda && _itens.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
+                    if (!_modAjuntamentoComanda && _itens?.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
                         _menu.LbComanda.Text = _itens[0].NComanda.ToString();
                     DesativaBotoes();
-                    if (_itens.Count > 0)
+                    if (_itens?.Count > 0)
                         Model.ClasseGlobal._NComanda = _itens[0].NComanda;
                     _menu.LbTotalVenda.Text = _totalVenda.ToString("c2");
                     _menu.DgVenda.FirstDisplayedScrollingRowIndex = _menu.DgVenda.RowCount - 1;
@@ -354,7 +354,7 @@ namespace BelviFen.Controls
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + _itens[0].NComanda.ToString() + " itens.Coun = " + _itens.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + ex.ToString());
+                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + (_itens?.Count > 0 ? _itens[0].NComanda.ToString() : "") + " itens.Coun = " + _itens?.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + ex.ToString());
             }
             try
             {
@@ -520,13 +520,13 @@ namespace BelviFen.Controls
                 #endregion
                 #region "desconta fiscal" 
 
-                var tributos = TA_Tributos.GetDataBycdp(rowTabela1.CodProduto);
+                var tributos = rowTabela1 != null ? TA_Tributos.GetDataBycdp(rowTabela1.CodProduto) : null;
 
                 // _itemNFiscal is decremented when CST or CFOP is blank, CFOP is not 4 characters,
                 // or the origin is not "0". When it reaches zero the sale no longer needs a fiscal
                 // receipt.
-                if (!(tributos[0].ICMS_CST.Trim() != "" && tributos[0].ICMS_CST != null
-                      && tributos[0].CFOP.Trim() != "" && tributos[0].CFOP != null && tributos[0].CFOP.Length == 4) || tributos[0].ICMS_Orig != "0")
+                if (tributos?.Count > 0 && (!(tributos[0].ICMS_CST != null && tributos[0].ICMS_CST.Trim() != ""
+                      && tributos[0].CFOP != null && tributos[0].CFOP.Trim() != "" && tributos[0].CFOP.Length == 4) || tributos[0].ICMS_Orig != "0"))
                 {
                     _itemNFiscal--;
                     if (_itemNFiscal == 0)
@@ -536,8 +536,8 @@ namespace BelviFen.Controls
 
                 #endregion
                 #region Volta Estoque
-                // Stock is returned only when the station does not work in quotation mode.
-                if (!Model.ClasseGlobal._Configuracoes.UsaOrcamento)
+                // Stock is returned only when the product is found and the station does not work in quotation mode.
+                if (!Model.ClasseGlobal._Configuracoes.UsaOrcamento && rowTabela1 != null)
                 {
                     try
                     {
@@ -662,17 +662,20 @@ namespace BelviFen.Controls
                             {
                                 CarregaProdutoEAN13(_menu.LbQtidadeCod.Text);
                             }
-                            else
+                            else if (Ean13.Length >= Model.ClasseGlobal._Configuracoes.FormaETQ1 + Model.ClasseGlobal._Configuracoes.FormaETQ3)
                             {
                                 // Codes starting with "2" that are not registered as a full
                                 // barcode are read as a scale label. The product code is FormaETQ1
                                 // characters after the first digit, and the value is the next
                                 // FormaETQ3 - 1 characters. With FormaETQ1 = 4 and FormaETQ3 = 6,
-                                // "2123400500..." gives code "1234" and value "00500".
+                                // "2123400500..." gives code "1234" and value "00500". A shorter
+                                // code is looked up as it is.
                                 Ean13 = _menu.LbQtidadeCod.Text.ToString().Substring(1, Model.ClasseGlobal._Configuracoes.FormaETQ1);
                                 _valProdEtqBal = _menu.LbQtidadeCod.Text.ToString().Substring(Model.ClasseGlobal._Configuracoes.FormaETQ1 + 1, Model.ClasseGlobal._Configuracoes.FormaETQ3 - 1);
                                 CarregaProdutoEAN13(Ean13);
                             }
+                            else
+                                CarregaProdutoEAN13(Ean13);
                         }
                         else
                         {
