@@ -253,20 +253,26 @@ namespace BelviFen.Controls
                 {
                     var permissoesAntigas = ClasseGlobal._Permissoes;
                     var frm = new login(true);
+                    try
+                    {
                     // Closing the login dialog without OK ends the cancellation with nothing
                     // changed.
                     if (frm.ShowDialog() != DialogResult.OK) return;
                     if (ClasseGlobal._Permissoes.CancelarVenda)
                     {
                         cancelaComanda();
-                        // The original operator's permissions are restored after the cancellation,
-                        // so the manager's approval covers only this action.
-                        ClasseGlobal._Permissoes = permissoesAntigas;
                     }
                     else
                     {
                         var voltar = new AlertaDeNaoAutorizado();
                         voltar.ShowDialog();
+                    }
+                    }
+                    finally
+                    {
+                        // The original operator's permissions are restored after the cancellation,
+                        // so the manager's approval covers only this action.
+                        ClasseGlobal._Permissoes = permissoesAntigas;
                     }
                 }
             }
@@ -309,9 +315,12 @@ namespace BelviFen.Controls
                 if (!ClasseGlobal._Configuracoes.UsaOrcamento)
                 {
                     //devolve os produtos ao estoque
+                    foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                    var nComanda = Convert.ToInt32(textoComanda);
                     var Consulta = (ClasseGlobal._IdVenda > 0)
-                        ? TA_ItensVendidos.GetDataByNcIdv(ClasseGlobal._NComanda, ClasseGlobal._IdVenda)
-                        : TA_ItensVendidos.GetDataByComanda(ClasseGlobal._NComanda);
+                        ? TA_ItensVendidos.GetDataByNcIdv(nComanda, ClasseGlobal._IdVenda)
+                        : TA_ItensVendidos.GetDataByComanda(nComanda);
                     // Stock is returned only when quotes are not in use. Items already cancelled
                     // are skipped, so their stock is not returned twice.
                     foreach (var linha in Consulta)
@@ -328,22 +337,27 @@ namespace BelviFen.Controls
                         }
                         catch
                         { }
+                    }
                 }
                 try
                 {
+                    foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                    var nComanda = Convert.ToInt32(textoComanda);
                     //Limpa a tabela ItensVendidos
                     if (ClasseGlobal._IdVenda > 0)
                         TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario, DateTime.Now, ClasseGlobal._IdVenda,
-                            Convert.ToInt32(_menu.LbComanda.Text));
+                            nComanda);
                     else
                         TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario, DateTime.Now,
-                            Convert.ToInt32(_menu.LbComanda.Text));
+                            nComanda);
 
                     //Limpa a tabela PDV_ComandaEmUso
-                    TA_ComUso.DeleteQuery(ClasseGlobal._NComanda);
+                    TA_ComUso.DeleteQuery(nComanda);
 
                     //Limpa a tabela Mesas
-                    TA_Mesa.DeleteQuery1(ClasseGlobal._NComanda);
+                    TA_Mesa.DeleteQuery1(nComanda);
+                    }
                 }
                 catch
                 {
@@ -638,10 +652,10 @@ namespace BelviFen.Controls
             {
                 // Measures how many characters fit inside the margins, so the rest can carry over
                 // to the next page.
-                e.Graphics.MeasureString(stringToPrint, null, e.MarginBounds.Size, StringFormat.GenericTypographic,
+                e.Graphics.MeasureString(stringToPrint, FUNCOES.printFont, e.MarginBounds.Size, StringFormat.GenericTypographic,
                     out var charactersOnPage, out _);
 
-                e.Graphics.DrawString(stringToPrint, null, Brushes.Black, e.MarginBounds,
+                e.Graphics.DrawString(stringToPrint, FUNCOES.printFont, Brushes.Black, e.MarginBounds,
                     StringFormat.GenericTypographic);
 
                 // Remove the portion of the string that has been printed.
@@ -688,7 +702,7 @@ namespace BelviFen.Controls
             // Polls the order queue once a second for as long as the worker runs. Each pass that
             // reaches the end sets VerificaServicoOK, which is the heartbeat the watchdog in
             // BKVerificaServicoAtivo_DoWork waits for.
-            while (true)
+            while (!_menu.BKServicoDePedido.CancellationPending)
             {
                 try
                 {
@@ -799,7 +813,8 @@ namespace BelviFen.Controls
 
 
                 Thread.Sleep(60000);
-                _menu.BKServicoDePedido.RunWorkerAsync();
+                if (!_menu.BKServicoDePedido.IsBusy)
+                    _menu.BKServicoDePedido.RunWorkerAsync();
             }
 
         }
