@@ -33,10 +33,10 @@ namespace BelviFen.Controls
                 {
                     // The file name is the product code plus "GD.png" in the IMGProd folder, e.g.
                     // code 123 gives "IMGProd\123GD.png". A missing file clears the picture.
+                    Image img = null;
                     if (aux_dr != null)
-                        _menu.ImagemProduto.Image = System.IO.File.Exists(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto.ToString() + "GD.png") ? Image.FromFile(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto.ToString() + "GD.png") : null;
-                    else
-                        _menu.ImagemProduto.Image = null;
+                        img = System.IO.File.Exists(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto.ToString() + "GD.png") ? Image.FromFile(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto.ToString() + "GD.png") : null;
+                    _menu.ImagemProduto.Invoke((MethodInvoker)(() => _menu.ImagemProduto.Image = img));
                 }
                 catch
                 {
