@@ -187,7 +187,7 @@ namespace BelviFen.Controls
                         {
                             // For CST 102, the ICMS rate must also have a row in the taxation
                             // table. With no match, the item is flagged.
-                            if (ta[0].ICMS_CST.Substring(0, 3) == "102")
+                            if (ta[0].ICMS_CST.StartsWith("102", StringComparison.Ordinal))
                             {
                                 var ipm = new PDV_TributacaoTableAdapter();
                                 var iptA = ipm.GetData(ta[0].ICMS_pICMS);
