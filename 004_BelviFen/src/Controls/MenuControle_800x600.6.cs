@@ -43,12 +43,12 @@ namespace BelviFen.Controls
                     {
                         var ProR = TA_Produtos.GetDataByidprod(_ivd.IdProduto);
 
-                        if (ProR == null) continue;
+                        if (ProR == null || ProR.Count == 0) continue;
                         // The stock row is read before AtualizaEstoque runs, so the log line below
                         // records the quantity from before this change. Example: Atual 10 and
                         // QtdVendida 3 log "10" to "13" with movement "-3".
                         var ProESTQ = _taEstq.GetDataByidp(ProR[0].CodProduto);
-                        if (ProESTQ == null) continue;
+                        if (ProESTQ == null || ProESTQ.Count == 0) continue;
 
                         if (_ivd.Cancelado == false)
                         {
@@ -68,7 +68,7 @@ namespace BelviFen.Controls
                 // were cancelled before this call.
                 TA_Venda.UpdateQueryDelete("Venda Cancelada dia " + DateTime.Now.ToString() + " por " + ClasseGlobal.IdUsuario.ToString() + " Valor " + TI.Sum(x => x.TotalBruto) + " COMP:" + ClasseGlobal._Configuracoes.COMPUTADOR, IDV);
                 Ta_Pagamento.DeleteQuery(IDV);
-                Ta_Pedido.DeleteQueryNped(ClasseGlobal._IdVenda.ToString());
+                Ta_Pedido.DeleteQueryNped(IDV.ToString());
 
 
             }
@@ -109,13 +109,13 @@ namespace BelviFen.Controls
                         decimal trifederal = 0, trimunicipal = 0;
                         foreach (DataSet2.ValAproxTribRow item in t)
                         {
-                            // VAproxTributo adds into trimunicipal, which is printed below as the
-                            // state amount. VAproxTributoEst adds into trifederal, printed as
-                            // federal. Municipal is always printed as 0,00.
+                            // VAproxTributo (federal) adds into trifederal. VAproxTributoEst (state)
+                            // adds into trimunicipal, which is printed below as the state amount.
+                            // Municipal is always printed as 0,00.
                             if (!string.IsNullOrEmpty(item.VAproxTributo))
-                                trimunicipal += Convert.ToDecimal(item.VAproxTributo);
+                                trifederal += Convert.ToDecimal(item.VAproxTributo);
                             if (!string.IsNullOrEmpty(item.VAproxTributoEst))
-                                trifederal += Convert.ToDecimal(item.VAproxTributoEst);
+                                trimunicipal += Convert.ToDecimal(item.VAproxTributoEst);
 
                         }
                         _satObsContribuinte += "OBSERVACOES DO CONTRIBUINTE \n";
