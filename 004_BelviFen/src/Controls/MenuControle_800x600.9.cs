@@ -212,12 +212,12 @@ namespace BelviFen.Controls
 			}
 			else
 			{
-				if (comandasAbertas.Ncmda == "")
-				{
-					_menu.DgVenda.Rows.Clear();
-				}
 				if (_menu.DgVenda.Rows.Count <= 0)
 				{
+					if (comandasAbertas.Ncmda == "")
+					{
+						_menu.DgVenda.Rows.Clear();
+					}
 					ClasseGlobal._NComanda = 0;
 					AbreVenda();
 				}
@@ -462,8 +462,9 @@ namespace BelviFen.Controls
 						limpaproduto();
 						AbreVenda();
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show("Erro ao gravar o pedido: " + ex.Message, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						AtivaBotoes();
 						_menu.LbComanda.Text = "";
 						_menu.LbMesa.Text = "";
