@@ -284,7 +284,7 @@ namespace BelviFen.Controls
                     if (!acbrECF.Ativo) acbrECF.Ativar();
                     acbrECF.CarregaAliquotas(); //Carrega as aliquotas da ECF
                 }
-                catch (Exception) { System.Windows.Forms.Application.Exit(); }
+                catch (Exception) { throw; }
             }
             catch (Exception e)
             {
@@ -293,6 +293,7 @@ namespace BelviFen.Controls
                     MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA NÂO CONECTADA");
                 }
                 else if (e.Message.StartsWith("Communication error 5")) { MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA Desconfigurada"); }
+                System.Windows.Forms.Application.Exit();
             }
         }
 
@@ -422,8 +423,11 @@ namespace BelviFen.Controls
                     ret = _taEstq.GetDataByidp(PD.CodProduto).FirstOrDefault();
                     // Stock after the sale is the current stock minus this item's quantity, for
                     // example 10 - 2.5 = 7.5; both values are stored on the item row.
-                    estFinal = ret.Atual - _qtdProd;
-                    _Atual = ret.Atual;
+                    if (ret != null)
+                    {
+                        estFinal = ret.Atual - _qtdProd;
+                        _Atual = ret.Atual;
+                    }
                 }
                 // With no product and a service charge from the payment screen, a single "Taxa de
                 // Servico" row is written with quantity 1 and product code "0"; with no product
@@ -439,9 +443,9 @@ namespace BelviFen.Controls
                     , DGridCount, false, DateTime.Now, NC, mesa, _obsItem, ClasseGlobal._IdIdUsuario, ClasseGlobal._Configuracoes.COMPUTADOR, _Atual, estFinal, PC, NPed, ClasseGlobal._IdCliente.ToString(), PD.CodProduto.ToString());
                 }
             }
-            catch (Exception e) { MessageBox.Show("FAlha ao inserir itens na tabela \n" + e.Message); }
-            // The returned id is also passed to the stock update, linking the stock movement to
-            // this item row.
+            catch (Exception e) { MessageBox.Show("FAlha ao inserir itens na tabela \n" + e.Message); _valProdEtqBal = ""; return 0; }
+            // Runs only after the insert above succeeded. The returned id is also passed to the
+            // stock update, linking the stock movement to this item row.
             _objScalar = TA_ItensVendidos.ScalarQuery();
             // Stock is not moved when the system works with quotes (UsaOrcamento).
             if (PD is object && !ClasseGlobal._Configuracoes.UsaOrcamento) FUNCOES.AtualizaEstoque(PD.CodProduto, _qtdProd, Convert.ToInt32(_objScalar), 2, "Vendido PDV Comp:" + ClasseGlobal._Configuracoes.COMPUTADOR + " usuario:" + ClasseGlobal._IdIdUsuario); //2 quer dizer que o tipo é venda
@@ -484,9 +488,9 @@ namespace BelviFen.Controls
             try
             {
                 int _charsOnPage, _linesPerPage = 0;
-                e.Graphics.MeasureString(stringToPrint, null, e.MarginBounds.Size,
+                e.Graphics.MeasureString(stringToPrint, FUNCOES.printFont, e.MarginBounds.Size,
                     System.Drawing.StringFormat.GenericTypographic, out _charsOnPage, out _linesPerPage);
-                e.Graphics.DrawString(stringToPrint, null, Brushes.Black, e.MarginBounds, System.Drawing.StringFormat.GenericTypographic);
+                e.Graphics.DrawString(stringToPrint, FUNCOES.printFont, Brushes.Black, e.MarginBounds, System.Drawing.StringFormat.GenericTypographic);
                 stringToPrint = stringToPrint.Substring(_charsOnPage);
                 e.HasMorePages = stringToPrint.Length > 0;
             }
@@ -507,7 +511,7 @@ namespace BelviFen.Controls
                     Model.DataSet2.PDV_PermissoesRow _perAct = Model.ClasseGlobal._Permissoes;
                     login _l = new login(false);
                     _l.ShowDialog();
-                    if (_l.DialogResult != DialogResult.OK || !_l.per.CancelarItem)
+                    if (_l.DialogResult != DialogResult.OK || !_l.per.CancelarVenda)
                     {
                         MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Model.ClasseGlobal._Permissoes = _perAct;
@@ -540,7 +544,7 @@ namespace BelviFen.Controls
                 // cancelled even when there is no fiscal document to cancel.
                 CancelaVenda(_idUltimaVenda);
             }
-            catch { }
+            catch (Exception e) { MessageBox.Show("Falha ao cancelar a venda \n" + e.Message, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 }
