@@ -213,6 +213,9 @@ namespace BelviFen
             // An empty value is ignored and the dialog stays open.
             if (String.IsNullOrEmpty(Val.Text))
                 return;
+            decimal valorDigitado;
+            if (!decimal.TryParse(Val.Text, out valorDigitado))
+                return;
             // Only SG requires a justification. Any Tipo other than SP is still saved as a
             // withdrawal.
             if (Tipo == "SG" && String.IsNullOrEmpty(msgaux.Text))
