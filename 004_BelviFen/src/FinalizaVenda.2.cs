@@ -128,15 +128,15 @@ namespace BelviFen
                             decimal dc = 0;
                             if (descDin)
                             {
-                                // Substring(2) skips the "R$" prefix. An unparseable rest leaves
-                                // dc at 0, and a text shorter than two characters throws.
-                                decimal.TryParse(this.LbDesconto.Text.Substring(2), out dc);
+                                // Substring(2) skips the "R$" prefix. An unparseable or too short
+                                // text leaves dc at 0.
+                                decimal.TryParse(this.LbDesconto.Text.Length >= 2 ? this.LbDesconto.Text.Substring(2) : string.Empty, out dc);
                             }
                             else if (descPorc)
                             {
 
 
-                                if (decimal.TryParse(LbDesconto.Text.Substring(1), out dc))
+                                if (LbDesconto.Text.Length >= 1 && decimal.TryParse(LbDesconto.Text.Substring(1), out dc))
                                 {
                                     // The percentage applies to the amount still missing, not to
                                     // the sale total as in Descontos. Example: 10% with R$ 50,00
@@ -693,8 +693,6 @@ namespace BelviFen
                         }
                 }
 
-                ClasseGlobal._IdVenda = 0;
-
                 // DialogResult is OK only in crediário mode with a received amount and all ten
                 // counters summing to 10. Counters of steps that did not run stay at 1, so only
                 // the queries that did run can change the sum.
@@ -707,6 +705,8 @@ namespace BelviFen
                 // GravarEntrega returns at once unless DialogResult is OK, so the result has to be
                 // set before this call.
                 GravarEntrega();
+
+                ClasseGlobal._IdVenda = 0;
 
                 this.Close();
             }
@@ -854,6 +854,15 @@ namespace BelviFen
                                         }
                                 }
                             }
+                        }
+                        if (!String.IsNullOrEmpty(this.lbrecebido.Text.Trim()) &&
+                            !decimal.TryParse(this.lbrecebido.Text.StartsWith("R") ? this.lbrecebido.Text.Substring(3).Trim() : this.lbrecebido.Text.Trim(), out valor))
+                        {
+                            MessageBox.Show("Valor Invalido " + this.lbrecebido.Text, "Alerta!",
+                                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            this.lbrecebido.Text = "";
+                            this.lbrecebido.Focus();
+                            return;
                         }
                         // An empty field means the whole missing amount. An "R" prefix is taken as
                         // "R$ " and stripped.
@@ -1071,23 +1080,23 @@ namespace BelviFen
             {
                 if (ckpdescorcentagem.Checked)
                 {
-                    // Accepts "%x", "x%" or a bare number. A value that does not convert throws,
-                    // because nothing here catches it.
+                    // Accepts "%x", "x%" or a bare number. A value that does not convert gives
+                    // desc 0.
                     if (LbDesconto.Text.StartsWith("%"))
                     {
 
-                        desc = Convert.ToDecimal(LbDesconto.Text.Trim().Substring(1));
+                        decimal.TryParse(LbDesconto.Text.Trim().Substring(1), out desc);
                     }
                     else
                     {
                         if (LbDesconto.Text.EndsWith("%"))
                         {
                             LbDesconto.Text = LbDesconto.Text.Replace("%", "");
-                            desc = Convert.ToDecimal(LbDesconto.Text.Trim());
+                            decimal.TryParse(LbDesconto.Text.Trim(), out desc);
                         }
                         else
                         {
-                            desc = Convert.ToDecimal(LbDesconto.Text);
+                            decimal.TryParse(LbDesconto.Text, out desc);
                         }
                     }
                     // Example: 10% of an 80,00 sale gives D_Desc 8,00. With neither box checked,
