@@ -193,6 +193,7 @@ public partial class FinalizaVenda : Form
 			{
 				return;
 			}
+			bool liberouCrediario = false;
 			if (!ClasseGlobal._Permissoes.LiberarCrediario)
 			{
 				Model.DataSet2.PDV_PermissoesRow permissoes = ClasseGlobal._Permissoes;
@@ -209,6 +210,7 @@ public partial class FinalizaVenda : Form
 				// supervisor's rights serve only this authorisation.
 				ClasseGlobal._Permissoes = permissoes;
 				liberacoesTableAdapter.InsertQuery(DateTime.Now.ToString(), login.IdUser.ToString(), "Liberou o Usuario :" + ClasseGlobal.login_ + " a liberar o uso de crediario");
+				liberouCrediario = true;
 			}
 			// Cleared before the client's statement is loaded, so an overdue flag from a previous
 			// client does not carry over.
@@ -271,7 +273,7 @@ public partial class FinalizaVenda : Form
 			decimal num2 = CalcSD();
 			this.LbSaldoCliente.Text = num2.ToString("c2");
 			this.LbLimiteDeComprasCrediario.Text = this.DR_Cli.LimitCompra.ToString("c2");
-			if (!ClasseGlobal._Permissoes.LiberarCrediario)
+			if (!ClasseGlobal._Permissoes.LiberarCrediario && !liberouCrediario)
 			{
 				Model.DataSet2.PDV_PermissoesRow permissoes2 = ClasseGlobal._Permissoes;
 				login login2 = new login(false);
