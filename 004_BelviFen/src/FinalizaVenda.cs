@@ -286,8 +286,8 @@ namespace BelviFen
             GavetaAberta = false;
 
             Crediario = cred;
-            // SoCrediario is taken from configuration, not from the Socred argument.
-            SoCrediario = ClasseGlobal._Configuracoes.PermitirPgtoCred;
+            // SoCrediario follows the Socred argument or a crediário sale (cred).
+            SoCrediario = Socred || cred;
             CupomNF = cuponnf;
             idcrediario = _idcrediario;
             CultureInfo nc = new CultureInfo("fr-FR");
@@ -374,12 +374,12 @@ namespace BelviFen
 
             if (ClasseGlobal._IdCliente > 0)
             {
-                // A positive _IdCliente is expected to match a client row. DR_Cli.Nome is read
-                // without checking the row. cdcli is the client GravarEntrega writes the delivery to.
+                // A positive _IdCliente is expected to match a client row. Without a row the
+                // client is shown as "Consumidor". cdcli is the client GravarEntrega writes the delivery to.
                 cdcli = ClasseGlobal._IdCliente.ToString();
                 DR_Cli = TA_Cli.GetDataBycdcli(cdcli).FirstOrDefault();
                 Model.DataSet2.PDV_TelefoneDataTable tels = TA_Tel.GetDataIdCli(ClasseGlobal._IdCliente.ToString());
-                LbCliente.Text = DR_Cli.Nome;
+                LbCliente.Text = DR_Cli != null ? DR_Cli.Nome : "Consumidor";
 
                 // Only the first phone number found is shown.
                 if (tels.Count > 0) LbTel.Text = tels[0].Telefone;
