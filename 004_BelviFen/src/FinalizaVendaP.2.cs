@@ -213,11 +213,11 @@ namespace BelviFen
                 }
             }
 
-            ClasseGlobal._IdVenda = 0;
             // OK is returned only for a store-credit sale with an amount received. GravarEntrega
             // writes nothing unless OK, so DialogResult must be set before that call.
             DialogResult = ((Crediario && D_Recebido > 0) ? DialogResult.OK : DialogResult.Cancel);
             GravarEntrega();
+            ClasseGlobal._IdVenda = 0;
             this.Close();
         }
         private void GravarEntrega()
@@ -332,6 +332,13 @@ namespace BelviFen
                             }
                         }
 
+                        if (!string.IsNullOrEmpty(lbrecebido.Text) && !decimal.TryParse(lbrecebido.Text.StartsWith("R") ? lbrecebido.Text.Substring(3).Trim() : lbrecebido.Text.Trim(), out n))
+                        {
+                            MessageBox.Show("Valor Invalido " + lbrecebido.Text, "Alerta!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            lbrecebido.Text = "";
+                            lbrecebido.Focus();
+                            return;
+                        }
                         //simplifica a venda colocando todo valor igual ao restante
                         D_Recebido = string.IsNullOrEmpty(lbrecebido.Text) ? D_Falta : Convert.ToDecimal(lbrecebido.Text.StartsWith("R")? lbrecebido.Text.Substring(3).Trim(): lbrecebido.Text.Trim());
                         break;
@@ -461,7 +468,7 @@ namespace BelviFen
         #region Descontos
         private void Descontos()
         {
-            decimal Perc;
+            decimal Perc = 0;
             // A discount given as an amount accepts "R$ 10", "R$10", "R10" or "10". A zero sale
             // total makes the percentage division throw; the catch then sets the discount to 0.
             if (checkBox1.Checked)
@@ -500,16 +507,16 @@ namespace BelviFen
             {
                 if (LbDesconto.Text.StartsWith("%"))
                 {
-                    Perc = Convert.ToDecimal(LbDesconto.Text.Trim().Substring(1));
+                    decimal.TryParse(LbDesconto.Text.Trim().Substring(1), out Perc);
                 }
                 else if (LbDesconto.Text.EndsWith("%"))
                 {
                     LbDesconto.Text = LbDesconto.Text.Replace("%", "");
-                    Perc = Convert.ToDecimal(LbDesconto.Text.Trim());
+                    decimal.TryParse(LbDesconto.Text.Trim(), out Perc);
                 }
                 else
                 {
-                    Perc = Convert.ToDecimal(LbDesconto.Text);
+                    decimal.TryParse(LbDesconto.Text, out Perc);
                 }
                 // For example, 10 % of 200 gives a discount of 20.
                 D_Desc = (D_TotalVenda * Perc) / 100;
