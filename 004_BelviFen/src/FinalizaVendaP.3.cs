@@ -155,7 +155,7 @@ namespace BelviFen
                 RecebidoCT.Focus();
                 return false;
             }
-            else if (Bandeira == 0 && FPgBandeira > 0)
+            else if (Bandeira == 0 || FPgBandeira == 0)
             {
                 MessageBox.Show("Selecione uma Bandeira e tipo de Pagamento!");
                 return false;
@@ -339,7 +339,12 @@ namespace BelviFen
             // reached only for a money discount.
             if (descPorc) return;
             decimal aux = 0.00m;
-            if (ModalidadePgto == 1)
+            if (descDin)
+            {
+                string desc = LbDesconto.Text.Replace("R$", "").Trim();
+                if (!string.IsNullOrEmpty(desc)) { aux = Convert.ToDecimal(desc); }
+            }
+            else if (ModalidadePgto == 1)
             {
                 if (!string.IsNullOrEmpty(lbrecebido.Text)) { aux = Convert.ToDecimal(lbrecebido.Text.StartsWith("R$") ? lbrecebido.Text.Trim().Substring(2) : lbrecebido.Text); }
             }
