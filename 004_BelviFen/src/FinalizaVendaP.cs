@@ -706,12 +706,12 @@ namespace BelviFen
             {
               // A cash discount is read from LbDesconto after its first two characters. If parsing
               // fails, result stays zero and the Enter goes on with no discount.
-              decimal.TryParse(this.LbDesconto.Text.Substring(2), out result);
+              decimal.TryParse(this.LbDesconto.Text.Length >= 2 ? this.LbDesconto.Text.Substring(2) : string.Empty, out result);
             }
             else if (this.descPorc)
             {
               decimal aux;
-              if (decimal.TryParse(this.LbDesconto.Text.Substring(1), out aux))
+              if (this.LbDesconto.Text.Length >= 1 && decimal.TryParse(this.LbDesconto.Text.Substring(1), out aux))
               {
                 // A percentage discount applies to the amount still owed shown in lbValorFalta,
                 // not to the full sale. The first two characters of that currency text are cut
