@@ -129,7 +129,10 @@ namespace Model
 
                 qtdlinha = qtdlinha + 40;
 
-                g.DrawImage(Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"), 70, (int)qtdlinha);
+                using (Image imgQr = Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"))
+                {
+                    g.DrawImage(imgQr, 70, (int)qtdlinha);
+                }
 
                 qtdlinha = qtdlinha + 180;
 
@@ -149,7 +152,10 @@ namespace Model
             Graphics g = e.Graphics;
 
             //imprime imagem do qrcode sat
-            g.DrawImage(Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"), 70, 20);
+            using (Image imgQr = Image.FromFile(@"C:\LanveBex\MelleVio\qrcode.png"))
+            {
+                g.DrawImage(imgQr, 70, 20);
+            }
         }
 
 
