@@ -48,6 +48,7 @@ namespace Model{
 			// A single count byte of cod.Length + 2, so "ABC" gives 0x05. Beyond 253 characters
 			// the cast wraps.
 			bytes.Add( (byte)(cod.Length + 2) );
+			bytes.AddRange( new byte[]{ 0x7b, 0x42 } );//code set B
 			bytes.AddRange( Encoding.ASCII.GetBytes( cod ) );
 			return bytes;
 		}
