@@ -102,12 +102,16 @@ namespace ExtremeMTMelvaZa_45T
 			catch (SocketException sex)
 			{
 				// Error 10049 is the Winsock "address not available" code: the IP is not assigned
-				// to this machine. Any other SocketException here shows no message and leaves the
-				// server not listening.
+				// to this machine. Any other SocketException here shows its own message and leaves
+				// the server not listening.
 				if (System.Convert.ToBoolean(sex.ErrorCode == 10049))
 				{ // MostraErro
 					string MensagemErro = "Verifique o número do IP e da porta do Servidor";
 					Interaction.MsgBox(MensagemErro, MsgBoxStyle.Critical, "Servidor não encontrado...");
+				}
+				else
+				{
+					Interaction.MsgBox(sex.Message, MsgBoxStyle.Critical, "Erro no Servidor");
 				}
 			}
 
@@ -151,8 +155,11 @@ namespace ExtremeMTMelvaZa_45T
 					if (System.Convert.ToBoolean(sex.ErrorCode == 10004))
 					{
 						lstIP.Items.Clear();
-						Microterminal.Close();
+						if (Microterminal != null)
+							Microterminal.Close();
+						return;
 					}
+					continue;
 				}
 				Rotinas = new RotinasMicroterminal();
 				Rotinas.IniciarRotinas(Microterminal, System.Convert.ToInt32(Id));
@@ -228,12 +235,16 @@ namespace ExtremeMTMelvaZa_45T
 						IP2_ = IP2.Text;
 					}
 				}
-				IpServidor = IPAddress.Parse(IPText.Text);
+				ArqLeitura.Close(); // Encerra a LEITURA do Arquivo 
+				IPAddress IpLido;
+				if (IPAddress.TryParse(IPText.Text, out IpLido))
+					IpServidor = IpLido;
+				else
+					MessageBox.Show("Verifique o número do IP do Servidor");
 				// A TcpListener fixes its endpoint at construction, so the one built in the
 				// constructor is replaced here. It must happen before BtnIniciar_Click starts it.
-				// Parse throws FormatException if the ini address is empty or invalid.
+				// An empty or invalid ini address keeps the previous address.
 				Servidor = new TcpListener(IpServidor, Porta);
-				ArqLeitura.Close(); // Encerra a LEITURA do Arquivo 
 			}
 			else
 			{
@@ -272,20 +283,20 @@ namespace ExtremeMTMelvaZa_45T
 			// open would fail and the text would be lost.
 			StreamLeitura.Close();
 			FileStream ArqEscrita = new FileStream(Arquivo, FileMode.Create);
-			// Each Replace acts on the whole text, so an old value that also appears under another
-			// key changes there too. An empty old value makes Replace throw ArgumentException.
+			// Each Replace matches the key together with its old value, so values under other
+			// keys are left as they are.
 			if (PortaText_ != null)
-				Copia = Copia.Replace(PortaText_, PortaText.Text);
+				Copia = Copia.Replace("Porta=" + PortaText_, "Porta=" + PortaText.Text);
 			if (IPText_ != null)
-				Copia = Copia.Replace(IPText_, IPText.Text);
+				Copia = Copia.Replace("ServidorIP=" + IPText_, "ServidorIP=" + IPText.Text);
 			if (NTerm_ != null)
-				Copia = Copia.Replace(NTerm_, NTerm.Text);
+				Copia = Copia.Replace("NTerm=" + NTerm_, "NTerm=" + NTerm.Text);
 			if (IP0_ != null)
-				Copia = Copia.Replace(IP0_, IP0.Text);
+				Copia = Copia.Replace("IP0=" + IP0_, "IP0=" + IP0.Text);
 			if (IP1_ != null)
-				Copia = Copia.Replace(IP1_, IP1.Text);
+				Copia = Copia.Replace("IP1=" + IP1_, "IP1=" + IP1.Text);
 			if (IP2_ != null)
-				Copia = Copia.Replace(IP2_, IP2.Text);
+				Copia = Copia.Replace("IP2=" + IP2_, "IP2=" + IP2.Text);
 			StreamWriter StreamEscrita = new StreamWriter(ArqEscrita);
 			StreamEscrita.Write(Copia);
 			StreamEscrita.Flush();
