@@ -154,6 +154,13 @@ namespace ExtremeMTMelvaZa_45T
                     ProjectData.ClearProjectError();
                     return;
                 }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Model.CEvImp.GerarLogFalha(Conversions.ToString(DateTime.Now) + " - Rotina " + Rotina + " - " + ex.Message);
+                    ProjectData.ClearProjectError();
+                    return;
+                }
             }
         }
         /// <summary>
@@ -674,7 +681,7 @@ namespace ExtremeMTMelvaZa_45T
                                 linha1 = FuncionarioRW.Nome.PadRight(11, ' ') + " MESA:";
                                 ServerSend(linha1);
                                 ServerSend(cmd.PosicionaCursorLLCC(1, 24));
-                                Rotina = 4;
+                                Rotina = 6;
                             }
                             else
                             {
@@ -1008,6 +1015,7 @@ namespace ExtremeMTMelvaZa_45T
                                 case 6:
                                     {
                                         linha1 = FuncionarioRW.Nome.PadRight(11, ' ');
+                                        _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
                                         Rotina = 3;
                                         break;
                                     }
@@ -1021,7 +1029,7 @@ namespace ExtremeMTMelvaZa_45T
                                         if (PD.L_Produto == null || PD.L_Produto.Count < 1)
                                         {
                                             linha1 = FuncionarioRW.Nome.PadRight(11, ' ');
-                                            _taComUso.DeleteQueryterm(PD.Terminal);
+                                            _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
                                             Rotina = 3;
                                         }
 
