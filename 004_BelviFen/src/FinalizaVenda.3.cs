@@ -392,8 +392,8 @@ namespace BelviFen
                 RecebidoCT.Focus();
                 return false;
             }
-            // A brand must be chosen whenever the payment form has brands (FPgBandeira > 0).
-            if (Bandeira == 0 && FPgBandeira > 0)
+            // A brand and a payment condition (FPgBandeira > 0) must both be chosen.
+            if (Bandeira == 0 || FPgBandeira == 0)
             {
                 MessageBox.Show("Selecione uma Bandeira e tipo de Pagamento!");
                 return false;
@@ -536,7 +536,12 @@ namespace BelviFen
             if (descPorc)
                 return;
             decimal valorAtual = 0;
-            if (ModalidadePgto == 1 || ModalidadePgto == 5)
+            if (descDin)
+            {
+                string desc = LbDesconto.Text.Replace("R$", "").Trim();
+                if (!string.IsNullOrEmpty(desc)) { valorAtual = Convert.ToDecimal(desc); }
+            }
+            else if (ModalidadePgto == 1 || ModalidadePgto == 5)
             {
                 if (!string.IsNullOrEmpty(lbrecebido.Text))
                     valorAtual = Convert.ToDecimal((lbrecebido.Text.StartsWith("R$") ? lbrecebido.Text.Trim().Substring(2) : lbrecebido.Text));
