@@ -73,6 +73,10 @@ namespace ExtremeMTMelvaZa_15T
 					msg = "Verifique o número do IP e da porta do Servidor";
 					Microsoft.VisualBasic.Interaction.MsgBox(msg, MsgBoxStyle.Critical, "Servidor não encontrado...");
 				}
+				else
+				{
+					Microsoft.VisualBasic.Interaction.MsgBox(socketex.Message, MsgBoxStyle.Critical, "Erro no Servidor");
+				}
 				ProjectData.ClearProjectError();
 			}
 
@@ -111,13 +115,17 @@ namespace ExtremeMTMelvaZa_15T
 					socketex = se;
 
 					// 10004 is the Winsock code for an interrupted blocking call. The list is then
-					// cleared and the current client closed.
+					// cleared, the current client (if any) closed and the loop ended.
 					if (socketex.ErrorCode == 10004)
 					{
 						lstIP.Items.Clear();
-						Microterminal.Close();
+						if (Microterminal != null)
+							Microterminal.Close();
+						ProjectData.ClearProjectError();
+						return;
 					}
 					ProjectData.ClearProjectError();
+					continue;
 				}
 				Rotinas = new RotinasMicroterminal();
 
@@ -207,10 +215,14 @@ namespace ExtremeMTMelvaZa_15T
 					}
 				}
 				// The listener is rebuilt on the address read from the file. Porta keeps its
-				// constructor value.
-				IpServidor = System.Net.IPAddress.Parse(Conversions.ToString(IPText.Text));
-				Servidor = new System.Net.Sockets.TcpListener(IpServidor, Porta);
+				// constructor value. An empty or invalid address keeps the previous one.
 				Config.Close();
+				System.Net.IPAddress IpLido;
+				if (System.Net.IPAddress.TryParse(IPText.Text, out IpLido))
+					IpServidor = IpLido;
+				else
+					MessageBox.Show("Verifique o número do IP do Servidor");
+				Servidor = new System.Net.Sockets.TcpListener(IpServidor, Porta);
 			}
 			else
 			{
@@ -260,35 +272,36 @@ namespace ExtremeMTMelvaZa_15T
 			Config_Nova = new System.IO.FileStream(CFG_File, FileMode.Create);
 
 			// Empty originals are skipped because string.Replace rejects an empty search string.
-			// The replace covers the whole file text, not only the line with the key.
+			// Each replace matches the key together with its old value, so values under other
+			// keys are left as they are.
 			if (!string.IsNullOrEmpty(PortaText_))
 			{
-				Conteudo = Conteudo.Replace(PortaText_, PortaText.Text);
+				Conteudo = Conteudo.Replace("Porta=" + PortaText_, "Porta=" + PortaText.Text);
 			}
 
 			if (!string.IsNullOrEmpty(IPText_))
 			{
-				Conteudo = Conteudo.Replace(IPText_, IPText.Text);
+				Conteudo = Conteudo.Replace("ServidorIP=" + IPText_, "ServidorIP=" + IPText.Text);
 			}
 
 			if (!string.IsNullOrEmpty(NTerm_))
 			{
-				Conteudo = Conteudo.Replace(NTerm_, NTerm.Text);
+				Conteudo = Conteudo.Replace("NTerm=" + NTerm_, "NTerm=" + NTerm.Text);
 			}
 
 			if (!string.IsNullOrEmpty(IP0_))
 			{
-				Conteudo = Conteudo.Replace(IP0_, IP0.Text);
+				Conteudo = Conteudo.Replace("IP0=" + IP0_, "IP0=" + IP0.Text);
 			}
 
 			if (!string.IsNullOrEmpty(IP1_))
 			{
-				Conteudo = Conteudo.Replace(IP1_, IP1.Text);
+				Conteudo = Conteudo.Replace("IP1=" + IP1_, "IP1=" + IP1.Text);
 			}
 
 			if (!string.IsNullOrEmpty(IP2_))
 			{
-				Conteudo = Conteudo.Replace(IP2_, IP2.Text);
+				Conteudo = Conteudo.Replace("IP2=" + IP2_, "IP2=" + IP2.Text);
 			}
 
 			StreamWriter Config_Grava;
