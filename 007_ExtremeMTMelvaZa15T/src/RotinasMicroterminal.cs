@@ -201,6 +201,11 @@ namespace ExtremeMTMelvaZa_15T
                 {
                     return;
                 }
+                catch (Exception ex)
+                {
+                    Model.CEvImp.GerarLogFalha(Conversions.ToString(DateTime.Now) + " - Rotina " + Rotina + " - " + ex.Message);
+                    return;
+                }
             }
         }
         /// <summary>
