@@ -478,9 +478,9 @@ namespace BelviFen.Controls
 
         private void TeclaAsterisco()
         {
-            // This does nothing while a comanda number is being asked for, or outside a "Digite"
-            // or "Lendo" prompt.
-            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!")) return;
+            // This does nothing while a comanda or table number is being asked for, or outside a
+            // "Digite" or "Lendo" prompt.
+            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!") || _menu.LbMsg.Text.ToUpper().EndsWith("MESA!")) return;
             if (!_menu.LbMsg.Text.StartsWith("Digite") && !_menu.LbMsg.Text.StartsWith("Lendo")) return;
             // Empty or "0" input is discarded without changing the quantity.
             if (string.IsNullOrEmpty(_menu.LbQtidadeCod.Text.Trim()) || _menu.LbQtidadeCod.Text.Trim() == "0")
