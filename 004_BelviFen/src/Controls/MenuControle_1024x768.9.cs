@@ -73,7 +73,7 @@ internal partial class MenuControle_1024x768
             }
 
             // The check after the dialog reads ClasseGlobal._Permissoes again. The operator's
-            // rights are kept here and put back once the supervisor's cancel is done.
+            // rights are kept here and put back after the supervisor's check, allowed or not.
             var permissões = ClasseGlobal._Permissoes;
 
             login login = new(true);
@@ -88,6 +88,7 @@ internal partial class MenuControle_1024x768
             {
                 AlertaDeNaoAutorizado Alerta = new AlertaDeNaoAutorizado();
                 Alerta.ShowDialog();
+                ClasseGlobal._Permissoes = permissões;
             }
 
 
@@ -142,9 +143,12 @@ internal partial class MenuControle_1024x768
 
         if (!ClasseGlobal._Configuracoes.UsaOrcamento)
         {
-            // With a sale id, items are matched by tab and sale. Without one, every item of the
-            // tab is taken.
-            var itensVendidos = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(ClasseGlobal._NComanda, ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(ClasseGlobal._NComanda);
+            // Each tab in the label (e.g. "12 / 15") is handled. With a sale id, items are matched
+            // by tab and sale. Without one, every item of the tab is taken.
+            foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+            {
+            var nComanda = Convert.ToInt32(textoComanda);
+            var itensVendidos = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(nComanda, ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(nComanda);
             foreach (Model.DataSet2.PDV_ItensVendidosRow row in itensVendidos)
             {
                 try
@@ -165,18 +169,23 @@ internal partial class MenuControle_1024x768
                 {
                 }
             }
+            }
         }
         try
         {
-            // If the tab label is not a whole number, Convert throws here, and the same catch also
-            // skips the ComUso and Mesa deletes below.
+            // Each tab in the label (e.g. "12 / 15") is cleared in turn. If a tab is not a whole
+            // number, Convert throws here, and the same catch also skips the deletes below.
+            foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+            {
+            var nComanda = Convert.ToInt32(textoComanda);
             if (ClasseGlobal._IdVenda > 0)
-                TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario, DateTime.Now, ClasseGlobal._IdVenda, Convert.ToInt32(_menu.LbComanda.Text));
+                TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario, DateTime.Now, ClasseGlobal._IdVenda, nComanda);
             else
-                TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario, DateTime.Now, Convert.ToInt32(_menu.LbComanda.Text));
+                TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario, DateTime.Now, nComanda);
 
-            TA_ComUso.DeleteQuery(ClasseGlobal._NComanda);
-            TA_Mesa.DeleteQuery1(ClasseGlobal._NComanda);
+            TA_ComUso.DeleteQuery(nComanda);
+            TA_Mesa.DeleteQuery1(nComanda);
+            }
         }
         catch
         {
@@ -476,12 +485,12 @@ internal partial class MenuControle_1024x768
 
             // Sets the value of charactersOnPage to the number of characters
             // of stringToPrint that will fit within the bounds of the page.
-            e.Graphics.MeasureString(stringToPrint, null, e.MarginBounds.Size,
+            e.Graphics.MeasureString(stringToPrint, FUNCOES.printFont, e.MarginBounds.Size,
                 StringFormat.GenericTypographic,
                 out charactersOnPage, out linesPerPage);
 
             // Draws the string within the bounds of the page
-            e.Graphics.DrawString(stringToPrint, null, Brushes.Black,
+            e.Graphics.DrawString(stringToPrint, FUNCOES.printFont, Brushes.Black,
                 e.MarginBounds, StringFormat.GenericTypographic);
 
             // Remove the portion of the string that has been printed.
@@ -527,10 +536,10 @@ internal partial class MenuControle_1024x768
         Model.DataSet2.PedidosDataTable DT = null;
         var TA_Ped = new PedidosTableAdapter();
 
-        // Polls the order table once a second and never returns on its own. VerificaServicoOK is
+        // Polls the order table once a second until the worker is cancelled. VerificaServicoOK is
         // set after every pass, even when the pass threw, so the watchdog only restarts the worker
         // when this loop stalls.
-        while (true)
+        while (!_menu.BKServicoDePedido.CancellationPending)
         {
             try
             {
@@ -642,7 +651,8 @@ internal partial class MenuControle_1024x768
 
             _menu.BKServicoDePedido.CancelAsync();
             Thread.Sleep(60000);
-            _menu.BKServicoDePedido.RunWorkerAsync();
+            if (!_menu.BKServicoDePedido.IsBusy)
+                _menu.BKServicoDePedido.RunWorkerAsync();
         }
     }
 
@@ -651,17 +661,15 @@ internal partial class MenuControle_1024x768
         var linq = TA_GrupoProd.GetDataByIdGrupo(ClasseGlobal._Produto.Id_Grupo).FirstOrDefault();
         try
         {
+            Image img = null;
             if (linq != null)
             {
                 // The image file is "<code>GD.png" under IMGProd, e.g. "123GD.png". It is loaded
                 // only when the product's group exists. Errors leave the previous image in place.
-                _menu.ImagemProduto.Image = File.Exists(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto + "GD.png") ?
+                img = File.Exists(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto + "GD.png") ?
                     Image.FromFile(ClasseGlobal._Configuracoes.IMGProd + "\\" + ClasseGlobal._Produto.CodProduto + "GD.png") : null;
             }
-            else
-            {
-                _menu.ImagemProduto.Image = null;
-            }
+            _menu.ImagemProduto.Invoke((MethodInvoker)(() => _menu.ImagemProduto.Image = img));
         }
         catch
         {
