@@ -45,8 +45,8 @@ namespace BelviFen.Controls
                         {
                             // Empty tax fields are skipped so Convert.ToDecimal is never given an
                             // empty string.
-                            if (!string.IsNullOrEmpty(t.VAproxTributo)) volEst += Convert.ToDecimal(t.VAproxTributo);
-                            if (!string.IsNullOrEmpty(t.VAproxTributoEst)) vol += Convert.ToDecimal(t.VAproxTributoEst);
+                            if (!string.IsNullOrEmpty(t.VAproxTributo)) vol += Convert.ToDecimal(t.VAproxTributo);
+                            if (!string.IsNullOrEmpty(t.VAproxTributoEst)) volEst += Convert.ToDecimal(t.VAproxTributoEst);
                         }
                         _satObsContribuinte += "OBSERVACOES DO CONTRIBUINTE \n";
                         var imposto = Convert.ToDouble(ClasseGlobal._Configuracoes.ImpostoLegal);
