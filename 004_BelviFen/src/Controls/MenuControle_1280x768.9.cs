@@ -299,6 +299,7 @@ namespace BelviFen.Controls
                         {
                             var u = new AlertaDeNaoAutorizado();
                             u.ShowDialog();
+                            ClasseGlobal._Permissoes = _aux2;
                         }
                     }
                 }
@@ -349,7 +350,10 @@ namespace BelviFen.Controls
             // tab and sale, otherwise by tab alone.
             if (!ClasseGlobal._Configuracoes.UsaOrcamento)
             {
-                var a = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(ClasseGlobal._NComanda,ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(ClasseGlobal._NComanda);
+                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                var nComanda = Convert.ToInt32(textoComanda);
+                var a = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(nComanda,ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(nComanda);
                 foreach (DataSet2.PDV_ItensVendidosRow p in a)
                 {
                     // Each item has its own try, so one failing item does not stop the stock
@@ -376,24 +380,29 @@ namespace BelviFen.Controls
                     {
                     }
                 }
+                }
             }
 
             try
             {
 
 
+                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                var nComanda = Convert.ToInt32(textoComanda);
                 if (ClasseGlobal._IdVenda > 0)
                 {
-                    TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario, DateTime.Now, ClasseGlobal._IdVenda, Convert.ToInt32(_menu.LbComanda.Text));
+                    TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario, DateTime.Now, ClasseGlobal._IdVenda, nComanda);
                 }
                 else
                 {
-                    TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario, DateTime.Now, Convert.ToInt32(_menu.LbComanda.Text));
+                    TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario, DateTime.Now, nComanda);
                 }
 
                 // Frees the tab-in-use record and the table link for this tab number.
-                TA_ComUso.DeleteQuery(ClasseGlobal._NComanda);
-                TA_Mesa.DeleteQuery1(ClasseGlobal._NComanda);
+                TA_ComUso.DeleteQuery(nComanda);
+                TA_Mesa.DeleteQuery1(nComanda);
+                }
             }
             catch { }
         }
@@ -718,12 +727,12 @@ namespace BelviFen.Controls
 
                 // Sets the value of charactersOnPage to the number of characters 
                 // of stringToPrint that will fit within the bounds of the page.
-                e.Graphics.MeasureString(stringToPrint, null, e.MarginBounds.Size,
+                e.Graphics.MeasureString(stringToPrint, FUNCOES.printFont, e.MarginBounds.Size,
                                          StringFormat.GenericTypographic,
                                          out charactersOnPage, out linesPerPage);
 
                 // Draws the string within the bounds of the page
-                e.Graphics.DrawString(stringToPrint, null, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+                e.Graphics.DrawString(stringToPrint, FUNCOES.printFont, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
 
                 // Remove the portion of the string that has been printed.
                 stringToPrint = stringToPrint.Substring(charactersOnPage);
@@ -765,9 +774,9 @@ namespace BelviFen.Controls
             DataSet2.PedidosDataTable DT_Ped = null;
 
             var TA_Pedido = new DataSet2TableAdapters.PedidosTableAdapter();
-            // Polls once a second for pending orders and never leaves the loop. Every pass, empty
+            // Polls once a second for pending orders until the worker is cancelled. Every pass, empty
             // or not, sets VerificaServicoOK so the watchdog sees the loop is alive.
-            while (true)
+            while (!_menu.BKServicoDePedido.CancellationPending)
             {
                 try
                 {
@@ -870,7 +879,8 @@ namespace BelviFen.Controls
                 {
                     _menu.BKServicoDePedido.CancelAsync();
                     Thread.Sleep(60000);
-                    _menu.BKServicoDePedido.RunWorkerAsync();
+                    if (!_menu.BKServicoDePedido.IsBusy)
+                        _menu.BKServicoDePedido.RunWorkerAsync();
                 }
 
                 continue;
