@@ -216,14 +216,13 @@ namespace BelviFen.Controls
             }
             else
             {
-                // An empty selection clears the grid, and a grid that still has rows keeps the
-                // current sale.
+                // After an empty pick, a new sale starts only if the grid holds no items.
+                if (_menu.DgVenda.Rows.Count > 0)
+                    return;
                 if (frc.Ncmda == "")
                 {
                     _menu.DgVenda.Rows.Clear();
                 }
-                if (_menu.DgVenda.Rows.Count > 0)
-                    return;
                 ClasseGlobal._NComanda = 0;
                 AbreVenda();
             }
@@ -467,8 +466,9 @@ namespace BelviFen.Controls
             this.limpaproduto();
             this.AbreVenda();
           }
-          catch
+          catch (Exception ex)
           {
+            MessageBox.Show("Erro ao gravar o pedido: " + ex.Message, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.AtivaBotoes();
             this._menu.LbComanda.Text = "";
             this._menu.LbMesa.Text = "";
