@@ -45,8 +45,8 @@ namespace BelviFen.Controls
                         // the current culture.
                         foreach (var item in data)
                         {
-                            if (!string.IsNullOrEmpty(item.VAproxTributo)) valf += Convert.ToDecimal(item.VAproxTributo);
-                            if (!string.IsNullOrEmpty(item.VAproxTributoEst)) val += Convert.ToDecimal(item.VAproxTributoEst);
+                            if (!string.IsNullOrEmpty(item.VAproxTributo)) val += Convert.ToDecimal(item.VAproxTributo);
+                            if (!string.IsNullOrEmpty(item.VAproxTributoEst)) valf += Convert.ToDecimal(item.VAproxTributoEst);
                         }
 
                         _satObsContribuinte = _satObsContribuinte + "OBSERVACOES DO CONTRIBUINTE \n";
@@ -610,7 +610,7 @@ namespace BelviFen.Controls
             try
             {
                 if (ClasseGlobal._MODULO == 0) return;
-                if (ClasseGlobal._NComanda.ToString() == _menu.LbQtidadeCod.Text.Trim())
+                if (string.IsNullOrWhiteSpace(_menu.LbQtidadeCod.Text) || (int.TryParse(_menu.LbQtidadeCod.Text.Trim(), out int comandaDigitada) && comandaDigitada == ClasseGlobal._NComanda))
                 {
                     MessageBox.Show("O Numero da Comanda a ser Juntada tem que ser diferente\n Digite outra comanda!");
                     _menu.LbQtidadeCod.Text = "";
