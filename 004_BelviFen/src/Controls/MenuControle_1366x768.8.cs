@@ -113,6 +113,8 @@ namespace BelviFen.Controls
 
                         if (_prod != null)
                             _tributos = TA_Tributos.GetDataBycdp(_prod.CodProduto).FirstOrDefault();
+                        else
+                            _tributos = null;
 
                         // Item observations are read only when tabs are off. A read failure leaves
                         // the observation empty.
@@ -259,9 +261,8 @@ namespace BelviFen.Controls
                 _totVd = _totalVenda.ToString();
                 objSAT.total.vDesc = _fv.D_Desc.ToString();
 
-                // First() throws when the sale row is missing, which ends the method through the
-                // outer catch before anything is printed.
-                _venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).First();
+                // A missing sale row leaves _venda null, and the subtotal then counts no item discounts.
+                _venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).FirstOrDefault();
 
                 try
                 {
@@ -274,7 +275,7 @@ namespace BelviFen.Controls
                         // Separator is 17 dashes right-aligned to Colunas_. Amounts sit in a
                         // 7-wide column after a label padded to Colunas_ - 7, e.g. 41 + 7 = 48.
                         _satPgtos += "-".PadLeft(17, '-').PadLeft(ClasseGlobal.Colunas_, ' ') + "\n";
-                        _satPgtos += "SUB TOTAL: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (_totalVenda + _venda.DESCONTO_ITENS).ToString("F2").PadLeft(7, ' ') + "\n";
+                        _satPgtos += "SUB TOTAL: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') + (_totalVenda + (_venda != null ? _venda.DESCONTO_ITENS : 0.0m)).ToString("F2").PadLeft(7, ' ') + "\n";
                     }
 
                     if (_fv.DServico > 0)
@@ -326,8 +327,9 @@ namespace BelviFen.Controls
 
 
             }
-            catch
+            catch (Exception ex)
             {
+                CEvImp.EscreveLog(ClasseGlobal._Empresa.NomeFantasia + " | " + DateTime.Now.ToString() + " |\n Falha ao gerar o cupom - erro :" + ex.Message, "Falha ao gerar cupom");
             }
 
 
@@ -373,24 +375,24 @@ namespace BelviFen.Controls
 
                                 if (_qtdd == 0)
                                     _qtdd = 1;
-                                if (!string.IsNullOrEmpty(_tributos.ICMS_CST.Trim()) && _tributos.ICMS_CST != "0")
+                                if (_tributos != null && !string.IsNullOrEmpty(_tributos.ICMS_CST.Trim()) && _tributos.ICMS_CST != "0")
                                 {
                                     // Maps the first three characters of ICMS_CST: 300 → "II", 400
                                     // → "NN", 500 → "FF", and anything else uses the ICMS rate
                                     // string as the tax code. A CST shorter than three characters
-                                    // throws and cancels the coupon.
-                                    _tribCofin = _tributos.ICMS_CST.Substring(0, 3) == "300" ? "II" : _tributos.ICMS_CST.Substring(0, 3) == "400" ? "NN" : _tributos.ICMS_CST.Substring(0, 3) == "500" ? "FF" : _tributos.ICMS_pICMS;
+                                    // matches none of them.
+                                    _tribCofin = _tributos.ICMS_CST.StartsWith("300") ? "II" : _tributos.ICMS_CST.StartsWith("400") ? "NN" : _tributos.ICMS_CST.StartsWith("500") ? "FF" : _tributos.ICMS_pICMS;
                                 }
-                                if (_tributos.ISSQNCHK)
+                                if (_tributos != null && _tributos.ISSQNCHK)
                                     _tribCofin += "S";
 
                                 decimal percDesconto = 0;
 
-                                if (!string.IsNullOrEmpty(_desc))
+                                if (!string.IsNullOrEmpty(_desc) && _preco * _qtdd != 0)
                                 {
                                     // Percent discount sent to the ECF: a discount of 2.00 on 2 ×
-                                    // 10.00 gives 2 × 100 / 20 = 10. A zero price throws here and
-                                    // lands in the catch that cancels the whole coupon.
+                                    // 10.00 gives 2 × 100 / 20 = 10. A zero line total leaves the
+                                    // percentage at zero.
                                     percDesconto = ((Convert.ToDecimal(_desc) * 100) / (_preco * _qtdd));
                                 }
 
@@ -428,17 +430,16 @@ namespace BelviFen.Controls
                                 }
                             }
                             // The approximate tax values are added as stored, once per row.
-                            if (!string.IsNullOrEmpty(_tributos.VAproxTributo.Trim()))
+                            if (_tributos != null && !string.IsNullOrEmpty(_tributos.VAproxTributo.Trim()))
                                 _valorLegal += Convert.ToDecimal(_tributos.VAproxTributo);
 
-                            if (!string.IsNullOrEmpty(_tributos.VAproxTributoEst.Trim()))
+                            if (_tributos != null && !string.IsNullOrEmpty(_tributos.VAproxTributoEst.Trim()))
                                 _valorLegal += Convert.ToDecimal(_tributos.VAproxTributoEst);
-                        }
-
-                            // cc advances for every row that gets here, including rows with no
-                            // product. Struck-out rows leave through the continue and skip it, so
-                            // cc stays in step with the ECF item positions.
+                            // cc counts rows sent to the ECF. Struck-out rows leave through the
+                            // continue, and rows with no product or that throw skip it, so cc
+                            // stays in step with the ECF item positions.
                             cc++;
+                        }
                     }
                     catch (Exception er)
                     {
@@ -780,14 +781,13 @@ namespace BelviFen.Controls
             }
             else
             {
-                // An empty selection clears the grid, and a grid that still has rows keeps the
-                // current sale.
+                // After an empty selection, a new sale starts only if the grid holds no items.
+                if (_menu.DgVenda.Rows.Count > 0)
+                    return;
                 if (frc.Ncmda == "")
                 {
                     _menu.DgVenda.Rows.Clear();
                 }
-                if (_menu.DgVenda.Rows.Count > 0)
-                    return;
                 ClasseGlobal._NComanda = 0;
                 AbreVenda();
             }
