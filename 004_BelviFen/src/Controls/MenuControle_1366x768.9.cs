@@ -233,8 +233,9 @@ namespace BelviFen.Controls
             this.limpaproduto();
             this.AbreVenda();
           }
-          catch
+          catch (Exception ex)
           {
+            MessageBox.Show("Erro ao gravar o pedido: " + ex.Message, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.AtivaBotoes();
             this._menu.LbComanda.Text = "";
             this._menu.LbMesa.Text = "";
