@@ -142,10 +142,13 @@ namespace BelviFen.Controls
             // with its quantity negated.
             if (!ClasseGlobal._Configuracoes.UsaOrcamento)
             {
+                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                var nComanda = Convert.ToInt32(textoComanda);
                 Model.DataSet2.PDV_ItensVendidosDataTable dt =
                     ClasseGlobal._IdVenda > 0
-                        ? TA_ItensVendidos.GetDataByNcIdv(ClasseGlobal._NComanda, ClasseGlobal._IdVenda)
-                        : TA_ItensVendidos.GetDataByComanda(ClasseGlobal._NComanda);
+                        ? TA_ItensVendidos.GetDataByNcIdv(nComanda, ClasseGlobal._IdVenda)
+                        : TA_ItensVendidos.GetDataByComanda(nComanda);
 
                 foreach (Model.DataSet2.PDV_ItensVendidosRow dr in dt)
                 {
@@ -167,29 +170,31 @@ namespace BelviFen.Controls
                     }
                     catch { }
                 }
+                }
             }
 
             try
             {
+                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                var nComanda = Convert.ToInt32(textoComanda);
                 if (ClasseGlobal._IdVenda > 0)
                 {
-                    // LbComanda must hold a single number here. A merged label such as "12 / 15"
-                    // makes Convert.ToInt32 throw, and the catch then also skips the ComUso and
-                    // Mesa deletes below.
                     TA_ItensVendidos.UpdateQueryExcluirComandaPaga(ClasseGlobal._IdIdUsuario,
                                                                   DateTime.Now,
                                                                   ClasseGlobal._IdVenda,
-                                                                  Convert.ToInt32(_menu.LbComanda.Text));
+                                                                  nComanda);
                 }
                 else
                 {
                     TA_ItensVendidos.UpdateQueryExcluirComanda(ClasseGlobal._IdIdUsuario,
                                                                DateTime.Now,
-                                                               Convert.ToInt32(_menu.LbComanda.Text));
+                                                               nComanda);
                 }
 
-                TA_ComUso.DeleteQuery(ClasseGlobal._NComanda);
-                TA_Mesa.DeleteQuery1(ClasseGlobal._NComanda);
+                TA_ComUso.DeleteQuery(nComanda);
+                TA_Mesa.DeleteQuery1(nComanda);
+                }
             }
             catch { }
         }
@@ -735,20 +740,18 @@ namespace BelviFen.Controls
 
             try
             {
+                Image img = null;
                 if (dtR != null)
                 {
                     // The image path is IMGProd plus "\<CodProduto>GD.png", e.g. product 152 gives
                     // "152GD.png". A missing file clears the picture.
-                    _menu.ImagemProduto.Image =
+                    img =
                             File.Exists(ClasseGlobal._Configuracoes.IMGProd + @"\" +
                             ClasseGlobal._Produto.CodProduto.ToString() + "GD.png")
                         ? Image.FromFile(ClasseGlobal._Configuracoes.IMGProd + @"\" +
                                          ClasseGlobal._Produto.CodProduto.ToString() + "GD.png") : null;
                 }
-                else
-                {
-                    _menu.ImagemProduto.Image = null;
-                }
+                _menu.ImagemProduto.Invoke((MethodInvoker)(() => _menu.ImagemProduto.Image = img));
             }
             catch { }
         }
