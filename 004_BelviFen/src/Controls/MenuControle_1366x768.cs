@@ -363,8 +363,8 @@ namespace BelviFen.Controls
 
         /// <summary>
         /// Configures the printer connection from printer record 1 and the port and baud settings.
-        /// If anything fails, the inner catch closes the whole application, including when that
-        /// record is missing and linha is null.
+        /// If anything fails, the outer catch shows any known message and closes the whole
+        /// application, including when that record is missing and linha is null.
         /// </summary>
         public void Ativar()
         {
@@ -390,10 +390,7 @@ namespace BelviFen.Controls
                     if (!acbrECF.Ativo) acbrECF.Ativar();
                     acbrECF.CarregaAliquotas();
                 }
-                catch (Exception)
-                {
-                    System.Windows.Forms.Application.Exit();
-                }
+                catch (Exception) { throw; }
             }
             catch (Exception ex)
             {
@@ -408,6 +405,7 @@ namespace BelviFen.Controls
                         System.Windows.Forms.MessageBox.Show("Não foi possível ativar o ECF \n IMPRESSORA Desconfigurada");
                     }
                 }
+                System.Windows.Forms.Application.Exit();
             }
         }
         void ECF_OnPoucoPapel(object sender, EventArgs e)
@@ -529,7 +527,7 @@ namespace BelviFen.Controls
         /// <summary>
         /// Records one sold item, or the service charge when PD is null. With PD null and no
         /// service charge, no row is inserted. The return value is whatever ScalarQuery gives after
-        /// the insert attempt.
+        /// the insert, or 0 when the insert fails.
         /// </summary>
         int InserirIV(DataSet2.PDV_ProdutosRow PD, int NC, int mesa, decimal PV, decimal PC, int DGridCount, string LbComp, string Obs)
         {
@@ -572,8 +570,11 @@ namespace BelviFen.Controls
                     estqAt = _taEstq.GetDataByidp(PD.CodProduto).FirstOrDefault();
                     // Both stock balances are stored with the item. For example, current stock 10
                     // and quantity 2 give saldoAnterior 10 and saldoAtual 8.
-                    saldoAtual = estqAt.Atual - _qtdProd;
-                    saldoAnterior = estqAt.Atual;
+                    if (estqAt != null)
+                    {
+                        saldoAtual = estqAt.Atual - _qtdProd;
+                        saldoAnterior = estqAt.Atual;
+                    }
                 }
 
                 if (PD == null && Taxa > 0)
@@ -594,9 +595,11 @@ namespace BelviFen.Controls
             catch (Exception ex)
             {
                 MessageBox.Show("FAlha ao inserir itens na tabela \n" + ex.Message);
+                _valProdEtqBal = "";
+                return 0;
             }
 
-            // This runs outside the try block, so it still executes after a failed insert.
+            // This runs only after the insert above succeeded.
             ivendido = TA_ItensVendidos.ScalarQuery();
 
             // Stock moves only for a real product and only when UsaOrcamento is off. The value
@@ -747,18 +750,12 @@ namespace BelviFen.Controls
                     }
                 }
 
-                // Any exception in this method is swallowed, so a failed cancellation gives no
-                // message here.
                 CancelaVenda(IDV);
 
 
 
             }
-            catch (Exception)
-            {
-
-
-            }
+            catch (Exception ex) { MessageBox.Show("Falha ao cancelar a venda \n" + ex.Message); }
         }
         #endregion
 
