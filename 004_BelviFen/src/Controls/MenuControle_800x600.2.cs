@@ -378,7 +378,7 @@ namespace BelviFen.Controls
             }
 
             // Besides digits, only Enter, Backspace, '*', '+', ',', '$' and '%' get past this
-            // filter; any other key is swapped for char 3.
+            // filter (',' not at the Comanda/Mesa prompts); any other key is swapped for char 3.
             if (((e.KeyChar < 48) || (e.KeyChar > 57))) // setas do teclado numerico tb nao passa
             {
                 if ((e.KeyChar != 13) && (e.KeyChar != 8) && (e.KeyChar != '*')
@@ -390,14 +390,14 @@ namespace BelviFen.Controls
                     return;
                 }
 
-                if (((_menu.LbMsg.Text.Trim() == "Digite a Comanda!") || (_menu.LbMsg.Text.Trim() == "Digite a Mesa!")) && ((e.KeyChar == '.')||(e.KeyChar == ',')|| (e.KeyChar != ' ')))
+                if (((_menu.LbMsg.Text.Trim() == "Digite a Comanda!") || (_menu.LbMsg.Text.Trim() == "Digite a Mesa!")) && ((e.KeyChar == '.')||(e.KeyChar == ',')))
                 {
                     e.KeyChar = (char)3;
                     return;
                 }      
             }
 
-            if ((e.KeyChar == (char)8) && (e.KeyChar == '.')) e.KeyChar = (char)3;
+            if ((e.KeyChar == (char)8) || (e.KeyChar == '.')) e.KeyChar = (char)3;
 
             if (e.KeyChar == '*')
             {
