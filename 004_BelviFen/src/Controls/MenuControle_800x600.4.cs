@@ -365,7 +365,7 @@ namespace BelviFen.Controls
                     uni = TA_Unidades.GetDataByid(ClasseGlobal._Produto.IdUnidade).FirstOrDefault();
                     // The scale is read only for scale products with a fractional unit when the
                     // scale is enabled. A pending label value takes precedence over the scale.
-                    if (ClasseGlobal._Produto.ProdBalanca && uni.Fracionada && ClasseGlobal._Configuracoes.UsaBal &&
+                    if (ClasseGlobal._Produto.ProdBalanca && uni != null && uni.Fracionada && ClasseGlobal._Configuracoes.UsaBal &&
                         string.IsNullOrEmpty(_valProdEtqBal))
                     {
                         // Refresh repaints synchronously, so the message is on screen before the
