@@ -250,8 +250,8 @@ namespace BelviFen.Controls
 
         private void TeclaAsterisco()
         {
-            // The asterisk does nothing under the ticket prompt.
-            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!"))
+            // The asterisk does nothing under the ticket or table prompt.
+            if (_menu.LbMsg.Text.ToUpper().EndsWith("COMANDA!") || _menu.LbMsg.Text.ToUpper().EndsWith("MESA!"))
             {
                 return;
             }
