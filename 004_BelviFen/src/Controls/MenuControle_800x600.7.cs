@@ -112,7 +112,7 @@ namespace BelviFen.Controls
                 // Merging is never done in module 0.
                 if (ClasseGlobal._MODULO == 0)
                     return;
-                if (ClasseGlobal._NComanda.ToString() == _menu.LbQtidadeCod.Text.Trim())
+                if (string.IsNullOrWhiteSpace(_menu.LbQtidadeCod.Text) || (int.TryParse(_menu.LbQtidadeCod.Text.Trim(), out int comandaDigitada) && comandaDigitada == ClasseGlobal._NComanda))
                 {
                     MessageBox.Show("O Numero da Comanda a ser Juntada tem que ser diferente\n Digite outra comanda!");
                     _menu.LbQtidadeCod.Text = "";
@@ -444,10 +444,10 @@ namespace BelviFen.Controls
             {
                 if (_menu.DgVenda.RowCount > 0)
                 {
-                    if (!_modAjuntamentoComanda && pDV_ItensVendidosDataTable.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
+                    if (!_modAjuntamentoComanda && pDV_ItensVendidosDataTable?.Count > 0 && string.IsNullOrEmpty(_menu.LbComanda.Text))
                         _menu.LbComanda.Text = pDV_ItensVendidosDataTable[0].NComanda.ToString();
                     DesativaBotoes();
-                    if (pDV_ItensVendidosDataTable.Count > 0)
+                    if (pDV_ItensVendidosDataTable?.Count > 0)
                         ClasseGlobal._NComanda = pDV_ItensVendidosDataTable[0].NComanda;
                     _menu.LbTotalVenda.Text = _totalVenda.ToString("c2");
                     // Scrolls to the last item so the most recent line is visible.
@@ -456,7 +456,7 @@ namespace BelviFen.Controls
             }
             catch (Exception ex3)
             {
-                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + pDV_ItensVendidosDataTable[0].NComanda.ToString() + " itens.Coun = " + pDV_ItensVendidosDataTable.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + ex3.ToString());
+                MessageBox.Show("Falha carrega comanda 3 itens[0].NComanda = " + (pDV_ItensVendidosDataTable?.Count > 0 ? pDV_ItensVendidosDataTable[0].NComanda.ToString() : "") + " itens.Coun = " + pDV_ItensVendidosDataTable?.Count.ToString() + " DgVenda.RowCount = " + _menu.DgVenda.RowCount.ToString() + " : " + ex3.ToString());
             }
             try
             {
@@ -621,17 +621,17 @@ namespace BelviFen.Controls
                 }
                 TA_ItensVendidos.UpdateQueryCancelabyid(idUsuario, DateTime.Now, Convert.ToInt32(_menu.DgVenda.CurrentRow.Cells[7].Value));
             }
-            DataSet2.TributosDataTable tributosDataTable = TA_Tributos.GetDataBycdp(pDV_ProdutosRow.CodProduto);
+            DataSet2.TributosDataTable tributosDataTable = pDV_ProdutosRow != null ? TA_Tributos.GetDataBycdp(pDV_ProdutosRow.CodProduto) : null;
             // Each item that fails this tax check was counted in _itemNFiscal. When the last one
             // is cancelled the counter reaches 0 and CupomFiscal_ is cleared.
-            if (tributosDataTable[0].ICMS_CST.Trim() == "" || (object)tributosDataTable[0].ICMS_CST == null || tributosDataTable[0].CFOP.Trim() == "" || (object)tributosDataTable[0].CFOP == null || tributosDataTable[0].CFOP.Length != 4 || tributosDataTable[0].ICMS_Orig != "0")
+            if (tributosDataTable != null && (tributosDataTable.Count == 0 || tributosDataTable[0].ICMS_CST.Trim() == "" || (object)tributosDataTable[0].ICMS_CST == null || tributosDataTable[0].CFOP.Trim() == "" || (object)tributosDataTable[0].CFOP == null || tributosDataTable[0].CFOP.Length != 4 || tributosDataTable[0].ICMS_Orig != "0"))
             {
                 _itemNFiscal--;
                 if (_itemNFiscal == 0)
                     ClasseGlobal.CupomFiscal_ = false;
             }
             // Stock is returned only when quotations are not in use.
-            if (!ClasseGlobal._Configuracoes.UsaOrcamento)
+            if (!ClasseGlobal._Configuracoes.UsaOrcamento && pDV_ProdutosRow != null)
             {
                 try
                 {
