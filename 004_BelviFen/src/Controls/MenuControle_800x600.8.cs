@@ -92,6 +92,7 @@ namespace BelviFen.Controls
                         // A barcode starting with "2" is first looked up as is. If nothing is
                         // found, it is split as a scale label. Example: with FormaETQ1 5 and
                         // FormaETQ3 6, "2001230015008" gives code "00123" and value "00150".
+                        // A code shorter than those lengths is looked up as it is.
                         if (_menu.LbQtidadeCod.Text.ToString().StartsWith("2"))
                         {
                             var conTry = TA_Produtos.GetDataBycodprod(0, _menu.LbQtidadeCod.Text).FirstOrDefault();
@@ -99,7 +100,7 @@ namespace BelviFen.Controls
                             {
                                 CarregaProdutoEAN13(_menu.LbQtidadeCod.Text);
                             }
-                            else
+                            else if (cTry.Length >= ClasseGlobal._Configuracoes.FormaETQ1 + ClasseGlobal._Configuracoes.FormaETQ3)
                             {
                                 cTry = _menu.LbQtidadeCod.Text.ToString()
                                     .Substring(1, ClasseGlobal._Configuracoes.FormaETQ1);
@@ -107,6 +108,10 @@ namespace BelviFen.Controls
                                     .Substring(ClasseGlobal._Configuracoes.FormaETQ1 + 1,
                                         ClasseGlobal._Configuracoes.FormaETQ3 - 1);
 
+                                CarregaProdutoEAN13(cTry);
+                            }
+                            else
+                            {
                                 CarregaProdutoEAN13(cTry);
                             }
                         }
@@ -288,6 +293,8 @@ namespace BelviFen.Controls
 						_prod = TA_Produtos.GetDataBycodprod(Convert.ToInt32(product.Cells[1].Value.ToString()), product.Cells[1].Value.ToString()).FirstOrDefault();
 						if (_prod != null)
 							_tributos = TA_Tributos.GetDataBycdp(_prod.CodProduto).FirstOrDefault();
+						else
+							_tributos = null;
 						try
 						{
 							if (!ClasseGlobal._Configuracoes.UsaComanda)
@@ -440,7 +447,8 @@ namespace BelviFen.Controls
 
 				_totVd = _totalVenda.ToString();
 				objSAT.total.vDesc = _fv.D_Desc.ToString();
-				_venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).First();
+				// A missing sale row leaves _venda null, and the subtotal then counts no item discounts.
+				_venda = TA_Venda.GetDataById(ClasseGlobal._IdVenda).FirstOrDefault();
 				try
 				{
 					// totalItens already holds the per-item discounts. Adding the sale discount
@@ -454,7 +462,7 @@ namespace BelviFen.Controls
 						_satPgtos = _satPgtos + "-".PadLeft(17, '-').PadLeft(ClasseGlobal.Colunas_, ' ') +
 									"\n";
 						_satPgtos = _satPgtos + "SUB TOTAL: ".PadLeft(ClasseGlobal.Colunas_ - 7, ' ') +
-									(_totalVenda + _venda.DESCONTO_ITENS).ToString("F2").PadLeft(7, ' ') + "\n";
+									(_totalVenda + (_venda != null ? _venda.DESCONTO_ITENS : 0.0m)).ToString("F2").PadLeft(7, ' ') + "\n";
 					}
 
 					if (_fv.DServico > 0)
@@ -516,8 +524,9 @@ namespace BelviFen.Controls
 					ClasseGlobal.CupomFiscal_ = false;
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				CEvImp.EscreveLog(ClasseGlobal._Empresa.NomeFantasia + " | " + DateTime.Now.ToString() + " |\n Falha ao gerar o cupom - erro :" + ex.Message, "Falha ao gerar cupom");
 			}
 		}
 
@@ -563,24 +572,25 @@ namespace BelviFen.Controls
 							v = Convert.ToDecimal(product.Cells[4].Value.ToString());
 							obs = product.Cells[5].Value.ToString();
 							if (q == 0) q = 1;
-							if (!string.IsNullOrEmpty(tributos.ICMS_CST.Trim()) && tributos.ICMS_CST != "0")
+							if (tributos != null && !string.IsNullOrEmpty(tributos.ICMS_CST.Trim()) && tributos.ICMS_CST != "0")
 							{                             
 								// Only the first three characters of ICMS_CST are mapped: 300
 								// becomes II, 400 becomes NN, 500 becomes FF. Any other value
-								// sends the pICMS text as the tax code. A shorter CST throws, and
-								// the row's catch cancels the coupon.
-								icmsCst = tributos.ICMS_CST.Substring(0, 3) == "300" ? "II" :
-								tributos.ICMS_CST.Substring(0, 3) == "400" ? "NN" : tributos.ICMS_CST.Substring(0, 3) == "500" ? "FF" : tributos.ICMS_pICMS;
+								// sends the pICMS text as the tax code. A shorter CST matches none
+								// of them.
+								icmsCst = tributos.ICMS_CST.StartsWith("300") ? "II" :
+								tributos.ICMS_CST.StartsWith("400") ? "NN" : tributos.ICMS_CST.StartsWith("500") ? "FF" : tributos.ICMS_pICMS;
 							}
 							// A trailing "S" marks the item's tax code as ISSQN.
-							if (tributos.ISSQNCHK) icmsCst += "S";
+							if (tributos != null && tributos.ISSQNCHK) icmsCst += "S";
 
 
 							var descPc = default(decimal);
-							if (!string.IsNullOrEmpty(obs))
+							if (!string.IsNullOrEmpty(obs) && v * q != 0)
 							{
 								// Turns the row's money discount into the percentage VendeItem
 								// expects. Example: discount 2.00 on v 10.00 with q 2 gives 10.
+								// A zero line total leaves the percentage at zero.
 								descPc = Convert.ToDecimal(obs) * 100 / (v * q);
 							}
 
@@ -621,13 +631,13 @@ namespace BelviFen.Controls
 											" usuario:" + ClasseGlobal._IdIdUsuario.ToString());
 							}
 
-							if (!string.IsNullOrEmpty(tributos.VAproxTributo.Trim()))
+							if (tributos != null && !string.IsNullOrEmpty(tributos.VAproxTributo.Trim()))
 								_valorLegal += Convert.ToDecimal(tributos.VAproxTributo);
-							if (!string.IsNullOrEmpty(tributos.VAproxTributoEst.Trim()))
+							if (tributos != null && !string.IsNullOrEmpty(tributos.VAproxTributoEst.Trim()))
 								_valorLegal += Convert.ToDecimal(tributos.VAproxTributoEst);
+							// Only rows sent to the printer are counted.
+							cc++;
 						}
-
-						cc++;
 					}
 					catch (Exception ex)
 					{
