@@ -336,6 +336,7 @@ namespace Tests
             Clicar(cpf, "keyButton2_Click");
             Assert.True(cpf.Visible);
             Assert.Equal("", Campo(cpf, "lbcpf").Text);
+            Assert.Equal("", ClasseGlobal.CliCPF_);
 
             Campo(cpf, "lbcpf").Text = "52998224725";
             Clicar(cpf, "keyButton2_Click");

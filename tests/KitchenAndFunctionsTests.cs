@@ -296,6 +296,29 @@ namespace Tests
         }
 
         [Fact]
+        public void TheQuoteSplitCountsTheServiceFeeOnce()
+        {
+            Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [ServicoValor] = '10', [ServicoTP] = 'P'");
+            Configuracao();
+            Tela(m =>
+            {
+                Digita(m, "1");
+                m.LbQtidadeCod.Text = "2";
+                Caractere(m, '*');
+                Digita(m, "");
+                Responder<ConfirmacaoImprimir>(f =>
+                {
+                    Campo<TextBox>(f, "txDividir").Text = "2";
+                    Handler(f, "BtSim_Click", EventArgs.Empty);
+                });
+                Tecla(m, Keys.Down);
+            });
+
+            // 11,00 and its 10 % fee, 12,10, split in two.
+            Assert.Contains("Valor por Cliente: " + 6.05m.ToString("c2"), File.ReadAllText(Arquivo("orcamento.txt")));
+        }
+
+        [Fact]
         public void TheA4QuoteIsShownAndPrintedFromTheReportViewer()
         {
             Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [ImpOrcCupom] = 0");

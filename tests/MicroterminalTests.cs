@@ -314,6 +314,21 @@ namespace Tests
         }
 
         [Fact]
+        public void EscAtTheTablePromptReleasesTheTab()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var t = Connect())
+            {
+                t.Expect("OPERADOR: ");
+                t.Enter("5", " COMANDA:");
+                t.Enter("12", " MESA:");
+                t.Type("\u001b");
+                t.Expect(" COMANDA:");
+                t.Enter("12", " MESA:");
+            }
+        }
+
+        [Fact]
         public void DisconnectedTerminalEndsItsHandler()
         {
             MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);

@@ -128,6 +128,19 @@ namespace Tests
         [InlineData("800x600")]
         [InlineData("1024x768")]
         [InlineData("1280x768")]
+        public void InTheEcSystemAnItemWithATwoDigitCstCountsInTheTotal(string resolucao)
+        {
+            Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [TIPO_SISTEMA] = 'EC'");
+            ClasseGlobal._Configuracoes = new Model.DataSet2TableAdapters.PDV_CONFIGURACAOTableAdapter().GetDataByComp(SystemInformation.ComputerName, "")[0];
+            string total = null;
+            Tela(resolucao, m => { Digita(m, "1"); Digita(m, ""); total = Campo<TextBox>(m, "LbTotalVenda").Text; });
+            Assert.Equal("R$ 5,50", total);
+        }
+
+        [Theory]
+        [InlineData("800x600")]
+        [InlineData("1024x768")]
+        [InlineData("1280x768")]
         public void AnUnfinishedSaleIsResumedWhenTheScreenOpensAgain(string resolucao)
         {
             Tela(resolucao, m => { Digita(m, "1"); Digita(m, ""); });

@@ -228,6 +228,18 @@ namespace Tests
         {
             var menu = Tela(m =>
             {
+                // A row clicked once and the window left by its exit button picks nothing.
+                Responder<BuscaProduto>(f =>
+                {
+                    Campo<TextBox>(f, "TextProduto").Text = "=COCA";
+                    f.DgProd.CurrentCell = f.DgProd.Rows[0].Cells[0];
+                    f.DgProd.Rows[0].Selected = true;
+                    foreach (var (metodo, args) in new[] { ("DgProd_CellClick", (EventArgs)new DataGridViewCellEventArgs(0, 0)), ("button1_Click", EventArgs.Empty) })
+                        f.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, args });
+                });
+                Tecla(m, Keys.F9);
+                Assert.Equal("", m.Prod.Text);
+
                 Responder<BuscaProduto>(f =>
                 {
                     Campo<TextBox>(f, "TextProduto").Text = "=QUEIJO";
