@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The checkout (issue 11): FinalizaVenda and FinalizaVendaP opened as the sale screen opens
+    /// The checkout: FinalizaVenda and FinalizaVendaP opened as the sale screen opens
     /// them for a sale of 87,50 (two items), driven through their own handlers (keypad, payment
     /// buttons, keys), with the dialogs they open answered from a timer. ClasseGlobal is set as
     /// the passed licence check and the operator's login set it.

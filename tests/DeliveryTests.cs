@@ -17,7 +17,7 @@ using static Tests.Telas;
 namespace Tests
 {
     /// <summary>
-    /// The delivery screen (issue 14, P8) as F12 opens it: new MenuDelivery(header, 0, 0, 0, 0,
+    /// The delivery screen as F12 opens it: new MenuDelivery(header, 0, 0, 0, 0,
     /// list) shown modally, driven from a timer inside its loop through its wired controls, with the
     /// dialogs it opens answered from timers. Behind the licence check, ClasseGlobal set as a
     /// passed check sets it. The orders live on days of 2001, clear of every other test's sales.

@@ -18,7 +18,7 @@ using static Tests.Telas;
 namespace Tests
 {
     /// <summary>
-    /// Fiscal emission (issue 12) behind a passed licence check: a sale finished on the sale screen
+    /// Fiscal emission behind a passed licence check: a sale finished on the sale screen
     /// (Controle, the 1366 controller) goes to the SAT stand-in ("SS") or to the ECF stand-in
     /// ("EC"), and F4 (UltimasVendas) cancels it there; a SAT refusal is shown and recorded. The
     /// dialogs the screen opens are answered from timers.

@@ -19,7 +19,7 @@ namespace Tests
 {
     /// <summary>
     /// Kitchen orders, the micro-terminal server start and the operator functions of the sale
-    /// screen (issue 15, P9 and P10): the screen is opened as Main opens it (Controle), behind a
+    /// screen: the screen is opened as Main opens it (Controle), behind a
     /// passed licence check, and driven by its keys and buttons, the dialogs it opens answered
     /// from a timer. Printers are files in a temporary folder.
     /// </summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The prepaid loyalty card at checkout (issue 16): FinalizaVenda opened for a sale of 87,50 as the sale
+    /// The prepaid loyalty card at checkout: FinalizaVenda opened for a sale of 87,50 as the sale
     /// screen opens it, its loyalty-card button and panel driven through the form's own handlers, the password
     /// dialog (CFCadastroDeSenha) and the top-up dialog answered from a timer, the card's rows read back from the
     /// loyalty database. ClasseGlobal is set as the passed licence check and the login set it; the internet check

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The operator functions of the sale screen (issue 15, P10): each dialog opened as its caller
+    /// The operator functions of the sale screen: each dialog opened as its caller
     /// opens it (ShowDialog, answered from a timer as a user would) and read back as the caller
     /// reads it. They run behind the licence check, with ClasseGlobal set as a passed check sets it.
     /// </summary>

@@ -13,7 +13,7 @@ using static Tests.Telas;
 namespace Tests
 {
     /// <summary>
-    /// The other sale screens (issue 17): the screen Controle opens for the measured resolution and
+    /// The other sale screens: the screen Controle opens for the measured resolution and
     /// for UsaReserva6, a sale on each, and the payments of a period. Screens are driven as the
     /// operator would (code typed, Enter), behind a passed licence check; dialogs are answered from
     /// a timer.

@@ -14,7 +14,7 @@ using static Tests.Telas;
 namespace Tests
 {
     /// <summary>
-    /// The sale screen (issue 10): Controle opens the 1366 controller on its form, and the tests
+    /// The sale screen: Controle opens the 1366 controller on its form, and the tests
     /// drive the form as the operator would (code typed, Enter, '*', '$', '%', F3, F9, Esc, the
     /// buttons), answering the dialogs it opens from a timer, behind a passed licence check.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The PDV's start (issue 9): the loading screen's licence check, the operator login, the cash
+    /// The PDV's start: the loading screen's licence check, the operator login, the cash
     /// opening with its float, and a withdrawal. Forms are driven as a user would: fields set, the
     /// buttons' handlers run, and the dialogs they open answered from a timer on the same thread.
     /// </summary>

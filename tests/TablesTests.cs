@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Tabs and tables (issue 13): the open-tab list (F10, ComandasAbertas) and the table map (F11,
+    /// Tabs and tables: the open-tab list (F10, ComandasAbertas) and the table map (F11,
     /// MenuMesas), opened as the sale screen opens them and read back as it reads them (Ncmda;
     /// DialogResult and LComMesa). Handlers run as a click would run them; the dialogs they open
     /// are answered from a timer; a guard closes whatever is still open after 30 s.

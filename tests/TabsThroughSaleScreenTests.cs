@@ -12,7 +12,7 @@ using static Tests.Telas;
 namespace Tests
 {
     /// <summary>
-    /// Tabs and tables through the sale screen (issue 13): the screen Controle opens, with tabs on,
+    /// Tabs and tables through the sale screen: the screen Controle opens, with tabs on,
     /// driven as the operator would (a tab number typed, the items, Esc, F10, '+', F7, F11), the
     /// dialogs it opens answered from a timer, behind a passed licence check.
     /// </summary>
