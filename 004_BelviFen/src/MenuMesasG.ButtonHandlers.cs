@@ -8,7 +8,7 @@ namespace BelviFen
     /// The handlers the designer wires that the other pieces lack: tables 01-40, the buttons of
     /// the side bar (close, move, details, reserve, join, close the bill, link a tab, print the
     /// bill), TrocaMesa, which MesaClick calls in move mode, and tabControl1_Selected (as in
-    /// MenuMesas.6.cs).
+    /// MenuMesas.Numbering.cs).
     /// </summary>
     public partial class MenuMesasG : Form
     {

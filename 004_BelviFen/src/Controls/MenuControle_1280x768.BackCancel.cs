@@ -15,9 +15,239 @@ namespace BelviFen.Controls
 {
   using Properties = MelleVio.Properties;
 
-  // The members this controller calls but lacks, copied from MenuControle_1366x768.9.cs.
-  internal partial class MenuControle_1024x768
+  // The members this controller calls but lacks, copied from MenuControle_1366x768.SaleFinish.cs and .BackCancel.cs.
+  internal partial class MenuControle_1280x768
   {
+        private void AbreVenda()
+        {
+
+            _rowObs = 0;
+
+            _menu.DgVenda.Rows.Clear();
+            Lista.Clear();
+            _itemNFiscal = 0;
+            CarregaBaner();
+            _menu.BtFalha.Visible = false;
+            TA_ComUso.DeleteQueryterm(ClasseGlobal._Configuracoes.COMPUTADOR);
+            _totalVenda = 0m;
+            _cont.ValorLegal = 0;
+            _menu.LbTotalVenda.Text = 0.ToString("c2");
+            _menu.LbQtidadeCod.Text = "";
+            _menu.LbQtidadeCod.Focus();
+            bool s = false;
+            if (ModoDelivery)
+            {
+                if (ClasseGlobal._Configuracoes.UsaMesa)
+                {
+                    if (_menu.LbMsg.Text.StartsWith("Digite a Mesa!") && string.IsNullOrEmpty(_menu.LbQtidadeCod.Text))
+                        SairModoDelivery();
+                }
+                else if (ClasseGlobal._Configuracoes.UsaComanda)
+                {
+                    if (_menu.LbMsg.Text.StartsWith("Digite a Comanda!") && string.IsNullOrEmpty(_menu.LbQtidadeCod.Text))
+                        SairModoDelivery();
+                }
+                else
+                {
+                    if (_menu.LbMsg.Text.StartsWith("Insira um Produto!") && string.IsNullOrEmpty(_menu.LbQtidadeCod.Text))
+                        SairModoDelivery();
+                }
+            }
+
+            if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "EC")
+            {
+                // ACBr drives the printer unless CodAtivSAT is BEMATECH. With ACBr, recovery runs
+                // only while the ECF is still in the Venda state.
+                if (ClasseGlobal._Configuracoes.CodAtivSAT.ToUpper() != "BEMATECH")
+                {
+                    if (acbrECF.Estado == ACBrFramework.ECF.EstadoECF.Venda)
+                    {
+                        try
+                        {
+                            // A numeric tab label keeps the tab and tells CarregaComanda to
+                            // resume. Otherwise the open coupon is cancelled, merge mode ends and
+                            // the tab is cleared.
+                            ClasseGlobal._NComanda = Convert.ToInt32(_menu.LbComanda.Text.Trim());
+                            s = true;
+                        }
+                        catch
+                        {
+                            try
+                            {
+                                acbrECF.CancelaCupom();
+                            }
+                            catch
+                            {
+                                MessageBox.Show("Não tem cupom para cancelar");
+                            }
+                            if (_modAjuntamentoComanda)
+                                _modAjuntamentoComanda = false;
+
+                            ClasseGlobal._NComanda = 0;
+                        }
+                    }
+                }
+                else
+                {
+                    try
+                    {
+                        // With Bematech an empty label does not throw, so s is still set to true.
+                        if (!string.IsNullOrEmpty(_menu.LbComanda.Text))
+                            ClasseGlobal._NComanda = Convert.ToInt32(_menu.LbComanda.Text.Trim());
+                        s = true;
+                    }
+                    catch
+                    {
+                        try
+                        {
+                            FiscalPrinterBematech.BemaFI32.Bematech_FI_CancelaCupom();
+                        }
+                        catch
+                        {
+                            MessageBox.Show("Não tem cupom para cancelar");
+                        }
+                        if (_modAjuntamentoComanda)
+                            _modAjuntamentoComanda = false;
+
+                        ClasseGlobal._NComanda = 0;
+                    }
+                }
+            }
+
+            // The tab prompt wins over the table prompt. The table prompt appears only in module 2
+            // with UsaMesa and tabs off.
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0 && ClasseGlobal._NComanda == 0)
+            {
+                _menu.LbMsg.Text = "Digite a Comanda!";
+                _menu.LbComanda.Text = "";
+            }
+            else if (!ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._NComanda == 0 && ClasseGlobal._Configuracoes.UsaMesa && ClasseGlobal._MODULO == 2)
+            {
+                _menu.LbMsg.Text = "Digite a Mesa!";
+                _menu.LbComanda.Text = "";
+                _menu.LbMesa.Text = "";
+            }
+            else
+            {
+                if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0)
+                    CarregaComanda(0, s);
+
+                _menu.LbMsg.Text = "Insira um Produto!";
+                _menu.Prod.Text = "";
+            }
+            _menu.ClienteDelivery.Text = "Consumidor";
+            _menu.TelefoneDelivery.Text = "";
+            ClasseGlobal._IdCliente = 0;
+
+            AtivaBotoes();
+
+            ClasseGlobal._IdVenda = 0;
+        }
+
+        private void AtivaBotoes()
+        {
+            // The delivery button is shown active only when delivery is on and the module is not
+            // 0.
+            _menu.BtF12.BackgroundImage = UsaDelivery && ClasseGlobal._MODULO != 0 ? MelleVio.Properties.Resources.BtDelivery : MelleVio.Properties.Resources.DeliveryDesativado;
+            _menu.BTMenuOp.BackgroundImage = MelleVio.Properties.Resources.MenuOperador1;
+            _menu.BtF12.Enabled = true;
+            _menu.BTMenuOp.Enabled = true;
+            // The idle panels show only while the sale grid is empty.
+            _menu.CaixaLivre.Visible = _menu.DgVenda.Rows.Count == 0;
+            _menu.panel2.Visible = _menu.DgVenda.Rows.Count == 0;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            _menu.LbHora.Text = DateTime.Now.ToString("HH:mm:ss");
+        }
+
+        private void ComandasAbertas(object sender, EventArgs e)
+        {
+            using ComandasAbertas frc = new ComandasAbertas(false);
+            frc.ShowDialog();
+            if (!string.IsNullOrEmpty(frc.Ncmda.ToString()))
+            {
+                // In merge mode the chosen tab is fed through the Enter handler as if it were
+                // typed.
+                if (_modAjuntamentoComanda)
+                {
+                    _menu.LbQtidadeCod.Text = frc.Ncmda;
+                    TeclaEnter();
+                    _menu.LbQtidadeCod.Text = "";
+                    _menu.LbQtidadeCod.Focus();
+                }
+                else
+                {
+                    bool _RT = false;
+                    // A tab in use on another terminal is refused. Otherwise it is marked in use
+                    // by this computer before loading.
+                    _RT = FUNCOES.VerificaSeComandauso(Convert.ToInt32(frc.Ncmda));
+                    if (_RT)
+                    {
+                        MessageBox.Show("Esta Comanda está em Uso", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    ClasseGlobal._NComanda = Convert.ToInt32(frc.Ncmda);
+
+                    TA_ComUso.InsertQuery(ClasseGlobal._NComanda, ClasseGlobal._Configuracoes.COMPUTADOR);
+
+                    ClasseGlobal._Mesa = CEvImp.GetMesaByComanda();
+                    // Tab number shown with three digits, "7" → "007".
+                    _menu.LbComanda.Text = frc.Ncmda.PadLeft(3, '0');
+                    DesativaBotoes();
+                    _menu.LbMesa.Text = ClasseGlobal._Mesa.ToString();
+                    _menu.DgVenda.Rows.Clear();
+                    Lista.Clear();
+                    _rowObs = 0;
+                    _totalVenda = 0m;
+
+                    DataSet2.PDV_ItensVendidosDataTable _tb = TA_ItensVendidos.GetDataByorc(ClasseGlobal._NComanda);
+                    // The sale id comes from the tab's first item. A tab with no items leaves
+                    // _IdVenda unchanged.
+                    if (_tb.Count > 0)
+                        ClasseGlobal._IdVenda = (int)_tb[0].IdVenda;
+
+                    _tipodeFinalizacao = "C";
+                    CarregaComanda(ClasseGlobal._IdVenda, false);
+                    limpaproduto();
+                    _menu.Prod.Text = "";
+                }
+            }
+            else
+            {
+                // After an empty pick, a new sale starts only if the grid holds no items.
+                if (_menu.DgVenda.Rows.Count > 0)
+                    return;
+                if (frc.Ncmda == "")
+                {
+                    _menu.DgVenda.Rows.Clear();
+                }
+                ClasseGlobal._NComanda = 0;
+                AbreVenda();
+            }
+
+        }
+
+        private void KeyButtonmaisClick(object sender, EventArgs e)
+        {
+            if (ClasseGlobal._Configuracoes.UsaComanda && ClasseGlobal._MODULO != 0)
+                AjuntaComandas();
+        }
+
+        private void AjuntaComandas()
+        {
+            // Merge mode starts only from the two idle prompts, never in the middle of typing a
+            // quantity or code.
+            if (_menu.LbMsg.Text.Trim() == "Digite a Comanda!" || _menu.LbMsg.Text.Trim() == "Insira um Produto!")
+            {
+                _modAjuntamentoComanda = true;
+                EntraModoAjuntamento();
+                _menu.LbMsg.Text = "Ajuntamento de Comanda!";
+            }
+            _menu.LbQtidadeCod.Focus();
+        }
+
     /// <summary>
     /// Back/cancel button. Depending on the current prompt it leaves cancel mode, cancels the whole
     /// sale, steps back one input, or resets comanda and table state.
@@ -472,220 +702,6 @@ namespace BelviFen.Controls
         this._menu.LbQtidadeCod.Text = ClasseGlobal._NComanda.ToString();
         this.TeclaEnter();
       }
-    }
-
-    /// <summary>
-    /// Asks for manager login when the operator lacks the cancel-item right. A refusal also leaves
-    /// cancel mode.
-    /// </summary>
-    private void CancelaItem()
-    {
-      if (this._menu.DgVenda.RowCount == 0)
-        return;
-      if (!ClasseGlobal._Permissoes.CancelarItem)
-      {
-        DataSet2.PDV_PermissoesRow permissoes = ClasseGlobal._Permissoes;
-        login login = new login(false);
-        int num = (int) login.ShowDialog();
-        if (login.DialogResult != DialogResult.OK || !login.per.CancelarItem)
-        {
-          int num2 = (int) MessageBox.Show("Operador sem permissão para esta função", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-          this._menu.LbQtidadeCod.Focus();
-          this.SairDoModoCancelamento();
-          return;
-        }
-        ClasseGlobal._IdIGerenteAutorizou = login.IdUser;
-        ClasseGlobal._Permissoes = permissoes;
-      }
-      if (this._menu.DgVenda.CurrentRow == null)
-        this._menu.LbQtidadeCod.Focus();
-      else if (!(this._menu.DgVenda.Rows.Count > 0))
-      {
-        this._menu.LbQtidadeCod.Focus();
-      }
-      else
-      {
-        this._modCanc = true;
-        int index = this._menu.DgVenda.CurrentRow.Index;
-        this._menu.BtCancelaOK.Enabled = true;
-        this._menu.LbMsg.Text = "Modo Cancelamento";
-        this._menu.DgVenda.CurrentRow.DefaultCellStyle.SelectionBackColor = Color.LightSteelBlue;
-        // Arrow navigation reads CurrentCell.RowIndex, so the current cell is pinned to column 0
-        // of the chosen row.
-        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[index].Cells[0];
-        this._menu.paneltc.Enabled = false;
-        this._menu.BtObs.Enabled = false;
-        this._menu.BtSetaCima.Enabled = this._menu.BtSetaBx.Enabled = true;
-        this._menu.BTMenuOp.Enabled = false;
-        this._menu.BTMenuOp.BackgroundImage = (Image) Properties.Resources.MenuOperadorDesativado;
-        this._menu.CaixaLivre.Visible = false;
-        this._menu.panel2.Visible = false;
-        this._menu.BtCalc.Enabled = false;
-        this._menu.BtCalc.BackgroundImage = (Image) Properties.Resources.CalculadoraDesabilitado;
-        this._menu.BtAbreGaveta.Enabled = false;
-        this._menu.BtAbreGaveta.BackgroundImage = (Image) Properties.Resources.AbrirGaveta;
-        this._menu.BtCrediario.Enabled = false;
-        this._menu.BtCrediario.BackgroundImage = (Image) Properties.Resources.CrediárioDesativado;
-        this._menu.BtUltimasVendas.Enabled = false;
-        this._menu.BtUltimasVendas.BackgroundImage = (Image) Properties.Resources.ultimasVendasDesabilitado;
-        this._menu.BtCancComanda.Enabled = false;
-        this._menu.BtCancComanda.BackgroundImage = (Image) Properties.Resources.CancelaComandaDesabilitado;
-        this._menu.BtComandasAbertas.Enabled = false;
-        this._menu.BtComandasAbertas.BackgroundImage = (Image) Properties.Resources.ComandasDesabilitado;
-        this._menu.BtBuscarProduto.Enabled = false;
-        this._menu.BtBuscarProduto.BackgroundImage = (Image) Properties.Resources.BotaoBuscaDesativado;
-        this._menu.BtFinalizaVenda.Enabled = false;
-        this._menu.BtFinalizaVenda.BackgroundImage = (Image) Properties.Resources.Finaliza_VendaDesativado;
-        this._menu.BtMesas.BackgroundImage = (Image) Properties.Resources.MesasDesabilitado;
-        this._menu.BtF12.BackgroundImage = (Image) Properties.Resources.DeliveryDesativado;
-        this._menu.BtMesas.Enabled = false;
-        this._menu.BtF12.Enabled = false;
-        this._menu.groupBox1.Enabled = false;
-        this._menu.Baner.Image = (Image) Properties.Resources.Modulo_Cancelamento_de_Item;
-        this._menu.BtFalha.Visible = false;
-        this._menu.DgVenda.Rows[index].Selected = true;
-        this._menu.DgVenda.Focus();
-      }
-    }
-
-    private void BtSetaCima_Click(object sender, EventArgs e)
-    {
-      if (this._modCanc)
-      {
-        // Stops at the first row. The down arrow stops at the last.
-        if (this._menu.DgVenda.CurrentCell.RowIndex <= 0)
-          return;
-        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex - 1].Cells[0];
-        this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex].Selected = true;
-        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
-        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
-      }
-      else
-      {
-        if (!(this._menu.DgVenda.Rows.Count > 0))
-          return;
-        this.CancelaItem();
-        // CancelaItem may not enter cancel mode (refused login or no current row), so the arrow
-        // images change only once it has.
-        if (!this._modCanc)
-          return;
-        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
-        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
-      }
-    }
-
-    private void BtSetaBx_Click(object sender, EventArgs e)
-    {
-      if (this._modCanc)
-      {
-        if (this._menu.DgVenda.CurrentCell.RowIndex >= this._menu.DgVenda.Rows.Count - 1)
-          return;
-        this._menu.DgVenda.CurrentCell = this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex + 1].Cells[0];
-        this._menu.DgVenda.Rows[this._menu.DgVenda.CurrentCell.RowIndex].Selected = true;
-        this._menu.BtSetaCima.BackgroundImage = (Image) Properties.Resources.SetaCimanw;
-        this._menu.BtSetaBx.BackgroundImage = (Image) Properties.Resources.SetaBaixonw;
-      }
-      else
-      {
-        // Quotes print only with ImpOrc on, a non-zero module and at least one row.
-        if(!(ClasseGlobal._Configuracoes.ImpOrc && ClasseGlobal._MODULO != 0 && this._menu.DgVenda.Rows.Count > 0))
-          return;
-        
-        bool crediario = false;
-        bool entrega = false;
-
-        if (this._fv != null)
-        {
-          crediario = _fv.Crediario;
-          entrega = !_fv.ckEntregar.Checked;
-        }
-
-        // Without ConfirmaImpOrc the button prints nothing.
-        if (!ClasseGlobal._Configuracoes.ConfirmaImpOrc)
-            return;
-
-        if(ClasseGlobal._Configuracoes.ImpCupomEntrega == true)
-        {
-                if(ClasseGlobal._Configuracoes.ImpOrcA4)
-                {
-                    // For A4 quotes the chosen customer becomes the global customer. No code
-                    // selected sets it to 0.
-                    BuscaCliente busca = new BuscaCliente();
-                    busca.ShowDialog();
-                    ClasseGlobal._IdCliente = String.IsNullOrEmpty(busca.CodCli) ? 0 : Convert.ToInt32(busca.CodCli);
-                }
-                ConfirmacaoImprimir_ComEntrega confirmacaoImprimirComEntrega = new ConfirmacaoImprimir_ComEntrega();
-                confirmacaoImprimirComEntrega.ShowDialog();
-                ClasseGlobal._MarcaImp = ClasseGlobal._Configuracoes.Reserva3.Replace("DR700", "");
-                if(ClasseGlobal._Configuracoes.ImpOrcCupom)
-                {
-                    // OK prints copy 1 and copy 2, No prints only copy 1, and Yes prints only copy
-                    // 2 with the delivery details.
-                    if (confirmacaoImprimirComEntrega.DialogResult == DialogResult.OK || confirmacaoImprimirComEntrega.DialogResult == DialogResult.No)
-                        this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, "1", this._menu.LbTotalVenda.Text, 1, false, false, "", "", "", "");
-                    // Tipo 0 sends no payment data, 1 sends "Dinheiro" and any other value
-                    // "Cartão". TrocoPara goes out with two decimals, e.g. 50 becomes "50,00"
-                    // under a comma culture.
-                    if (confirmacaoImprimirComEntrega.DialogResult == DialogResult.Yes || confirmacaoImprimirComEntrega.DialogResult == DialogResult.OK)
-                        this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, "1", this._menu.LbTotalVenda.Text, 2, true, confirmacaoImprimirComEntrega.Tipo != 0, confirmacaoImprimirComEntrega.Tipo == 0 ? "" : (confirmacaoImprimirComEntrega.Tipo == 1 ? "Dinheiro" : "Cartão"), confirmacaoImprimirComEntrega.TrocoPara.ToString("f2"), ClasseGlobal._OBS, "");
-                }
-                else
-                {
-                    // The report viewer is a Windows Forms dialog, so it gets its own STA thread.
-                    // Join blocks this handler until the viewer closes, so printing finishes
-                    // before the click returns.
-                    Thread t = new Thread(new ThreadStart(MontarCupomOrcamentoCupomA4));
-                    t.SetApartmentState(ApartmentState.STA);
-                    t.Start();
-                    t.Join();
-                }
-                
-                // The printer type and port chosen in the dialog replace the configuration after
-                // printing, so they apply from the next print on.
-                if(ClasseGlobal._Configuracoes.PortaImpOrc == "Microsoft Print to PDF")
-                {
-                    ClasseGlobal._Configuracoes.Impressora = confirmacaoImprimirComEntrega.tipo;
-                    ClasseGlobal._Configuracoes.PortaImpOrc = confirmacaoImprimirComEntrega.porta;
-                }
-        }
-        else
-        {
-            ConfirmacaoImprimir confirmacaoImprimir;
-            if (ClasseGlobal._Configuracoes.ImpOrcA4)
-            {
-                BuscaCliente busca = new BuscaCliente();
-                busca.ShowDialog();
-                ClasseGlobal._IdCliente = String.IsNullOrEmpty(busca.CodCli) ? 0 : Convert.ToInt32(busca.CodCli);
-            }
-
-            confirmacaoImprimir = new ConfirmacaoImprimir(false);
-            confirmacaoImprimir.ShowDialog();
-            // Anything other than OK prints nothing.
-            if (confirmacaoImprimir.DialogResult != DialogResult.OK)
-                return;
-
-            ClasseGlobal._MarcaImp = ClasseGlobal._Configuracoes.Reserva3.Replace("DR700", "");
-            if (ClasseGlobal._Configuracoes.ImpOrcCupom)
-            {
-                this._cont.MontarCupomOrcamentoCupom(this._menu.DgVenda, confirmacaoImprimir.AuxDividirPor, this._menu.LbTotalVenda.Text, 1, false, false, "", "", "", "");
-            }
-            else
-            {
-                Thread t = new Thread(new ThreadStart(MontarCupomOrcamentoCupomA4));
-                t.SetApartmentState(ApartmentState.STA);
-                t.Start();
-                t.Join();
-            }
-
-        }
-      }
-    }
-
-    public void MontarCupomOrcamentoCupomA4()
-    {
-      // The report receives the current comanda number as its parameter.
-      VisualizarRelaorio visualizarRelaorio = new VisualizarRelaorio("Outros_OrcamentoA4_2.rpt", ClasseGlobal._NComanda.ToString());
-      int num = (int) visualizarRelaorio.ShowDialog();
     }
   }
 }
