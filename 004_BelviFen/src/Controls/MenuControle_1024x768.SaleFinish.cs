@@ -655,8 +655,6 @@ namespace BelviFen.Controls
         // After an empty pick, a new sale starts only if the grid holds no items.
         if (this._menu.DgVenda.Rows.Count > 0)
           return;
-        if (comandasAbertas.Ncmda == "")
-          this._menu.DgVenda.Rows.Clear();
         ClasseGlobal._NComanda = 0;
         this.AbreVenda();
       }

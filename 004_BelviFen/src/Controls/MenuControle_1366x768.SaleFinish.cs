@@ -784,10 +784,6 @@ namespace BelviFen.Controls
                 // After an empty selection, a new sale starts only if the grid holds no items.
                 if (_menu.DgVenda.Rows.Count > 0)
                     return;
-                if (frc.Ncmda == "")
-                {
-                    _menu.DgVenda.Rows.Clear();
-                }
                 ClasseGlobal._NComanda = 0;
                 AbreVenda();
             }

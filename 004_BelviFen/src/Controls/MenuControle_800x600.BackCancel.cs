@@ -214,10 +214,6 @@ namespace BelviFen.Controls
 			{
 				if (_menu.DgVenda.Rows.Count <= 0)
 				{
-					if (comandasAbertas.Ncmda == "")
-					{
-						_menu.DgVenda.Rows.Clear();
-					}
 					ClasseGlobal._NComanda = 0;
 					AbreVenda();
 				}
