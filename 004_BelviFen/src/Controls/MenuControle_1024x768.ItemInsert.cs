@@ -207,7 +207,7 @@ namespace BelviFen.Controls
                         {
                             // When the CST starts with "102", the item also counts as lacking tax
                             // data if PDV_Tributacao has no rows for its ICMS rate.
-                            if (dta[0].ICMS_CST?.StartsWith("102", StringComparison.Ordinal) == true)
+                            if (dta[0].ICMS_CST.StartsWith("102", StringComparison.Ordinal))
                             {
                                 var ta = new Model.DataSet2TableAdapters.PDV_TributacaoTableAdapter();
                                 var dtb = ta.GetData(dta[0].ICMS_pICMS);

@@ -200,7 +200,7 @@ namespace BelviFen.Controls
                             TA_Tributos.GetDataBycdp(Global._Produto.CodProduto);
 
                         if (PDV_Tributos?.Count > 0)
-                          if (  PDV_Tributos[0].ICMS_CST?.StartsWith("102", StringComparison.Ordinal) == true)
+                          if (  PDV_Tributos[0].ICMS_CST.StartsWith("102", StringComparison.Ordinal))
                           {
                              var lt= new  PDV_TributacaoTableAdapter();
 
