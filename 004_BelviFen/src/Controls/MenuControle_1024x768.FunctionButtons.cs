@@ -141,11 +141,13 @@ internal partial class MenuControle_1024x768
         if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "NF")
             CupomNaoFiscalfINALIZA("0", "0", "0", "");
 
+        // The tabs of the label, e.g. "12 / 15" gives 12 and 15.
+        var comandas = _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries);
         if (!ClasseGlobal._Configuracoes.UsaOrcamento)
         {
             // Each tab in the label (e.g. "12 / 15") is handled. With a sale id, items are matched
             // by tab and sale. Without one, every item of the tab is taken.
-            foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (var textoComanda in comandas)
             {
             var nComanda = Convert.ToInt32(textoComanda);
             var itensVendidos = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(nComanda, ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(nComanda);
@@ -175,7 +177,7 @@ internal partial class MenuControle_1024x768
         {
             // Each tab in the label (e.g. "12 / 15") is cleared in turn. If a tab is not a whole
             // number, Convert throws here, and the same catch also skips the deletes below.
-            foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (var textoComanda in comandas)
             {
             var nComanda = Convert.ToInt32(textoComanda);
             if (ClasseGlobal._IdVenda > 0)

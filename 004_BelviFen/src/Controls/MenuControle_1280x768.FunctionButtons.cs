@@ -346,11 +346,13 @@ namespace BelviFen.Controls
             if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "NF")
                 CupomNaoFiscalfINALIZA("0", "0", "0", "");
 
+            // The tabs of the label, e.g. "12 / 15" gives 12 and 15.
+            var comandas = _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries);
             // Stock is returned only when quotes are not in use. With a sale id, items are read by
             // tab and sale, otherwise by tab alone.
             if (!ClasseGlobal._Configuracoes.UsaOrcamento)
             {
-                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (var textoComanda in comandas)
                 {
                 var nComanda = Convert.ToInt32(textoComanda);
                 var a = ClasseGlobal._IdVenda > 0 ? TA_ItensVendidos.GetDataByNcIdv(nComanda,ClasseGlobal._IdVenda) : TA_ItensVendidos.GetDataByComanda(nComanda);
@@ -387,7 +389,7 @@ namespace BelviFen.Controls
             {
 
 
-                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (var textoComanda in comandas)
                 {
                 var nComanda = Convert.ToInt32(textoComanda);
                 if (ClasseGlobal._IdVenda > 0)

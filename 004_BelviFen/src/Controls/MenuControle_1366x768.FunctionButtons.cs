@@ -138,11 +138,13 @@ namespace BelviFen.Controls
             if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == "NF")
                 CupomNaoFiscalfINALIZA("0", "0", "0", "");
 
+            // The tabs of the label, e.g. "12 / 15" gives 12 and 15.
+            var comandas = _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries);
             // Stock is moved back only when quotations are not in use. Each sold item goes back
             // with its quantity negated.
             if (!ClasseGlobal._Configuracoes.UsaOrcamento)
             {
-                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (var textoComanda in comandas)
                 {
                 var nComanda = Convert.ToInt32(textoComanda);
                 Model.DataSet2.PDV_ItensVendidosDataTable dt =
@@ -175,7 +177,7 @@ namespace BelviFen.Controls
 
             try
             {
-                foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (var textoComanda in comandas)
                 {
                 var nComanda = Convert.ToInt32(textoComanda);
                 if (ClasseGlobal._IdVenda > 0)

@@ -312,10 +312,12 @@ namespace BelviFen.Controls
                     Ta_Pedido.DeleteQueryNped(ClasseGlobal._IdVenda.ToString());
                 }
                 if (ClasseGlobal._Configuracoes.TIPO_SISTEMA == @"NF") CupomNaoFiscalfINALIZA("0", "0", "0", "");
+                // The tabs of the label, e.g. "12 / 15" gives 12 and 15.
+                var comandas = _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries);
                 if (!ClasseGlobal._Configuracoes.UsaOrcamento)
                 {
                     //devolve os produtos ao estoque
-                    foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (var textoComanda in comandas)
                     {
                     var nComanda = Convert.ToInt32(textoComanda);
                     var Consulta = (ClasseGlobal._IdVenda > 0)
@@ -341,7 +343,7 @@ namespace BelviFen.Controls
                 }
                 try
                 {
-                    foreach (var textoComanda in _menu.LbComanda.Text.Split(new[] { " / " }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (var textoComanda in comandas)
                     {
                     var nComanda = Convert.ToInt32(textoComanda);
                     //Limpa a tabela ItensVendidos
