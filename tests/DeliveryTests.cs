@@ -271,6 +271,19 @@ namespace Tests
             Tela(tela =>
             {
                 Abrir(tela, idv);
+                // An operator without the right needs a user who may cancel sales; one who may
+                // only cancel items is refused.
+                Db.Execute("DELETE FROM [PDV_Funcionarios] WHERE [ID] = 9902");
+                Db.Execute("DELETE FROM [PDV_Permissoes] WHERE [IdFuncionario] = 9902");
+                Db.Execute("INSERT INTO [PDV_Funcionarios] ([ID], [Nome], [Login], [Senha]) VALUES (9902, 'DLV CAIXA', 'dlvcaixa', '77')");
+                Db.Execute("INSERT INTO [PDV_Permissoes] ([IdFuncionario], [CancelarItem]) VALUES (9902, 1)");
+                var operador = ClasseGlobal._Permissoes;
+                ClasseGlobal._Permissoes = new PDV_PermissoesTableAdapter().GetDataByIdFuncionario(9902).Single();
+                Responder<login>(l => { Texto(l, "txUsuario", "dlvcaixa"); Texto(l, "txSenha", "77"); ((IButtonControl)l.AcceptButton).PerformClick(); });
+                Telas.Responder<Form>(f => f.Close(), f => f.GetType().Name.Contains("MessageBox"));
+                Campo<Button>(tela, "BtCondCancela").PerformClick();
+                Assert.Equal("0", Db.Scalar("SELECT [StatusDelivery] FROM [PDV_Venda] WHERE [id] = @p0", idv));
+                ClasseGlobal._Permissoes = operador;
                 Responder<CancelarPedido>(c =>
                 {
                     Texto(c, "txtMotivo", "cliente desistiu");

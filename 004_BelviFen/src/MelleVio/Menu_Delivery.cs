@@ -898,7 +898,7 @@ namespace MelleVio
                     var pe = ClasseGlobal._Permissoes;
                     var fl = new BelviFen.login(false);
                     fl.ShowDialog();
-                    if (fl.DialogResult != DialogResult.OK || !fl.per.CancelarItem)
+                    if (fl.DialogResult != DialogResult.OK || !fl.per.CancelarVenda)
                     {
                         MessageBox.Show("Operador sem permissão para esta função", "AVISO",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
