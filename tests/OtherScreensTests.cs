@@ -155,6 +155,33 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("800x600")]
+        [InlineData("1024x768")]
+        [InlineData("1280x768")]
+        public void AfterF7WithNoTabTheNextReceiptTakesTheNextNumber(string resolucao)
+        {
+            string dia = DateTime.Now.ToString("dd");
+            Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [UsaSenha] = 1, [NS] = @p0", dia + "07");
+            ClasseGlobal._Configuracoes = new Model.DataSet2TableAdapters.PDV_CONFIGURACAOTableAdapter().GetDataByComp(SystemInformation.ComputerName, "")[0];
+            Tela(resolucao, m =>
+            {
+                // With no tab open, F7 (cancel the tab) has nothing to do.
+                Tecla(m, Keys.F7);
+                Digita(m, "1");
+                Digita(m, "");
+                Responder<Form>(f =>
+                {
+                    foreach (string tecla in new[] { "keyButtonD1_Click", "keyButtonD0_Click", "KeyBottonEnter_Click" })
+                        f.GetType().GetMethod(tecla, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                }, f => f.GetType().Name.StartsWith("FinalizaVenda"));
+                Tecla(m, Keys.PageUp);
+            });
+            // The sale's order number takes 08 from the same counter, and the receipt 9.
+            Assert.Equal(dia + "9", Db.Scalar("SELECT [NS] FROM [PDV_CONFIGURACAO]"));
+            Assert.Contains("N. do CUPOM : " + dia + "9", System.IO.File.ReadAllText(impressora));
+        }
+
+        [Theory]
         [InlineData(false)]
         [InlineData(true)]
         public void TheFirstDiscountOnThe800x600ScreenIsGiven(bool usaReserva6)

@@ -98,8 +98,10 @@ internal partial class MenuControle_1024x768
         catch
         {
         }
-
-        EmCancelamento = false;
+        finally
+        {
+            EmCancelamento = false;
+        }
 
 
     }

@@ -305,8 +305,10 @@ namespace BelviFen.Controls
                 }
             }
             catch { }
-
-            EmCancelamento = false;
+            finally
+            {
+                EmCancelamento = false;
+            }
         }
 
         private void cancelaComanda()

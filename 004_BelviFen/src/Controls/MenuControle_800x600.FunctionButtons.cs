@@ -280,7 +280,10 @@ namespace BelviFen.Controls
             {
 
             }
-            EmCancelamento = false;
+            finally
+            {
+                EmCancelamento = false;
+            }
         }
 
         private void cancelaComanda()
