@@ -181,6 +181,19 @@ namespace Tests
             Assert.Contains("N. do CUPOM : " + dia + "9", System.IO.File.ReadAllText(impressora));
         }
 
+        [Fact]
+        public void WithoutTabsOrTablesThe800x600PrinterFailureButtonStaysInItsBox()
+        {
+            System.Drawing.Rectangle botao = default, caixa = default;
+            Tela("800x600", m =>
+            {
+                var falha = Campo<Control>(m, "BtFalha");
+                botao = falha.Bounds;
+                caixa = falha.Parent.ClientRectangle;
+            });
+            Assert.True(caixa.Contains(botao.Location), botao + " in " + caixa);
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

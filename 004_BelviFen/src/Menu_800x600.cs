@@ -231,7 +231,7 @@ namespace BelviFen
             lbTel1.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(230, 96) : new Point(90, 96);
             lbtel3.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(300, 96) : new Point(160, 96);
 
-            BtFalha.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(400, 138) : new Point(260, 78);
+            BtFalha.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(320, 78) : new Point(260, 78);
 
             labelcli.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(160, 62) : new Point(82, 62);
             labelTel.Location = !Model.ClasseGlobal._Configuracoes.UsaComanda && !Model.ClasseGlobal._Configuracoes.UsaMesa ? new Point(186, 84) : new Point(106, 84);
