@@ -260,6 +260,20 @@ namespace Tests
             var mapa = Mostrar(new MenuMesas(new ACBrFramework.ECF.ACBrECF()));
 
             Clicar(mapa, "ms03_Click");
+            // A slip typed with a letter is cleared and links nothing; the unlink button then
+            // just closes.
+            string campo = null;
+            Responder<Vincular_ComandaNaMesa>(v =>
+            {
+                Campo(v, "NComanda").Text = "12a";
+                Clicar(v, "button1_Click");
+                campo = Campo(v, "NComanda").Text;
+                Campo(v, "NComanda").Text = "12a";
+                Clicar(v, "button3_Click");
+            });
+            Clicar(mapa, "button1_Click");
+            Assert.Equal("", campo);
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [PDV_Mesa]")));
             Vincular(mapa, "12", "button1_Click");
             Assert.Equal(3, Convert.ToInt32(Db.Scalar("SELECT [Mesa] FROM [PDV_Mesa] WHERE [Comanda] = '12'")));
             Assert.Equal(new[] { 12 }, mapa.LComMesa);

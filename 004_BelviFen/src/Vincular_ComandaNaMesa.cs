@@ -28,9 +28,14 @@ namespace BelviFen
                 return;
             }
 
-            // Convert.ToInt32 throws on text that is not a whole number or exceeds the Int32
-            // range, for example "12a" or "99999999999".
-            Model.DataSet2.PDV_MesaDataTable DT_Mesa = TA_Mesa.GetDataBy1comanda(Convert.ToInt32(NComanda.Text.Trim()));
+            // Text that is not a whole number in the Int32 range, for example "12a" or
+            // "99999999999", is cleared and the dialog stays open.
+            if (!int.TryParse(NComanda.Text.Trim(), out int nComanda))
+            {
+                NComanda.Text = "";
+                return;
+            }
+            Model.DataSet2.PDV_MesaDataTable DT_Mesa = TA_Mesa.GetDataBy1comanda(nComanda);
 
             // Any matching row means the slip is already linked to a table, so the field is
             // cleared and the dialog stays open.
@@ -79,10 +84,10 @@ namespace BelviFen
 
         private void button3_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(NComanda.Text.Trim()))
+            if (int.TryParse(NComanda.Text.Trim(), out int nComanda))
             {
 
-                Model.DataSet2.PDV_MesaDataTable DT_Mesa = TA_Mesa.GetDataBy1comanda(Convert.ToInt32(NComanda.Text.Trim()));
+                Model.DataSet2.PDV_MesaDataTable DT_Mesa = TA_Mesa.GetDataBy1comanda(nComanda);
 
                 // Only a slip linked to this table can be unlinked here.
                 if (DT_Mesa.Count > 0 && DT_Mesa[0].Mesa == Convert.ToInt32(Mesa.Text))
