@@ -667,7 +667,8 @@ namespace BelviFen
             D_Recebido = Convert.ToDecimal(TEF_Valor.Text.Replace("R$ ", ""));
             
             sucesso = LancaPagamento() ? 1 : 0;
-           
+            // A payment that was not posted leaves the sale as it was.
+            if (sucesso == 0) return sucesso;
             // This path takes the received amount off D_Falta itself before deciding whether the
             // sale is settled.
             D_Falta = D_Falta - D_Recebido;
