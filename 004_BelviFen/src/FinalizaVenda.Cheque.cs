@@ -71,6 +71,7 @@ namespace BelviFen
                         "FalhaLancarVendas - " + ClasseGlobal._Empresa.NomeFantasia);
                     MessageBox.Show(
                         "OPSS !!!  \n Ouve falha ao abrir esta Venda \n Refaça o processo e comunique a Nordvale Sistemas com o codigo FV2775");
+                    return false;
                 }
                 for (var i = 0; i < NParcelas; i++)
                 {
