@@ -187,6 +187,8 @@ namespace BelviFen
 
             catch (Exception erro)
             {
+                // The box below lets timer1 tick again, and each tick would send once more.
+                timer1.Stop();
                 MessageBox.Show("erro " + erro.ToString() + " - id venda:" + IdUltimaVenda.ToString()+" txt: \n\n\n"+ text );
             }
 
