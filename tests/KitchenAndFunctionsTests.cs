@@ -101,7 +101,9 @@ namespace Tests
             contexto.Value = "cozinha";
             try
             {
-                Tela(m => Espera(() => Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [Pedidos] WHERE [imp] = 0")) == 0, 15));
+                // The counter printer's pass marks the orders printed before the kitchen's pass
+                // prints them, so the kitchen's file is waited for as well.
+                Tela(m => Espera(() => Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [Pedidos] WHERE [imp] = 0")) == 0 && File.Exists(Arquivo("cozinha.txt")), 15));
             }
             finally
             {
