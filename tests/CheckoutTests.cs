@@ -328,6 +328,37 @@ namespace Tests
         }
 
         [Fact]
+        public void ABanknoteDuringAMoneyDiscountOnTheCardPanelAddsToTheDiscount()
+        {
+            var fv = Abrir(new FinalizaVenda(0, 87.5m.ToString(), true, false, false, "", false, itens, 0));
+            Tecla(fv, Keys.Insert);
+            Digitar(fv, '2');
+            Supervisor();
+            Clicar(fv, "Keybottoncifrao_Click");
+            Clicar(fv, "Tc10_Click");
+            Tecla(fv, Keys.Return);
+            Assert.Equal(10m, fv.D_Desc);
+            Assert.Equal(77.50m, fv.D_Total);
+        }
+
+        [Fact]
+        public void FinalizaVendaPCardWhoseConditionLacksADueDayIsNotClosed()
+        {
+            // "2x" with no second due day: the second instalment can't be dated.
+            Db.Execute("UPDATE [PDV_CondicaoPagto] SET [descricao] = '2x', [Vto2] = NULL WHERE [id] = @p0", tresVezes);
+            var fvp = Abrir(new FinalizaVendaP(0, 87.5m.ToString(), 87.5m.ToString(), false, "", false, itens));
+            Responder<Form>(f => f.Close(), f => f.GetType().Name.Contains("MessageBox"));
+            Tecla(fvp, Keys.Insert);
+            Digitar(fvp, '2');
+            Digitar(fvp, '0');
+            Digitar(fvp, '2');
+            Tecla(fvp, Keys.Return);
+
+            Assert.NotEqual(DialogResult.OK, fvp.DialogResult);
+            Assert.True(fvp.Visible);
+        }
+
+        [Fact]
         public void CpfClienteAcceptsValidCheckDigitsAndRefusesAWrongOne()
         {
             var cpf = Abrir(new CPFCliente(1));

@@ -555,7 +555,7 @@ namespace BelviFen
             valorAtual += val;
             if (descPorc || descDin)
             {
-                LbDesconto.Text = valorAtual.ToString("");
+                LbDesconto.Text = "R$ " + valorAtual.ToString("");
                 LbDesconto.Select(LbDesconto.Text.Length, 0);
             }
             else

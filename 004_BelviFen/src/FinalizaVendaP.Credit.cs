@@ -29,7 +29,10 @@ namespace BelviFen
 			catch
 			{
 			}
-			this.CrediarioInsert(pDV_CondicaoPagtoRow, this.D_Recebido, num, false);
+			if (!this.CrediarioInsert(pDV_CondicaoPagtoRow, this.D_Recebido, num, false))
+			{
+				return;
+			}
 			// A zero or negative amount left means the sale is fully paid and the form can close.
 			// Otherwise the pending amount is shown and the card selection is reset.
 			if (this.D_Falta <= 0m)
@@ -360,7 +363,10 @@ namespace BelviFen
 				{
 					this.NPCrediario = 12;
 				}
-				this.LancaCrediario(this.SD_CC_Cli, this.NPCrediario);
+				if (!this.LancaCrediario(this.SD_CC_Cli, this.NPCrediario))
+				{
+					return;
+				}
 				// After the instalments are written, the whole amount left is treated as received.
 				this.D_Recebido = this.D_Falta;
 				if ((ClasseGlobal._Configuracoes.TIPO_SISTEMA == "EC" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SL" || ClasseGlobal._Configuracoes.TIPO_SISTEMA == "SS") && this.CupomNF == 0 && !this.Crediario)
@@ -402,14 +408,18 @@ namespace BelviFen
 			}
 			return num2 - num3;
 		}
-		private void LancaCrediario(decimal sd, int NP)
+		private bool LancaCrediario(decimal sd, int NP)
 		{
-			this.CrediarioInsert(null, sd, NP, true);
+			if (!this.CrediarioInsert(null, sd, NP, true))
+			{
+				return false;
+			}
 			this.UpdateItensVendidos();
 			this.GravaFPg(this.ModalidadePgto, this.D_Falta);
 			this.LancaPagamento();
+			return true;
 		}
-		private void CrediarioInsert(DataSet2.PDV_CondicaoPagtoRow cond, decimal saldo, int NParcelas, bool crediario)
+		private bool CrediarioInsert(DataSet2.PDV_CondicaoPagtoRow cond, decimal saldo, int NParcelas, bool crediario)
 		{
 			if (cond != null)
 			{
@@ -435,7 +445,8 @@ namespace BelviFen
 				num2 = Math.Round(this.D_Recebido / NParcelas, 2, MidpointRounding.AwayFromZero);
 				num3 = this.D_Recebido;
 			}
-			// Any failure ends the loop silently, and instalment rows already inserted are kept.
+			// A failure ends the loop with a message and false, so the sale is not closed; the
+			// instalment rows already inserted are kept.
 			try
 			{
 				num4 = num3;
@@ -464,9 +475,12 @@ namespace BelviFen
 					saldo = (crediario ? (saldo - this.D_Falta / NParcelas) : (saldo - this.D_Recebido / NParcelas));
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("Falha ao lançar as parcelas \n" + ex.Message);
+				return false;
 			}
+			return true;
 		}
 		/// <summary>
 		/// Sets dias for instalment i. Without a condition the offsets run 0, 30, ... 330 days. For

@@ -355,7 +355,7 @@ namespace BelviFen
             aux += val;
             if (descPorc || descDin)
             {
-                LbDesconto.Text = aux.ToString("");
+                LbDesconto.Text = "R$ " + aux.ToString("");
                 LbDesconto.Select(LbDesconto.Text.Length, 0);
             }
             else
