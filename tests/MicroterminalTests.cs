@@ -132,6 +132,42 @@ namespace Tests
             return Convert.ToString(Db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|', [TerminalVenda], [IdUsuario], [NComanda], [Mesa], [Descricao], [QtdVendida], [TotalBruto], [NPedido]) ORDER BY [Id] SEPARATOR ';') FROM [PDV_ItensVendidos]"));
         }
 
+        /// <summary>
+        /// Starts a server form as its Load does, from a WiComm.ini that names a free port, and
+        /// returns what a terminal connecting to that port first sees. Its accept thread keeps
+        /// running in the background.
+        /// </summary>
+        public static string FirstScreen(System.Windows.Forms.Form servidor)
+        {
+            var livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+            string pasta = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wicomm")).FullName;
+            System.IO.File.WriteAllText("WiComm.ini", "[WiComm]\r\nServidorIP=127.0.0.1\r\nPorta=" + porta + "\r\n");
+            try
+            {
+                servidor.GetType().GetMethod("FormServidor_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(servidor, new object[] { servidor, EventArgs.Empty });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = pasta;
+            }
+            using (var terminal = new TcpClient())
+            {
+                terminal.Connect(IPAddress.Loopback, porta);
+                var stream = terminal.GetStream();
+                stream.ReadTimeout = 15000;
+                var tela = new StringBuilder();
+                var buffer = new byte[1024];
+                int lidos;
+                while (!tela.ToString().Contains("OPERADOR: ") && (lidos = stream.Read(buffer, 0, buffer.Length)) > 0)
+                    tela.Append(Encoding.ASCII.GetString(buffer, 0, lidos));
+                return tela.ToString();
+            }
+        }
+
         public static long TabsInUse()
         {
             return Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [PDV_ComandaEmUso]"));
@@ -142,12 +178,12 @@ namespace Tests
     {
         private const string Produto = "PRODUTO:" + LoopbackTerminal.Esc + "[2;1H";
 
-        private static LoopbackTerminal Connect()
+        private static LoopbackTerminal Connect(int id = 1)
         {
             return new LoopbackTerminal(server =>
             {
                 var rotinas = new ExtremeMTMelvaZa_15T.RotinasMicroterminal();
-                rotinas.IniciarRotinas(server, 1);
+                rotinas.IniciarRotinas(server, id);
                 return rotinas;
             });
         }
@@ -222,6 +258,44 @@ namespace Tests
                 t.Expect(Produto);
             }
             Assert.Equal("", MicroterminalData.Pedidos());
+        }
+
+        [Fact]
+        public void ATabReservedOnOneTerminalIsRefusedOnAnother()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var first = Connect(1))
+            using (var second = Connect(2))
+            {
+                first.Expect("OPERADOR: ");
+                first.Enter("5", "COMANDA :");
+                first.Enter("12", "MESA:");
+                second.Expect("OPERADOR: ");
+                second.Enter("5", "COMANDA :");
+                second.Enter("12", "Comanda em USO");
+            }
+        }
+
+        [Fact]
+        public void EscLeavesTheStateOfKeyG()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var t = Connect())
+            {
+                t.Expect("OPERADOR: ");
+                t.Type("G");
+                Thread.Sleep(500);
+                t.Type(LoopbackTerminal.Esc);
+                t.Expect("OPERADOR: ");
+            }
+        }
+
+        [Fact]
+        public void TheServerListensOnThePortOfItsIniFile()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var servidor = new ExtremeMTMelvaZa_15T.FormServidor())
+                Assert.Contains("NORTE SISTEMAS", MicroterminalData.FirstScreen(servidor));
         }
 
         [Fact]
@@ -311,6 +385,28 @@ namespace Tests
                 t.Enter("2", "ITEM LANCADO");
                 t.Expect(Produto);
             }
+        }
+
+        [Fact]
+        public void EscLeavesTheStateOfKeyG()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var t = Connect())
+            {
+                t.Expect("OPERADOR: ");
+                t.Type("G");
+                Thread.Sleep(500);
+                t.Type(LoopbackTerminal.Esc);
+                t.Expect("OPERADOR: ");
+            }
+        }
+
+        [Fact]
+        public void TheServerListensOnThePortOfItsIniFile()
+        {
+            MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
+            using (var servidor = new ExtremeMTMelvaZa_45T.FormServidor())
+                Assert.Contains("SISTEMA PDV", MicroterminalData.FirstScreen(servidor));
         }
 
         [Fact]

@@ -241,9 +241,12 @@ namespace ExtremeMTMelvaZa_45T
 					IpServidor = IpLido;
 				else
 					MessageBox.Show("Verifique o número do IP do Servidor");
+				int PortaLida;
+				if (int.TryParse(PortaText.Text, out PortaLida))
+					Porta = PortaLida;
 				// A TcpListener fixes its endpoint at construction, so the one built in the
 				// constructor is replaced here. It must happen before BtnIniciar_Click starts it.
-				// An empty or invalid ini address keeps the previous address.
+				// An empty or invalid ini address or port keeps the previous one.
 				Servidor = new TcpListener(IpServidor, Porta);
 			}
 			else

@@ -995,9 +995,9 @@ namespace ExtremeMTMelvaZa_45T
 
                     case 27:
                         {
-                            // Esc steps back: states 2 and 4 return to login, 6 to the ticket
-                            // step, and 10 drops the current product. In other states the current
-                            // state simply runs again.
+                            // Esc steps back: states 2, 4 and 100 (key G) return to login, 6 to
+                            // the ticket step, and 10 drops the current product. In other states
+                            // the current state simply runs again.
                             switch (Rotina)
                             {
                                 case 2:
@@ -1039,6 +1039,11 @@ namespace ExtremeMTMelvaZa_45T
                                 case 10:
                                     {
                                         Rotina = 7;
+                                        break;
+                                    }
+                                case 100:
+                                    {
+                                        Rotina = 1;
                                         break;
                                     }
                             }

@@ -214,14 +214,17 @@ namespace ExtremeMTMelvaZa_15T
 						ProjectData.ClearProjectError();
 					}
 				}
-				// The listener is rebuilt on the address read from the file. Porta keeps its
-				// constructor value. An empty or invalid address keeps the previous one.
+				// The listener is rebuilt on the address and port read from the file. An empty or
+				// invalid address or port keeps the previous one.
 				Config.Close();
 				System.Net.IPAddress IpLido;
 				if (System.Net.IPAddress.TryParse(IPText.Text, out IpLido))
 					IpServidor = IpLido;
 				else
 					MessageBox.Show("Verifique o número do IP do Servidor");
+				int PortaLida;
+				if (int.TryParse(PortaText.Text, out PortaLida))
+					Porta = PortaLida;
 				Servidor = new System.Net.Sockets.TcpListener(IpServidor, Porta);
 			}
 			else

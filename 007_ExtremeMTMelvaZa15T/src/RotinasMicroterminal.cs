@@ -356,10 +356,10 @@ namespace ExtremeMTMelvaZa_15T
                                 linha1 += "";
                                 ServerSend("COMANDA :");
                                 Rotina = 4;
-                                // Clears any tab reservation left by this computer before a new
+                                // Clears any tab reservation left by this terminal before a new
                                 // tab is typed, so an abandoned order does not keep its tab
                                 // blocked.
-                                _taComUso.DeleteQueryterm(Model.ClasseGlobal._Configuracoes.COMPUTADOR);
+                                _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
                             }
                             else
                             {
@@ -407,7 +407,7 @@ namespace ExtremeMTMelvaZa_15T
                                         return;
                                     }
                                     // Ingiba comanda do uso
-                                    taComUso.InsertQuery(Conversions.ToInteger(dados), Model.ClasseGlobal._Configuracoes.COMPUTADOR);
+                                    taComUso.InsertQuery(Conversions.ToInteger(dados), Conversions.ToString(IDM));
                                     // A tab that already has a table linked skips the table prompt
                                     // and goes straight to products. Otherwise the table is asked
                                     // for. VerificaMesa returns null when no row is found, so both
@@ -815,7 +815,7 @@ namespace ExtremeMTMelvaZa_15T
                 NewLateBinding.LateCall(_taPedido, null, "InsertQuery", new object[] { PD.Terminal, operador, PD._comanda.NumeroComanda, PD.L_Produto[i].DescricaoProduto, PD.L_Produto[i].IdProduto, "", DateTime.Now, false, mesa, PD.L_Produto[i].Quantidade, false, PD.NPedido }, null, null, new bool[] { true, true, true, false, false, false, false, false, true, false, false, true }, true);
             }
 
-            _taComUso.DeleteQueryterm(PD.Terminal);
+            _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
             return functionReturnValue;
         }
 
@@ -839,7 +839,7 @@ namespace ExtremeMTMelvaZa_15T
                     // the item's position in the order, starting at 0.
                     _taItensVendidos.InsertQuery(0L, PD.L_Produto[i].IdProduto, PD.L_Produto[i].DescricaoProduto, PD.L_Produto[i].Valor, PD.L_Produto[i].Quantidade, 0m, PD.L_Produto[i].Quantidade * PD.L_Produto[i].Valor, i, false, DateTime.Now, Conversions.ToInteger(PD._comanda.NumeroComanda), Conversions.ToInteger(mesa), "", Conversions.ToInteger(operador), PD.Terminal, 0m, 0m, 0m, PD.NPedido, Conversions.ToString(0), Conversions.ToString(PD.L_Produto[i].CodProduto));
                 }
-                _taComUso.DeleteQueryterm(PD.Terminal);
+                _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
             }
             catch (IOException ex)
             {
@@ -975,7 +975,7 @@ namespace ExtremeMTMelvaZa_15T
                                         // and nothing changes.
                                         if (PD.L_Produto?.Count < 1)
                                         {
-                                            _taComUso.DeleteQueryterm(PD.Terminal);
+                                            _taComUso.DeleteQueryterm(Conversions.ToString(IDM));
                                             Rotina = 3;
                                         }
                                         break;
@@ -983,6 +983,11 @@ namespace ExtremeMTMelvaZa_15T
                                 case 10:
                                     {
                                         Rotina = 7;
+                                        break;
+                                    }
+                                case 100:
+                                    {
+                                        Rotina = 1;
                                         break;
                                     }
                             }
