@@ -123,5 +123,27 @@ namespace Tests
             }
             finally { form.Close(); }
         }
+
+        [Fact]
+        public void AClickOnThePgHeaderTicksNoRow()
+        {
+            Seed();
+            var form = Abrir(Loja);
+            try
+            {
+                foreach (var (grid, handler) in new[] { ("dgwRecargas", "dgwRecargas_CellMouseUp_1"), ("dgwVendas", "dgwVendas_CellMouseUp") })
+                {
+                    var dgw = Get<DataGridView>(form, grid);
+                    dgw.CurrentCell = dgw.Rows[0].Cells[3];
+                    object antes = dgw.Rows[0].Cells[3].Value;
+                    typeof(Baixa).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
+                        new object[] { dgw, new DataGridViewCellMouseEventArgs(3, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                    Assert.Equal(antes, dgw.Rows[0].Cells[3].Value);
+                }
+                Assert.Equal(100m, Total(form, "PRec"));
+                Assert.Equal(19.75m, Total(form, "PRepasse"));
+            }
+            finally { form.Close(); }
+        }
     }
 }

@@ -129,7 +129,7 @@ namespace CartãoFidelidadeADM
         private void dgwRecargas_CellMouseUp_1(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (dgwRecargas.CurrentRow == null) return;
-            if (e.ColumnIndex == dgwRecargas.Columns["Pg"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgwRecargas.Columns["Pg"].Index)
             {
                 // The total is adjusted before the cell is flipped, so this test reads the old
                 // state. Swapping the order would invert every addition. With 100 pending, ticking
@@ -186,7 +186,7 @@ namespace CartãoFidelidadeADM
         private void dgwVendas_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (dgwVendas.CurrentRow == null) return;
-            if (e.ColumnIndex == dgwVendas.Columns["pago"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgwVendas.Columns["pago"].Index)
             {
                 if (dgwVendas.CurrentRow.Cells[3].Value.ToString() != "1")
                 {
@@ -258,7 +258,8 @@ namespace CartãoFidelidadeADM
             }
             catch (Exception exception)
             {
-                // ignored
+                mConn.Close();
+                MessageBox.Show("Falha ao dar baixa nas vendas: " + exception.Message, "Baixa");
             }
 
             try
@@ -285,7 +286,8 @@ namespace CartãoFidelidadeADM
             }
             catch (Exception exception)
             {
-                // ignored
+                mConn.Close();
+                MessageBox.Show("Falha ao dar baixa nas recargas: " + exception.Message, "Baixa");
             }
             CarregaLoad.Close();
         }
