@@ -39,6 +39,7 @@ namespace Tests
             // Every on/off and numeric setting answered (off, 0), as the settings screen saves them.
             string flags = Convert.ToString(Db.Scalar("SELECT GROUP_CONCAT(CONCAT('[', [COLUMN_NAME], '] = COALESCE([', [COLUMN_NAME], '], 0)')) FROM information_schema.[COLUMNS] WHERE [TABLE_SCHEMA] = DATABASE() AND [TABLE_NAME] = 'PDV_CONFIGURACAO' AND [DATA_TYPE] IN ('tinyint', 'int', 'decimal')"));
             Db.Execute("UPDATE [PDV_CONFIGURACAO] SET " + flags);
+            Db.Completa("PDV_Empresa");
             ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetData().Single();
             ClasseGlobal._Empresa = new PDV_EmpresaTableAdapter().GetData().Single();
             Db.Execute("DELETE FROM [PDV_Permissoes] WHERE [IdFuncionario] = 9901");
@@ -388,6 +389,46 @@ namespace Tests
             Assert.Contains("Extrato (N. CFe):" + nCFe, cupom);
             Assert.DoesNotContain("CUPOM NAO FISCAL", cupom);
             Assert.Contains("Federais 4, Estaduais 2 ", cupom);
+        }
+
+        [Fact]
+        public void ASecondFiscalReceiptKeepsTheCompanyHeaderAndACardIsRecordedAsCard()
+        {
+            Db.Execute("UPDATE [PDV_CONFIGURACAO] SET [TIPO_SISTEMA] = 'SL', [CodAtivSAT] = 'GERSAT'");
+            ClasseGlobal._Configuracoes = new PDV_CONFIGURACAOTableAdapter().GetData().Single();
+            Db.Clear("PDV_FormaPagamento", "PDV_CondicaoPagto");
+            Db.Execute("INSERT INTO [PDV_FormaPagamento] ([Descricao], [Bandeira]) VALUES ('Visa', 1)");
+            Db.Execute("INSERT INTO [PDV_CondicaoPagto] ([IdFormaPgto], [descricao], [Vto1]) SELECT [ID], '1x', 30 FROM [PDV_FormaPagamento]");
+            int cli = Cliente("DLV SARA", "1177000017", "Rua Dezesseis", "16", "Centro", "");
+            long primeiro = Pedido(cli, Dia, "2", 9501, 1), segundo = Pedido(cli, Dia, "2", 9502, 1);
+            string cupom = null;
+            Tela(tela =>
+            {
+                foreach (long idv in new[] { primeiro, segundo })
+                {
+                    ClasseGlobal.CupomFiscal_ = false;
+                    Abrir(tela, idv);
+                    if (idv == primeiro)
+                        Responder<FinalizaVenda>(f => Invocar(f, "KeyBottonEnter_Click"));
+                    else
+                        Responder<FinalizaVenda>(f =>
+                        {
+                            // Card: the first brand and its first condition.
+                            foreach (var tecla in new[] { Keys.Insert, Keys.D1, Keys.D0, Keys.Return })
+                                if (tecla == Keys.Insert || tecla == Keys.Return)
+                                    f.GetType().GetMethod("tratarKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, new KeyEventArgs(tecla) });
+                                else
+                                    f.GetType().GetMethod("TratarKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, new KeyPressEventArgs((char)tecla) });
+                        });
+                    Responder<CPFCliente>(c => c.GetType().GetMethod("Enter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null));
+                    Campo<Button>(tela, "btpagar").PerformClick();
+                }
+                cupom = File.ReadAllText(Path.Combine(pasta, "cupom.txt"));
+            });
+            Assert.Contains("Extrato (N. CFe):" + Db.Scalar("SELECT [NNfe] FROM [EnvioSAT] WHERE [IdVenda] = @p0", segundo), cupom);
+            Assert.Contains("PIZZARIA SOL", cupom.ToUpper());
+            // The CF-e the SAT returns, as stored with the sale.
+            Assert.Contains("<cMP>04</cMP>", Convert.ToString(Db.Scalar("SELECT [XmlBase64] FROM [EnvioSAT] WHERE [IdVenda] = @p0", segundo)));
         }
 
         // ---- set-up ----

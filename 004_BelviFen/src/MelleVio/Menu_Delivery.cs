@@ -437,7 +437,7 @@ namespace MelleVio
         }
         /// <summary>
         /// Looks the phone up as both phone and mobile. One or more matches load the current
-        /// client. No match opens the registration form with the phone filled in, then loads the
+        /// client, or the last one when the new list is shorter. No match opens the registration form with the phone filled in, then loads the
         /// last match found after it closes. If there is still none, _ind becomes -1 and the load
         /// throws into the catch.
         /// </summary>
@@ -448,6 +448,7 @@ namespace MelleVio
                 ClasseGlobal._ListaClientes = _taListaCli.GetDataByTelefone(TxtTel.Text, TxtTel.Text);
                 if (ClasseGlobal._ListaClientes.Count > 0)
                 {
+                    _ind = Math.Min(_ind, ClasseGlobal._ListaClientes.Count - 1);
                     if (ClasseGlobal._ListaClientes.Count > 1)
                     {
                         btAvancar.Visible = true;
@@ -1240,9 +1241,9 @@ namespace MelleVio
                     MP = MP.Substring(0, cpnf);
                 var pP = new Model.pgto();
                 var m = new Model.MP();
-                // The SAT payment code is "0" plus the modality: 1 gives "01" (cash), 2 gives "02"
-                // (card).
-                m.cMP = "0" + modalidade.ToString();
+                // The SAT payment code: modality 1 gives "01" (cash), 2 gives "04" (card, as a
+                // "CARTAO" description gets on the sale screens).
+                m.cMP = modalidade == 2 ? "04" : "0" + modalidade.ToString();
                 m.vMP = vp.ToString();
                 pP.Mp = m;
                 objSAT.Lpgto.Add(pP);
@@ -1481,9 +1482,9 @@ namespace MelleVio
             {
                 MessageBox.Show("Falha ao EscreverArquivo o arquivo txt :" + ex.ToString(), "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            // Buffers are cleared so the next receipt starts empty. The header passed to the
-            // constructor is cleared too and is not set again in this form.
-            _satCabecario = "";
+            // Buffers are cleared so the next receipt starts empty. The company header is built
+            // again, as the sale screen builds it, for the next receipt.
+            _satCabecario = CEvImp.MontaCabeçarioDoCupom();
             _satCabecario2 = "";
             _satConsumidor = "";
             _satCabDetalhe = "";
