@@ -80,8 +80,8 @@ internal partial class MenuControle_1024x768
             if (login.ShowDialog() != DialogResult.OK) return;
             if (ClasseGlobal._Permissoes.CancelarVenda)
             {
-                cancelaComanda();
-                ClasseGlobal._Permissoes = permissões;
+                try { cancelaComanda(); }
+                finally { ClasseGlobal._Permissoes = permissões; }
 
             }
             else
@@ -95,8 +95,9 @@ internal partial class MenuControle_1024x768
 
 
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show("Falha ao cancelar a comanda \n" + ex.Message);
         }
         finally
         {

@@ -289,10 +289,10 @@ namespace BelviFen.Controls
                         // login(true) having loaded the authorizing user's rights there.
                         if (ClasseGlobal._Permissoes.CancelarVenda)
                         {
-                            cancelaComanda();
                             // Restored only after the cancellation runs, so cancelaComanda sees
-                            // the authorizing user's permissions.
-                            ClasseGlobal._Permissoes = _aux2;
+                            // the authorizing user's permissions, even when it fails.
+                            try { cancelaComanda(); }
+                            finally { ClasseGlobal._Permissoes = _aux2; }
 
                         }
                         else
@@ -304,7 +304,7 @@ namespace BelviFen.Controls
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Falha ao cancelar a comanda \n" + ex.Message); }
             finally
             {
                 EmCancelamento = false;

@@ -82,8 +82,8 @@ namespace BelviFen.Controls
 
                     if (ClasseGlobal._Permissoes.CancelarVenda)
                     {
-                        cancelaComanda();
-                        ClasseGlobal._Permissoes = p;//retorna as permissões atuais
+                        try { cancelaComanda(); }
+                        finally { ClasseGlobal._Permissoes = p; }//retorna as permissões atuais
                     }
                     else
                     {
@@ -93,7 +93,7 @@ namespace BelviFen.Controls
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Falha ao cancelar a comanda \n" + ex.Message); }
             finally
             {
                 EmCancelamento = false;

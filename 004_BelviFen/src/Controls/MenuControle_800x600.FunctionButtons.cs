@@ -276,9 +276,9 @@ namespace BelviFen.Controls
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Falha ao cancelar a comanda \n" + ex.Message);
             }
             finally
             {
