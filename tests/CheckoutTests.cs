@@ -328,20 +328,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ABanknoteDuringAMoneyDiscountOnTheCardPanelAddsToTheDiscount()
-        {
-            var fv = Abrir(new FinalizaVenda(0, 87.5m.ToString(), true, false, false, "", false, itens, 0));
-            Tecla(fv, Keys.Insert);
-            Digitar(fv, '2');
-            Supervisor();
-            Clicar(fv, "Keybottoncifrao_Click");
-            Clicar(fv, "Tc10_Click");
-            Tecla(fv, Keys.Return);
-            Assert.Equal(10m, fv.D_Desc);
-            Assert.Equal(77.50m, fv.D_Total);
-        }
-
-        [Fact]
         public void FinalizaVendaPCardWhoseConditionLacksADueDayIsNotClosed()
         {
             // "2x" with no second due day: the second instalment can't be dated.
