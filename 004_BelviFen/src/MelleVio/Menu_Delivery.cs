@@ -437,9 +437,9 @@ namespace MelleVio
         }
         /// <summary>
         /// Looks the phone up as both phone and mobile. One or more matches load the current
-        /// client, or the last one when the new list is shorter. No match opens the registration form with the phone filled in, then loads the
-        /// last match found after it closes. If there is still none, _ind becomes -1 and the load
-        /// throws into the catch.
+        /// client, or the last one when the new list is shorter. No match opens the registration
+        /// form with the phone filled in, then loads the last match found after it closes. If
+        /// there is still none, _ind becomes -1 and the load throws into the catch.
         /// </summary>
         private void BuscaCli()
         {
