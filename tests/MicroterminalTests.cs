@@ -168,6 +168,19 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Key G at the operator prompt, then Esc: the prompt must show again. G goes alone, as
+        /// the server reads only a chunk's first key.
+        /// </summary>
+        public static void KeyGThenEsc(LoopbackTerminal t)
+        {
+            t.Expect("OPERADOR: ");
+            t.Type("G");
+            Thread.Sleep(500);
+            t.Type(LoopbackTerminal.Esc);
+            t.Expect("OPERADOR: ");
+        }
+
         public static long TabsInUse()
         {
             return Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM [PDV_ComandaEmUso]"));
@@ -281,13 +294,7 @@ namespace Tests
         {
             MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
             using (var t = Connect())
-            {
-                t.Expect("OPERADOR: ");
-                t.Type("G");
-                Thread.Sleep(500);
-                t.Type(LoopbackTerminal.Esc);
-                t.Expect("OPERADOR: ");
-            }
+                MicroterminalData.KeyGThenEsc(t);
         }
 
         [Fact]
@@ -392,13 +399,7 @@ namespace Tests
         {
             MicroterminalData.Seed(DateTime.Now.ToString("dd") + "00", true, true, true);
             using (var t = Connect())
-            {
-                t.Expect("OPERADOR: ");
-                t.Type("G");
-                Thread.Sleep(500);
-                t.Type(LoopbackTerminal.Esc);
-                t.Expect("OPERADOR: ");
-            }
+                MicroterminalData.KeyGThenEsc(t);
         }
 
         [Fact]
