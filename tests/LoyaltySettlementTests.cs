@@ -125,6 +125,26 @@ namespace Tests
         }
 
         [Fact]
+        public void OfTwoRowsOfACardOnOneDayOnlyTheTickedOneIsSettled()
+        {
+            Db.Execute("DELETE FROM " + Vendas);
+            Db.Execute("INSERT INTO " + Vendas + " (NCartao, Data, LojaCNPJ, ValorCompra, Credito, Observacao, PG) VALUES " +
+                "('1001', '2024-11-20', @p0, 12.50, 0, 'VENDA', '0'), ('1001', '2024-11-20', @p0, 8.00, 0, 'VENDA', '0'), " +
+                "('1003', '2024-11-15', @p0, 0, 20.00, 'RECARGA', '0'), ('1003', '2024-11-15', @p0, 0, 20.00, 'RECARGA', '0')", Loja);
+            var form = Abrir(Loja);
+            try
+            {
+                Tick(form, "dgwVendas", "dgwVendas_CellMouseUp", 1);
+                Tick(form, "dgwRecargas", "dgwRecargas_CellMouseUp_1", 0);
+                Get<Button>(form, "BtOk").PerformClick();
+
+                Assert.Equal("12.50 0,8.00 1,20.00 0,20.00 1", Convert.ToString(Db.Scalar(
+                    "SELECT GROUP_CONCAT(CONCAT(IF(Credito > 0, Credito, ValorCompra), ' ', PG) ORDER BY Observacao DESC, ValorCompra DESC, PG) FROM " + Vendas)));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void AClickOnThePgHeaderTicksNoRow()
         {
             Seed();

@@ -227,8 +227,8 @@ namespace CartãoFidelidadeADM
 
         /// <summary>
         /// Each ticked row is settled with today's date. The row is matched by card number, day,
-        /// store CNPJ and PG = '0', so rows that are already settled are not touched again. All
-        /// unsettled rows for that card on that day are updated together.
+        /// store CNPJ, amount and PG = '0', so rows that are already settled are not touched again.
+        /// One row is updated for each tick, so an unticked row of that card on that day stays.
         /// </summary>
         private void BtOk_Click(object sender, EventArgs e)
         {
@@ -243,7 +243,7 @@ namespace CartãoFidelidadeADM
                     mConn.Open();
                     // A sale is a row whose Observacao is 'VENDA'. The top-up update below takes
                     // every other row.
-                    var sql = "UPDATE `lanvebex_cliente`.`cartaofidelidadearmazem_vendas` SET `PG` ='1',`DataAcerto` =@dataAcerto where `NCartao` = @ncartao and `Data` =@data and `LojaCNPJ` =@cnpj and `PG` ='0' and `Observacao` = 'VENDA'";
+                    var sql = "UPDATE `lanvebex_cliente`.`cartaofidelidadearmazem_vendas` SET `PG` ='1',`DataAcerto` =@dataAcerto where `NCartao` = @ncartao and `Data` =@data and `LojaCNPJ` =@cnpj and `PG` ='0' and `Observacao` = 'VENDA' and `ValorCompra` =@valor LIMIT 1";
                     MySqlDataAdapter MyDAl = new MySqlDataAdapter(sql, mConn);
                     MyDAl.SelectCommand.Parameters.AddWithValue("@dataAcerto", DateTime.Now.Date.ToString("yyyy-MM-dd"));
                     MyDAl.SelectCommand.Parameters.AddWithValue("@ncartao", row.Cells[0].Value.ToString());
@@ -251,6 +251,7 @@ namespace CartãoFidelidadeADM
                     // yyyy-MM-dd. This matches the day part of the Data column.
                     MyDAl.SelectCommand.Parameters.AddWithValue("@data", Convert.ToDateTime(row.Cells[1].Value).Date.ToString("yyyy-MM-dd"));
                     MyDAl.SelectCommand.Parameters.AddWithValue("@cnpj", cnpj);
+                    MyDAl.SelectCommand.Parameters.AddWithValue("@valor", Convert.ToDecimal(row.Cells[2].Value));
                     MyDAl.SelectCommand.ExecuteNonQuery();
                     mConn.Close();
                 }
@@ -268,12 +269,13 @@ namespace CartãoFidelidadeADM
                 {
                     if (row.Cells[3].Value.ToString() != "1") continue;
                     mConn.Open();
-                    var sql = "UPDATE `lanvebex_cliente`.`cartaofidelidadearmazem_vendas` SET `PG` ='1',`DataAcerto` =@dataAcerto where `NCartao` = @ncartao and `Data` =@data and `LojaCNPJ` =@cnpj and `PG` ='0' and `Observacao` <> 'VENDA'";
+                    var sql = "UPDATE `lanvebex_cliente`.`cartaofidelidadearmazem_vendas` SET `PG` ='1',`DataAcerto` =@dataAcerto where `NCartao` = @ncartao and `Data` =@data and `LojaCNPJ` =@cnpj and `PG` ='0' and `Observacao` <> 'VENDA' and `Credito` =@valor LIMIT 1";
                     MySqlDataAdapter MyDAl = new MySqlDataAdapter(sql, mConn);
                     MyDAl.SelectCommand.Parameters.AddWithValue("@dataAcerto", DateTime.Now.Date.ToString("yyyy-MM-dd"));
                     MyDAl.SelectCommand.Parameters.AddWithValue("@ncartao", row.Cells[0].Value.ToString());
                     MyDAl.SelectCommand.Parameters.AddWithValue("@data", Convert.ToDateTime(row.Cells[1].Value).Date.ToString("yyyy-MM-dd"));
                     MyDAl.SelectCommand.Parameters.AddWithValue("@cnpj", cnpj);
+                    MyDAl.SelectCommand.Parameters.AddWithValue("@valor", Convert.ToDecimal(row.Cells[2].Value));
                     MyDAl.SelectCommand.ExecuteNonQuery();
                     mConn.Close();
                 }
